@@ -43,7 +43,7 @@ public class UtilitiesSdkTests
         byte[] key = RandomNumberGenerator.GetBytes(keyLength), iv = RandomNumberGenerator.GetBytes(block), data = RandomNumberGenerator.GetBytes(4 * block);
         net.Key = key;
         byte[] counter = (byte[])iv.Clone(), counters = new byte[data.Length];
-        for (int i = 0; i < 4; i++) { counter.CopyTo(counters, i * block); for (int j = block - 1; j >= 0 && ++counter[j] == 0; j--) ; }
+        for (int i = 0; i < 4; i++) { counter.CopyTo(counters, i * block); for (int j = block - 1; j >= 0 && ++counter[j] == 0; j--) { } }
         var cfb = new byte[data.Length]; // full-block CFB from .NET's block cipher (its DES has only CFB8)
         for (int i = 0; i < data.Length; i += block)
         {
