@@ -109,19 +109,19 @@ namespace Fensarel.Views.Account
 
                         if (row.Product.ToUpper().Contains("LIFE"))
                         {
-                            row.Icon = ImageSource.FromResource("Fensarel.Images.people.png", null);
+                            row.Icon = ImageSource.FromResource("Fensarel.Images.people.png");
                         }
                         else if (row.Product.ToUpper().Contains("MOTOR") || row.Product.ToUpper().Contains("THIRD"))
                         {
-                            row.Icon = ImageSource.FromResource("Fensarel.Images.motor.png", null);
+                            row.Icon = ImageSource.FromResource("Fensarel.Images.motor.png");
                         }
                         else if (row.Product.ToUpper().Contains("HOME"))
                         {
-                            row.Icon = ImageSource.FromResource("Fensarel.Images.home.png", null);
+                            row.Icon = ImageSource.FromResource("Fensarel.Images.home.png");
                         }
                         else
                         {
-                            row.Icon = ImageSource.FromResource("Fensarel.Images.others.png", null);
+                            row.Icon = ImageSource.FromResource("Fensarel.Images.others.png");
                         }
 
                         _policies.Add(row);

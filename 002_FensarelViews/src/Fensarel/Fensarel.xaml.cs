@@ -1,5 +1,4 @@
 using Plugin.Media;
-using Fensarel.Helpers;
 using Fensarel.Services;
 using Xamarin.Forms;
 using Fensarel.Models;
@@ -7,7 +6,6 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using Fensarel.Views;
 using Fensarel.Views.Account;
-using Fensarel.Models.ModelValidations;
 
 namespace Fensarel
 {

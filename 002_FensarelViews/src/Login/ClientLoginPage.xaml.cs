@@ -14,7 +14,6 @@ using Plugin.Connectivity;
 using Plugin.Media.Abstractions;
 using Plugin.Media;
 using Xamarin.Forms;
-using Fensarel.Models.PolicyUploads;
 using Fensarel.Views.Claims;
 using Fensarel.Views.Renewal;
 using Plugin.Geolocator.Abstractions;

@@ -28,12 +28,12 @@ namespace Fensarel.Views.Others
             if (faq_view.IsVisible)
             {
                 faq_view.IsVisible = false;
-                imgLife.Source = ImageSource.FromResource("Fensarel.Images.tab_faq_up.png", null);
+                imgLife.Source = ImageSource.FromResource("Fensarel.Images.tab_faq_up.png");
             }
             else
             {
                 faq_view.IsVisible = true;
-                imgLife.Source = ImageSource.FromResource("Fensarel.Images.tab_faq.png", null);
+                imgLife.Source = ImageSource.FromResource("Fensarel.Images.tab_faq.png");
             }
         }
 

@@ -6,7 +6,6 @@ using System.IO;
 using System.Reflection;
 using Xamarin.Forms.Xaml;
 using Fensarel.Models;
-using Fensarel.Views.Payment;
 
 namespace Fensarel.Views.Renewal
 {

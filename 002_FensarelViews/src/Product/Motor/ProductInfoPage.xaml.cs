@@ -27,10 +27,10 @@ namespace Fensarel.Views.Product.Motor
             switch (product)
             {
                 case (int) InsuranceMotorProducts.PremiumCoverage:
-                    Navigation.PushAsync(new Motor.CustomerInfoPage("Premium"));
+                    Navigation.PushAsync(new Views.CustomerInfoPage("Premium"));
                     break;
                 case (int)InsuranceMotorProducts.ClassicCoverage:
-                    Navigation.PushAsync(new Motor.CustomerInfoPage($"Classic"));
+                    Navigation.PushAsync(new Views.CustomerInfoPage($"Classic"));
                     break;
                 case (int)InsuranceMotorProducts.ThirdPartyCoverage:
                     // Third party cover uses its own form rather than CustomerInfoPage with a plan

@@ -1,0 +1,7 @@
+namespace Fensarel.Models
+{
+    public class LifeEIP
+    {
+        public string Surname { get; set; }
+    }
+}
