@@ -1,0 +1,116 @@
+// Stand-in for the phone's Xamarin.Forms platform: main-thread queue, platform services, ticker, resources, properties store.
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Security.Cryptography;
+using System.Text;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace FormsHost;
+
+// The "main thread": Device.BeginInvokeOnMainThread and awaits in handlers post here; the caller of Phone.Do drains it.
+sealed class UiLoop : SynchronizationContext
+{
+    readonly BlockingCollection<Action> _queue = new();
+    public Thread MainThread = Thread.CurrentThread;
+    public readonly List<Exception> Errors = new(); // exceptions escaping posted work (async void handlers)
+    int _requests; // HTTP requests in flight: their continuations are still to come
+    long _lastRequestEnd;
+
+    public UiLoop()
+    {
+        ActivitySource.AddActivityListener(new ActivityListener
+        {
+            ShouldListenTo = s => s.Name == "System.Net.Http",
+            Sample = (ref ActivityCreationOptions<ActivityContext> _) => ActivitySamplingResult.PropagationData,
+            ActivityStarted = _ => Interlocked.Increment(ref _requests),
+            ActivityStopped = _ => { Interlocked.Decrement(ref _requests); _lastRequestEnd = Environment.TickCount64; },
+        });
+    }
+
+    public override void Post(SendOrPostCallback d, object state) => _queue.Add(() => d(state));
+    public override void Send(SendOrPostCallback d, object state) => d(state);
+
+    // Run posted work until nothing is queued, no request is open and quietMs have passed (bounded, so a fast timer can't hang it).
+    public void Drain(int quietMs = 50, int maxMs = 30000)
+    {
+        var end = Environment.TickCount64 + maxMs;
+        while (Environment.TickCount64 < end)
+            if (_queue.TryTake(out var work, quietMs))
+                try { work(); } catch (Exception e) { Errors.Add(e); }
+            else if (_requests == 0 && Environment.TickCount64 - _lastRequestEnd > quietMs) return;
+    }
+}
+
+sealed class PhonePlatform(UiLoop ui, Action<string> opened) : IPlatformServices
+{
+    public string RuntimePlatform => Device.Android;
+    public OSAppTheme RequestedTheme => OSAppTheme.Light;
+    public bool IsInvokeRequired => Thread.CurrentThread != ui.MainThread;
+    public void BeginInvokeOnMainThread(Action action) => ui.Post(_ => action(), null);
+    public Ticker CreateTicker() => new InstantTicker();
+    public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
+    public string GetHash(string input) => GetMD5Hash(input);
+    public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input)));
+    public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+    {
+        NamedSize.Micro => 10, NamedSize.Small or NamedSize.Caption => 12, NamedSize.Medium => 16,
+        NamedSize.Large or NamedSize.Subtitle => 20, NamedSize.Header or NamedSize.Title => 24, _ => 14,
+    };
+    public Color GetNamedColor(string name) => Color.Default;
+    public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(new MemoryStream());
+    public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+    public void OpenUriAction(Uri uri) => opened(uri.ToString());
+    readonly HashSet<System.Threading.Timer> _timers = new(); // keeps running timers from being garbage-collected
+    public void StartTimer(TimeSpan interval, Func<bool> callback)
+    {
+        System.Threading.Timer timer = null;
+        timer = new System.Threading.Timer(_ => ui.Post(__ => { if (_timers.Contains(timer) && !callback()) { _timers.Remove(timer); timer.Dispose(); } }, null));
+        _timers.Add(timer);
+        timer.Change(interval, interval);
+    }
+    public void QuitApplication() => Environment.Exit(0);
+    public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new(new Size(100, 20));
+}
+
+// Animations (FadeTo, TranslateTo, ...) jump to their end on the next main-loop turn.
+sealed class InstantTicker : Ticker
+{
+    bool _on;
+    protected override void EnableTimer() { _on = true; Device.BeginInvokeOnMainThread(Tick); }
+    protected override void DisableTimer() => _on = false;
+    void Tick() { if (!_on) return; SendFinish(); if (_on) Device.BeginInvokeOnMainThread(Tick); }
+}
+
+sealed class SystemResources : ISystemResourcesProvider
+{
+    public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+}
+
+// Application.Current.Properties kept in a file in a temp folder (DataContractSerializer, as the platforms do).
+sealed class FileProperties : IDeserializer
+{
+    public static readonly string Path = System.IO.Path.Combine(Directory.CreateTempSubdirectory("phone").FullName, "PropertyStore.forms");
+    static readonly DataContractSerializer Serializer = new(typeof(Dictionary<string, object>));
+    public Task<IDictionary<string, object>> DeserializePropertiesAsync()
+    {
+        if (!File.Exists(Path)) return Task.FromResult<IDictionary<string, object>>(null);
+        using var stream = File.OpenRead(Path);
+        return Task.FromResult<IDictionary<string, object>>((Dictionary<string, object>)Serializer.ReadObject(stream));
+    }
+    public Task SerializePropertiesAsync(IDictionary<string, object> properties)
+    {
+        using (var stream = File.Create(Path + ".tmp")) Serializer.WriteObject(stream, new Dictionary<string, object>(properties));
+        File.Move(Path + ".tmp", Path, overwrite: true);
+        return Task.CompletedTask;
+    }
+}
+
+sealed class PhoneScreenInfo : DeviceInfo
+{
+    public override Size PixelScreenSize => new(1080, 1920);
+    public override Size ScaledScreenSize => new(360, 640);
+    public override double ScalingFactor => 3;
+}
