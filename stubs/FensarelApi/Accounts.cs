@@ -34,9 +34,9 @@ public static class Accounts
             }
         });
 
-        api.MapPost("/ProfilePhoto", async (HttpContext c) =>
+        api.MapPost("/ProfilePhoto", async (HttpContext c, HttpRequest r) =>
         {
-            var parts = await ApiHost.Parts(c.Request);
+            var parts = await ApiHost.Parts(r);
             lock (s.Gate)
             {
                 if (parts.Count == 0) return ApiHost.Fail(c, 400, "No photo received");

@@ -32,17 +32,17 @@ public static class Gateway
     {
         var keys = cfg.GetSection("Keys").GetChildren().ToDictionary(k => k.Key, k => k.Value!);
         var otp = cfg["Otp"];
-        IResult Bad(string message) => Results.Json(new GatewayAnswer("error", message, null), statusCode: 400);
+        IResult Bad(HttpContext h, string message) => ApiHost.Phrase(h, message, Results.Json(new GatewayAnswer("error", message, null), statusCode: 400));
 
-        app.MapPost("/gateway/charge", (ChargeIn c) =>
+        app.MapPost("/gateway/charge", (ChargeIn c, HttpContext h) =>
         {
-            if (c.PBFPubKey == null || !keys.TryGetValue(c.PBFPubKey, out var secret)) return Bad("Invalid public key");
-            if (c.alg != "3DES-24") return Bad("Unsupported encryption");
+            if (c.PBFPubKey == null || !keys.TryGetValue(c.PBFPubKey, out var secret)) return Bad(h, "Invalid public key");
+            if (c.alg != "3DES-24") return Bad(h, "Unsupported encryption");
             CardDetails? card;
             try { card = JsonSerializer.Deserialize<CardDetails>(Decrypt(Key(secret), c.client ?? "")); }
-            catch (Exception) { return Bad("Payment data could not be decrypted"); }
+            catch (Exception) { return Bad(h, "Payment data could not be decrypted"); }
             var why = Check(card!, c.PBFPubKey);
-            if (why != null) return Bad(why);
+            if (why != null) return Bad(h, why);
             var amount = decimal.Parse(card!.amount!, System.Globalization.CultureInfo.InvariantCulture);
             var flwRef = "FLW-" + Convert.ToHexString(RandomNumberGenerator.GetBytes(6));
             lock (Gate) Charges[flwRef] = (c.PBFPubKey, secret, amount, card.txRef!, false);
@@ -50,26 +50,26 @@ public static class Gateway
                 new FlwMeta("02", "Enter the OTP sent to your phone"))));
         });
 
-        app.MapPost("/gateway/validate", (OtpIn o) =>
+        app.MapPost("/gateway/validate", (OtpIn o, HttpContext h) =>
         {
             var flwRef = o.txref ?? o.transactionreference ?? "";
             var key = o.SECKEY ?? o.publickey;
             lock (Gate)
             {
-                if (!Charges.TryGetValue(flwRef, out var ch)) return Bad("Transaction not found");
-                if (key != ch.Public && key != ch.Secret) return Bad("Invalid key");
-                if ((o.otp ?? o.pin) != otp) return Bad("Invalid OTP");
+                if (!Charges.TryGetValue(flwRef, out var ch)) return Bad(h, "Transaction not found");
+                if (key != ch.Public && key != ch.Secret) return Bad(h, "Invalid key");
+                if ((o.otp ?? o.pin) != otp) return Bad(h, "Invalid OTP");
                 Charges[flwRef] = ch with { Validated = true };
                 return Results.Json(new GatewayAnswer("success", "Charge validated", new ChargeData(flwRef, ch.TxRef, "pending", ch.Amount, new FlwMeta("02", "Awaiting settlement"))));
             }
         });
 
-        app.MapPost("/gateway/verify", (VerifyIn v) =>
+        app.MapPost("/gateway/verify", (VerifyIn v, HttpContext h) =>
         {
             lock (Gate)
             {
-                if (!Charges.TryGetValue(v.txref ?? "", out var ch)) return Bad("Transaction not found");
-                if (v.SECKEY != ch.Secret) return Bad("Invalid secret key");
+                if (!Charges.TryGetValue(v.txref ?? "", out var ch)) return Bad(h, "Transaction not found");
+                if (v.SECKEY != ch.Secret) return Bad(h, "Invalid secret key");
                 return Paid && ch.Validated
                     ? Results.Json(new GatewayAnswer("success", "Payment received", new ChargeData(v.txref!, ch.TxRef, "successful", ch.Amount, new FlwMeta("00", "Approved"))))
                     : Results.Json(new GatewayAnswer("success", "Payment not received: the transaction is unpaid", new ChargeData(v.txref!, ch.TxRef,
@@ -96,11 +96,11 @@ public static class Gateway
     static bool Luhn(string no) =>
         no.Reverse().Select((ch, i) => { var d = ch - '0'; return i % 2 == 1 ? (d * 2 > 9 ? d * 2 - 9 : d * 2) : d; }).Sum() % 10 == 0;
 
-    // The key the app derives from the secret key: its first 12 characters (after the "FLWSECK-" prefix) and the last 12 hex digits of its MD5.
+    // The key the app derives from the secret key: its first 12 characters and the last 12 hex digits of its MD5.
     static string Key(string secret)
     {
         var md5 = Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(secret))).ToLowerInvariant();
-        return secret.Replace("FLWSECK-", "")[..12] + md5[^12..];
+        return secret[..12] + md5[^12..];
     }
 
     static string Decrypt(string key, string data)

@@ -87,7 +87,7 @@ public static class LifeTravel
                 return Results.Text(id);
             }
         });
-        api.MapPost("/EipPhoto", (HttpContext c) => Photos(c, s, s.LifeApps.ContainsKey, null));
+        api.MapPost("/EipPhoto", (HttpContext c, HttpRequest r) => Photos(c, s, s.LifeApps.ContainsKey, null));
 
         // Quote only (the page sends it to TravelInfo/1): the cost as display text.
         api.MapPut("/TravelInfo/{id}", (string id, TravelIn t, HttpContext c) =>
@@ -111,7 +111,7 @@ public static class LifeTravel
             }
         });
         // The identification upload answers with the premium of the application, as plain text.
-        api.MapPost("/TravelPhoto", (HttpContext c) => Photos(c, s, s.TravelApps.ContainsKey, id =>
+        api.MapPost("/TravelPhoto", (HttpContext c, HttpRequest r) => Photos(c, s, s.TravelApps.ContainsKey, id =>
         {
             var t = s.TravelApps[id];
             return Store.Whole(s.TravelCost(t.Destination, t.DateOfBirth, t.DurationOfCover, t.StayMoreThanNintyDays, t.PreExistingMedicalCondition));

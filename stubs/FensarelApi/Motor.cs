@@ -52,9 +52,9 @@ public static class Motor
         api.MapPost("/CustomerInfo", customer);
         api.MapPut("/CustomerInfo", customer);
 
-        api.MapPost("/CustomerPhoto", async (HttpContext c) =>
+        api.MapPost("/CustomerPhoto", async (HttpContext c, HttpRequest r) =>
         {
-            var parts = await ApiHost.Parts(c.Request);
+            var parts = await ApiHost.Parts(r);
             lock (s.Gate)
             {
                 if (parts.Count == 0 || parts.Any(p => !s.Customers.ContainsKey(p.Key))) return ApiHost.Fail(c, 404, "Customer details not found");
@@ -93,9 +93,9 @@ public static class Motor
             return Results.Json(new Trackability(t, f));
         });
 
-        api.MapPost("/VehicleImages", async (HttpContext c) =>
+        api.MapPost("/VehicleImages", async (HttpContext c, HttpRequest r) =>
         {
-            var parts = await ApiHost.Parts(c.Request);
+            var parts = await ApiHost.Parts(r);
             lock (s.Gate)
             {
                 if (parts.Count == 0) return ApiHost.Fail(c, 400, "No photo received");

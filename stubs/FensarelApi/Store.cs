@@ -16,6 +16,7 @@ public class MotorRates
     public Dictionary<string, decimal> MinimumPremium { get; set; } = new();
     public List<decimal> InstallmentLoading { get; set; } = new();
     public Dictionary<string, decimal> ThirdParty { get; set; } = new();
+    public decimal MinimumVehicleValue { get; set; }
     public int YoungDriverAge { get; set; }
     public decimal YoungDriverLoading { get; set; }
 }
@@ -23,7 +24,6 @@ public class TrackerRates { public decimal MinimumValue { get; set; } public dec
 public class LifeRates
 {
     public Dictionary<string, decimal> RatePerThousand { get; set; } = new();
-    public Dictionary<string, string> Acronym { get; set; } = new();
     public int LoadingFromAge { get; set; }
     public decimal AgeLoadingPerYear { get; set; }
     public int MinimumAge { get; set; }
@@ -117,7 +117,7 @@ public partial class Store
     // the loading of their index and are whole numbers, so n x instalment is the premium.
     public List<(decimal Fee, decimal Premium)>? MotorQuote(string? product, decimal value, string? dob)
     {
-        if (product == null || !R.Motor.Rate.TryGetValue(product, out var rate) || value <= 0) return null;
+        if (product == null || !R.Motor.Rate.TryGetValue(product, out var rate) || value < R.Motor.MinimumVehicleValue) return null;
         var basic = Math.Max(value * rate, R.Motor.MinimumPremium.GetValueOrDefault(product));
         if (Age(dob) is int a && a < R.Motor.YoungDriverAge) basic *= 1 + R.Motor.YoungDriverLoading;
         return R.Motor.InstallmentLoading.Select((l, i) =>
@@ -128,7 +128,7 @@ public partial class Store
     }
 
     public decimal? ThirdPartyPrice(string? size) =>
-        size != null && R.Motor.ThirdParty.TryGetValue(size, out var p) ? p : R.Motor.ThirdParty.TryGetValue("Default", out var d) ? d : null;
+        size != null && R.Motor.ThirdParty.TryGetValue(size, out var p) ? p : null;
 
     public (bool IsTrackable, decimal TrackingFees) Tracker(decimal value) =>
         value >= R.Tracker.MinimumValue ? (true, Math.Ceiling(R.Tracker.BaseFee + value * R.Tracker.ShareOfValue)) : (false, 0m);
