@@ -169,7 +169,7 @@ public sealed class Phone
         var page = CurrentPage;
         var sb = new StringBuilder();
         var stack = page.Navigation.NavigationStack.Select(p => string.IsNullOrEmpty(p.Title) ? p.GetType().Name : p.Title);
-        sb.AppendLine($"=== {page.Title} ({page.GetType().Name})  stack: {string.Join(" > ", stack)}");
+        sb.AppendLine($"=== {(string.IsNullOrEmpty(page.Title) ? "" : page.Title + " ")}({page.GetType().Name})  stack: {string.Join(" > ", stack)}");
         var menu = ToolbarItems(page).Select(t => t.Text).ToList();
         if (menu.Count > 0) sb.AppendLine("  menu: " + string.Join(" | ", menu));
         foreach (var e in Visible(page)) if (Describe(e) is string d) sb.AppendLine("  " + d);
