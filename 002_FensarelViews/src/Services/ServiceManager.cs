@@ -13,18 +13,25 @@ namespace Fensarel.Services
     /// </summary>
     public class ServiceManager
     {
-        // The backend's base address comes from the FENSAREL_API setting.
-        static readonly string _api = BaseAddress();
+        // The backend's base address comes from the FENSAREL_API setting, read on each use.
+        static string Api
+        {
+            get
+            {
+                var setting = Environment.GetEnvironmentVariable("FENSAREL_API");
+                return (string.IsNullOrEmpty(setting) ? "http://127.0.0.1:5080/" : setting).TrimEnd('/') + "/";
+            }
+        }
 
-        public static readonly string _url = _api + "api/";
-        public static readonly string _baseUrl = _api;
-        public static readonly string _agentLoginUrl = _api + "account/login";
-        public static readonly string _clientSignUp = _api + "account/signup";
-        public static readonly string _statementUrl = _api + "account/statement";
-        public static readonly string _lifeCalculatorUrl = _api + "life/calculator";
-        public static readonly string _paymentUrl = _api + "gateway/charge";
-        public static readonly string _paymentValidationUrl = _api + "gateway/validate";
-        public static readonly string _paymentVerification = _api + "gateway/verify";
+        public static string _url => Api + "api/";
+        public static string _baseUrl => Api;
+        public static string _agentLoginUrl => Api + "account/login";
+        public static string _clientSignUp => Api + "account/signup";
+        public static string _statementUrl => Api + "account/statement";
+        public static string _lifeCalculatorUrl => Api + "life/calculator";
+        public static string _paymentUrl => Api + "gateway/charge";
+        public static string _paymentValidationUrl => Api + "gateway/validate";
+        public static string _paymentVerification => Api + "gateway/verify";
 
         // Nigerian mobile numbers: 0 or +234, then 7, 8 or 9, then 0 or 1, then eight digits.
         public static readonly string _gsmValidator = @"^(\+234|0)[789][01]\d{8}$";
@@ -84,12 +91,6 @@ namespace Fensarel.Services
             NonLife("Motor Third Party", "The cover the law requires.", "Damage or injury you cause to others."),
             NonLife("Travel", "Medical and travel cover abroad.", "Lost luggage, delays and emergencies.")
         };
-
-        static string BaseAddress()
-        {
-            var setting = Environment.GetEnvironmentVariable("FENSAREL_API");
-            return (string.IsNullOrEmpty(setting) ? "http://127.0.0.1:5080/" : setting).TrimEnd('/') + "/";
-        }
 
         static ProductDetail Life(string name, params string[] description) =>
             new ProductDetail { ProductName = name, ImageTitle = "title_whole_life.jpg", ProductDescription = description.ToList() };
