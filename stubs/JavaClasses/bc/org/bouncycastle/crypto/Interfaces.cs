@@ -1,0 +1,34 @@
+// Stand-in for BouncyCastle's Java interfaces org.bouncycastle.crypto.CipherParameters, BlockCipher, Digest and Signer (repackaged under bc/).
+namespace bc.org.bouncycastle.crypto
+{
+    public interface CipherParameters { }
+
+    public interface BlockCipher
+    {
+        void init(bool forEncryption, CipherParameters @params);
+        string getAlgorithmName();
+        int getBlockSize();
+        int processBlock(byte[] @in, int inOff, byte[] @out, int outOff);
+        void reset();
+    }
+
+    public interface Digest
+    {
+        string getAlgorithmName();
+        int getDigestSize();
+        void update(sbyte @in);
+        void update(byte[] @in, int inOff, int len);
+        int doFinal(byte[] @out, int outOff);
+        void reset();
+    }
+
+    public interface Signer
+    {
+        void init(bool forSigning, CipherParameters param);
+        void update(sbyte b);
+        void update(byte[] @in, int off, int len);
+        byte[] generateSignature();
+        bool verifySignature(byte[] signature);
+        void reset();
+    }
+}
