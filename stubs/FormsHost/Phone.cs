@@ -11,14 +11,13 @@ public sealed class Phone
     static UiLoop _ui;
     static Phone _current;
     readonly Application _app;
-    readonly List<object> _dialogs = new(); // open AlertArguments / ActionSheetArguments, oldest first
+    readonly List<AlertArguments> _dialogs = new(); // open alerts, oldest first
     readonly List<string> _notes = new();   // what the device did during the last command (addresses opened)
     List<Page> _shown = new();
 
     Phone()
     {
         MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (_, a) => _dialogs.Add(a));
-        MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (_, a) => _dialogs.Add(a));
         _app = new Fensarel.App();
         _app.SendStart();
     }
@@ -31,15 +30,10 @@ public sealed class Phone
             _ui = new UiLoop();
             Device.PlatformServices = new PhonePlatform(_ui, uri => _current?._notes.Add("[opened " + uri + "]"));
             Device.SetIdiom(TargetIdiom.Phone);
-            Device.Info = new PhoneScreenInfo();
             DependencyService.Register<ISystemResourcesProvider, SystemResources>();
             DependencyService.Register<IDeserializer, FileProperties>();
         }
-        if (_current != null)
-        {
-            MessagingCenter.Unsubscribe<Page, AlertArguments>(_current, Page.AlertSignalName);
-            MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(_current, Page.ActionSheetSignalName);
-        }
+        if (_current != null) MessagingCenter.Unsubscribe<Page, AlertArguments>(_current, Page.AlertSignalName);
         File.Delete(FileProperties.Path);
         Plugin.Connectivity.CrossConnectivity.Current.IsConnected = new Plugin.Connectivity.DeviceConnectivity().IsConnected;
         Plugin.Media.CrossMedia.Current.NextFile = new Plugin.Media.DeviceMedia().NextFile;
@@ -88,14 +82,14 @@ public sealed class Phone
         _ui.Drain();
     }
 
-    // Outermost to innermost visible page: last modal or MainPage, then NavigationPage/TabbedPage/FlyoutPage current pages.
+    // Outermost to innermost visible page: last modal or MainPage, then the NavigationPage's current page.
     List<Page> PageChain()
     {
         var chain = new List<Page>();
         for (Page page = _app.NavigationProxy.ModalStack.LastOrDefault() ?? _app.MainPage; page != null;)
         {
             chain.Add(page);
-            page = page switch { IPageContainer<Page> c => c.CurrentPage, FlyoutPage f => f.Detail, _ => null };
+            page = (page as IPageContainer<Page>)?.CurrentPage;
         }
         return chain;
     }
@@ -127,10 +121,9 @@ public sealed class Phone
             + string.Join(" ", p.Items.Take(12).Select((s, i) => $"{i}:{s}")) + (p.Items.Count > 12 ? $" ... ({p.Items.Count} in all)" : ""),
         DatePicker d => $"date {Name(d)}{d.Date:yyyy-MM-dd}",
         TimePicker t => $"time {Name(t)}{t.Time:hh\\:mm}",
-        Switch s => $"switch {Name(s)}{(s.IsToggled ? "on" : "off")}",
         _ when CheckProperty(e) is { } c => $"checkbox {Name(e)}{((bool)c.GetValue(e) ? "[x]" : "[ ]")} {e.GetType().GetProperty("Text")?.GetValue(e)}",
         Image i when Tappable(i) => $"image {Name(i)}{ImageName(i.Source)} (tap)",
-        ListView lv => $"list {Name(lv)}" + string.Concat(Enumerable.Range(0, lv.TemplatedItems.Count).Select(i =>
+        ListView lv => $"list {Name(lv)}" + (lv.TemplatedItems.Count == 0 ? "(empty)" : "") + string.Concat(Enumerable.Range(0, lv.TemplatedItems.Count).Select(i =>
             $"\n    {(Equals(lv.TemplatedItems[i].BindingContext, lv.SelectedItem) ? "*" : " ")}{i}: {CellText(lv.TemplatedItems[i])}")),
         WebView w => $"web {Name(w)}{(w.Source as UrlWebViewSource)?.Url}",
         ActivityIndicator { IsRunning: true } => "(busy)",
@@ -174,16 +167,9 @@ public sealed class Phone
         if (menu.Count > 0) sb.AppendLine("  menu: " + string.Join(" | ", menu));
         foreach (var e in Visible(page)) if (Describe(e) is string d) sb.AppendLine("  " + d);
         foreach (var n in _notes) sb.AppendLine("  " + n);
-        foreach (var d in _dialogs.Take(1)) sb.AppendLine(d switch
-        {
-            AlertArguments a => $"  [ALERT] {a.Title}: {a.Message}  buttons: {string.Join(" | ", new[] { a.Accept, a.Cancel }.Where(b => b != null))}",
-            ActionSheetArguments s => $"  [SHEET] {s.Title}  buttons: {string.Join(" | ", SheetButtons(s))}",
-            _ => "",
-        });
+        foreach (var a in _dialogs.Take(1)) sb.AppendLine($"  [ALERT] {a.Title}: {a.Message}  buttons: {string.Join(" | ", new[] { a.Accept, a.Cancel }.Where(b => b != null))}");
         return sb.ToString();
     }
-
-    static IEnumerable<string> SheetButtons(ActionSheetArguments s) => new[] { s.Destruction }.Concat(s.Buttons).Append(s.Cancel).Where(b => b != null);
 
     static IEnumerable<ToolbarItem> ToolbarItems(Page page)
     {
@@ -214,7 +200,7 @@ public sealed class Phone
         string Value() => parts.Length > 2 ? parts[2] : throw new ArgumentException($"usage: {verb} <name> <value>");
         string Target() => parts.Length > 1 ? parts[1] : throw new ArgumentException($"usage: {verb} <name> ...");
 
-        if (_dialogs.Count > 0 && verb is not ("show" or "expect" or "answer" or "back"))
+        if (_dialogs.Count > 0 && verb is "tap" or "type" or "pick" or "date" or "time" or "item" or "menu")
             throw new InvalidOperationException("a dialog is open: answer <button> or back");
         switch (verb)
         {
@@ -262,31 +248,19 @@ public sealed class Phone
 
     static void Tap(Element e)
     {
-        switch (e)
-        {
-            case Button b: b.SendClicked(); return;
-            case ImageButton ib: ib.SendClicked(); return;
-            case Switch s: s.IsToggled = !s.IsToggled; return;
-        }
-        // The nearest tap recognizer: on the view, inside it (a custom check box's parts), or on a view holding it.
-        var target = new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Visible)).FirstOrDefault(Tappable);
-        for (var up = e; target == null && up != null; up = up.Parent) if (Tappable(up)) target = up;
-        if (target is View v) { foreach (var t in v.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) t.SendTapped(v); return; }
-        if (CheckProperty(e) is { } c) { c.SetValue(e, !(bool)c.GetValue(e)); return; }
+        if (e is Button b) { b.SendClicked(); return; }
+        for (; e != null; e = e.Parent) // a tap lands on the nearest view with a tap recognizer
+            if (e is View v && Tappable(v)) { foreach (var t in v.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) t.SendTapped(v); return; }
         throw new InvalidOperationException("nothing to tap there");
     }
 
-    // Answers the open dialog with one of its buttons; null (back) cancels it.
+    // Answers the open alert with one of its buttons; null (back) cancels it.
     void Answer(string button)
     {
+        var a = _dialogs.FirstOrDefault() ?? throw new InvalidOperationException("no dialog is open");
         bool Is(string b) => b != null && string.Equals(button, b, StringComparison.OrdinalIgnoreCase);
-        switch (_dialogs.FirstOrDefault())
-        {
-            case AlertArguments a when button == null || Is(a.Accept) || Is(a.Cancel): a.SetResult(Is(a.Accept)); break;
-            case ActionSheetArguments s when button == null || SheetButtons(s).Any(Is): s.SetResult(button == null ? s.Cancel : SheetButtons(s).First(Is)); break;
-            case null: throw new InvalidOperationException("no dialog is open");
-            default: throw new InvalidOperationException("no such button on the dialog");
-        }
+        if (button != null && !Is(a.Accept) && !Is(a.Cancel)) throw new InvalidOperationException("no such button on the dialog");
+        a.SetResult(Is(a.Accept));
         _dialogs.RemoveAt(0);
     }
 }

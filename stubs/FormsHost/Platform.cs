@@ -107,10 +107,3 @@ sealed class FileProperties : IDeserializer
         return Task.CompletedTask;
     }
 }
-
-sealed class PhoneScreenInfo : DeviceInfo
-{
-    public override Size PixelScreenSize => new(1080, 1920);
-    public override Size ScaledScreenSize => new(360, 640);
-    public override double ScalingFactor => 3;
-}
