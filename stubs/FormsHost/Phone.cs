@@ -176,13 +176,13 @@ public sealed class Phone
         for (Element e = page; e is Page p; e = e.Parent) foreach (var t in p.ToolbarItems) yield return t;
     }
 
-    Element Find(string key)
+    Element Find(string key, Type kind = null)
     {
-        var all = Visible(CurrentPage).ToList();
+        var all = Visible(CurrentPage).Where(e => kind?.IsInstanceOfType(e) != false).ToList();
         return all.FirstOrDefault(e => e.StyleId == key)
             ?? all.FirstOrDefault(e => string.Equals(Text(e), key, StringComparison.OrdinalIgnoreCase))
             ?? all.FirstOrDefault(e => Text(e)?.Contains(key, StringComparison.OrdinalIgnoreCase) == true)
-            ?? throw new InvalidOperationException($"nothing named or labelled '{key}' on this page");
+            ?? throw new InvalidOperationException($"no {kind?.Name ?? "view"} named or labelled '{key}' on this page");
     }
 
     static string Text(Element e) => e switch
@@ -191,7 +191,7 @@ public sealed class Phone
         Image i when Tappable(i) => ImageName(i.Source), _ => e.GetType().GetProperty("Text")?.GetValue(e) as string,
     };
 
-    T Find<T>(string key) where T : Element => Find(key) as T ?? throw new InvalidOperationException($"'{key}' is not a {typeof(T).Name}");
+    T Find<T>(string key) where T : Element => (T)Find(key, typeof(T));
 
     void Execute(string line)
     {
@@ -209,8 +209,8 @@ public sealed class Phone
             case "type": Find<InputView>(Target()).Text = parts.Length > 2 ? parts[2] : ""; break;
             case "pick":
                 var picker = Find<Picker>(Target());
-                picker.SelectedIndex = int.TryParse(Value(), out var n) ? n : picker.Items.IndexOf(picker.Items.FirstOrDefault(s => string.Equals(s, Value(), StringComparison.OrdinalIgnoreCase))
-                    ?? throw new InvalidOperationException($"no '{Value()}' in {picker.StyleId}"));
+                int at = int.TryParse(Value(), out var n) ? n : picker.Items.ToList().FindIndex(s => string.Equals(s, Value(), StringComparison.OrdinalIgnoreCase));
+                picker.SelectedIndex = at >= 0 && at < picker.Items.Count ? at : throw new InvalidOperationException($"no item '{Value()}' in {Target()}");
                 break;
             case "date": Find<DatePicker>(Target()).Date = DateTime.ParseExact(Value(), "yyyy-MM-dd", null); break;
             case "time": Find<TimePicker>(Target()).Time = TimeSpan.ParseExact(Value(), "hh\\:mm", null); break;
