@@ -1,0 +1,219 @@
+using System.Net;
+using System.Net.Http.Json;
+using System.Text.Json;
+using FormsHost;
+using Xunit;
+
+namespace Fensarel.Tests;
+
+// One job a test, driven through the pages on the phone stand-in against the backend stand-in.
+public class BackendJobTests
+{
+    Phone _phone = AppFixture.Phone();
+    static readonly HttpClient Api = new() { BaseAddress = new Uri(AppFixture.ApiUrl) };
+    readonly string _id = Guid.NewGuid().ToString("N")[..6];
+
+    string Email => $"u{_id}@mail.com";
+    string Reg => "LAG" + _id.ToUpperInvariant();
+    readonly string Mobile = "0803" + Random.Shared.Next(1000000, 9999999);
+
+    string Do(params string[] commands)
+    {
+        foreach (var c in commands)
+            try { _phone.Do(c); }
+            catch (InvalidOperationException e) { throw new InvalidOperationException($"{c}: {e.Message}\n{_phone.Screen}", e); }
+        return _phone.Screen;
+    }
+
+    static JsonElement Post(string path, object body) =>
+        JsonDocument.Parse(Api.PostAsJsonAsync(path, body).Result.Content.ReadAsStringAsync().Result).RootElement;
+
+    // A user with a Premium motor policy (two instalments, the first paid), set up through the backend's own endpoints.
+    string MotorPolicy()
+    {
+        Api.PostAsJsonAsync("account/signup", new { email = Email, firstName = "Ada", lastName = "Obi", dateOfBirth = "1980-01-01", telephone = Mobile, password = "secret1", passwordConfirmation = "secret1" }).Wait();
+        Api.PostAsJsonAsync("api/CustomerInfo", new { Email, Telephone = Mobile, Surname = "Obi", Othernames = "Ada", DateOfBirth = "1980-01-01" }).Wait();
+        Api.PostAsJsonAsync("api/VehicleInfo", new { Email, Product = "Premium", RegistrationNumber = Reg, ChasisNumber = "JTDBR32E720123456", CommencementDate = DateTime.Today.ToString("yyyy/MM/dd"), VehicleValue = 3000000 }).Wait();
+        var photos = new MultipartFormDataContent();
+        foreach (var view in new[] { "DiagonalView", "ChasisView", "FrontView", "RearView", "LeftView", "RightView", "VehicleLicense" })
+            photos.Add(new ByteArrayContent(new byte[] { 1 }), $"\"{Reg}|{view}\"", "\"p.jpg\"");
+        Api.PostAsync("api/VehicleImages", photos).Wait();
+        Api.PostAsJsonAsync("api/Payment", new { PaymentMode = "Bank Transfer", PaymentReference = "T1", PolicyType = $"Motor/Premium/{Reg}", PaymentStatus = "Pending", Email, ReferenceNumber = "MTR/MOB/", AmountPaid = 78750, AmountDue = 157500, InstallmentNo = 1, NoOfInstallments = 2 }).Wait();
+        return Post("api/ClientLogin", new { Email = Mobile, RegistrationNumber = "" })[0].GetProperty("PolicyNo").GetString()!;
+    }
+
+    string SignIn() => Do("tap Sign in", $"type txtEmail {Email}", "type txtPassword secret1", "tap SUBMIT");
+
+    // Quote, customer, vehicle and photos for Premium cover of a 4,000,000 vehicle, up to the payment page.
+    string MotorCoverToPayment() => Do("tap Explore", "tap tab_products", "item non_life_view 0", "tap GET A QUOTE",
+        "date dateOfBirth 1980-01-01", "pick pickerGender Male", $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "pick pickerProduct Premium",
+        "type txtVehicleValue 4000000", "tap Submit", "tap BUY", "type txtSurname Obi", "type txtOthernames Ada", "pick pickerTitle Mr",
+        "type txtAddress 1 Marina", "pick pickerState Lagos", "pick pickerLGA 0", "tap pickIdentification", "tap pickUtilityBill", "tap Next",
+        $"type txtRegistrationNumber {Reg}", "type txtChasisNumber JTDBR32E720123456", "type txtEngineNumber 2ZR123456", "pick pickerCarMake Toyota",
+        "pick pickerCarModel 0", "type txtYearManufactured 2018", "pick pickerColour Black", "pick pickerUsage Private", "tap Next",
+        "pick pickerInspectionMethod Photos", "tap pickDashboard", "tap pickChasisNumber", "tap pickFrontView", "tap pickRearView", "tap pickLeftView",
+        "tap pickRightView", "tap pickVehicleLicense", "tap Next");
+
+    JsonElement Purchase() => Post("api/Transaction", new { Email, RegistrationNumber = Reg });
+
+    [Fact]
+    public void SignUpThenSignInReachesTheDashboard()
+    {
+        var screen = Do("tap Sign up", "type txtFirstName Ada", "type txtLastName Obi", "date dateOfBirth 1990-05-01", $"type txtTelephone {Mobile}",
+            $"type txtEmail {Email}", "type txtPassword secret1", "type txtConfirmPassword secret1", "tap SUBMIT");
+        Assert.Contains("(DashBoardPage)", screen);
+        Assert.Contains("\"Ada Obi\"", screen);
+
+        _phone = AppFixture.Phone();
+        Assert.Contains("(DashBoardPage)", SignIn());
+    }
+
+    [Fact]
+    public void MotorQuoteIsComputedFromTheVehicleValue()
+    {
+        var screen = Do("tap Explore", "tap tab_products", "item non_life_view 0", "tap GET A QUOTE", "date dateOfBirth 1980-01-01",
+            "pick pickerGender Male", $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "pick pickerProduct Premium", "type txtVehicleValue 4000000", "tap Submit");
+        Assert.Contains("lblInstallmentPremium \"#200,000\"", screen);
+        Assert.Contains("lblInstallmentFees \"#105,000\"", Do("pick pickerInstallment 1"));
+    }
+
+    [Fact]
+    public void MotorCoverPaidByBankTransferIsRecorded()
+    {
+        Assert.Contains("(VehiclePaymentInfoPage)", MotorCoverToPayment());
+        var screen = Do("pick pickerInstallment 1", "pick pickerPaymentMode Bank Transfer", "pick pickerBank GTBank", "type txtReferenceNo TRF001",
+            "tap chkAgree", "tap Make Payment");
+        Assert.Contains("[ALERT] Success", screen);
+        var purchase = Purchase();
+        Assert.Equal("Pending", purchase.GetProperty("PaymentStatus").GetString());
+        Assert.Equal(210000, purchase.GetProperty("AmountDue").GetDecimal());
+        Assert.Equal(105000, purchase.GetProperty("PaymentDetails")[0].GetProperty("AmountPaid").GetDecimal());
+    }
+
+    [Fact]
+    public void MotorCoverByCardIsUnpaidUntilTheGatewayAnswersPaid()
+    {
+        MotorCoverToPayment();
+        Do("pick pickerPaymentMode Card", "type txtCardNumber 4111111111111111", "type txtExpiration 12/30", "type txtCVV2 123", "type txtPIN 1234",
+            "tap chkAgree", "tap Make Payment");
+        Assert.Contains("unpaid", Do("type txtOTP 12345", "tap btnSubmit"));
+        Assert.Equal(HttpStatusCode.NotFound, Api.PostAsJsonAsync("api/Transaction", new { Email, RegistrationNumber = Reg }).Result.StatusCode);
+        try
+        {
+            FensarelApi.Gateway.Paid = true;
+            Assert.Contains("(MainPage)", Do("answer Ok", "tap btnSubmit", "answer Ok"));
+            Assert.Equal("Paid", Purchase().GetProperty("PaymentStatus").GetString());
+        }
+        finally { FensarelApi.Gateway.Paid = false; }
+    }
+
+    [Fact]
+    public void ClaimWithItsPhotosIsApprovedForAssessment()
+    {
+        var policyNo = MotorPolicy();
+        SignIn();
+        var screen = Do("tap tab_claims", "item lvMotorPolicy 0", "tap chkAccidentalDamage", "tap chkDriver",
+            "type txtNarrationOfLoss Hit a pole", "type txtRoadWeatherCondition Wet", "tap Continue");
+        Assert.Contains("(ClaimInspectionImagesPage)", screen);
+        Do("tap pickCertificate", "answer Ok", "tap pickCertificate", "answer Ok", "tap Submit");
+        var claim = Api.GetFromJsonAsync<JsonElement>("api/ClaimForm/" + Mobile).Result[0];
+        Assert.Equal(policyNo, claim.GetProperty("PolicyNumber").GetString());
+        Assert.Equal(1, claim.GetProperty("ApprovalStatus").GetInt32());
+    }
+
+    [Fact]
+    public void MyPolicyShowsItsStatementAndRenewsTheNextInstalment()
+    {
+        var policyNo = MotorPolicy();
+        SignIn();
+        var screen = Do("tap tab_manage_policies", "item policyView 0");
+        Assert.Contains(policyNo, screen);
+        screen = Do("tap Account Statement");
+        Assert.Contains("=N= 78,750", screen);
+        Assert.Contains("txtTotalOutstanding \"=N= 78,750\"", screen);
+        screen = Do("back", "tap Renew / Extend");
+        Assert.Contains("lblInstallmentFees \"#78,750\"", screen);
+        Assert.Contains("[ALERT] Success", Do("pick pickerPaymentMode Bank Transfer", "pick pickerBank GTBank", "type txtReferenceNo TRF002", "tap chkAgree", "tap Make Payment"));
+        Assert.Equal("0", Post("account/statement", new { policyNo }).GetProperty("data")[1].GetProperty("totalOutstanding").GetString());
+    }
+
+    [Fact]
+    public void LifeQuoteIsComputedPerFrequency()
+    {
+        var screen = Do("tap Explore", "tap tab_products", "item life_view 1", "tap GET A QUOTE", "pick pickerProduct 1", "date dateOfBirth 1985-03-12",
+            "type txtTerm 10", "pick pickerFrequency Annual", "type txtSumAssured 1000000", "tap Compute Premium");
+        Assert.Contains("Premium (Annual): =N=", screen);
+        Assert.Contains("Premium (Monthly): =N=", screen);
+    }
+
+    [Fact]
+    public void TravelQuoteIsComputedFromDestinationAndDays()
+    {
+        var from = DateTime.Today.AddDays(7);
+        var screen = Do("tap Explore", "tap tab_products", "item non_life_view 3", "tap GET A QUOTE", "date dateOfBirth 1985-03-12",
+            $"date coverBegin {from:yyyy-MM-dd}", $"date coverEnd {from.AddDays(14):yyyy-MM-dd}", "pick pickerDestination United Kingdom",
+            $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "tap Submit", "answer Ok");
+        Assert.Contains("Your travel insurance cost is: =N=35,000", screen);
+    }
+
+    [Fact]
+    public void BrochureRequestIsSentAndNotified()
+    {
+        var screen = Do("tap Explore", "tap tab_products", "item non_life_view 0", "tap REQUEST A BROCHURE", "type txtFullName Ada Obi",
+            $"type txtPhone {Mobile}", $"type txtEmail {Email}", "tap SEND PRODUCT BROCHURE");
+        Assert.Contains("Brochure has been sent to your email", screen);
+        Assert.Contains(Api.GetFromJsonAsync<JsonElement>("api/Notification").Result.EnumerateArray(),
+            n => n.GetProperty("Message").GetString() == $"The Motor brochure was sent to {Email}.");
+    }
+
+    // The backend's rules, over HTTP.
+
+    [Fact]
+    public void WrongPasswordIsRefused()
+    {
+        MotorPolicy();
+        Assert.Equal("01", Post("account/login", new { email = Email, pin = "wrong" }).GetProperty("responseCode").GetString());
+    }
+
+    [Fact]
+    public void UnknownPolicyIsNotFound()
+    {
+        var r = Api.PostAsJsonAsync("api/LifePolicyQuery", new { PolicyNumber = "LIF/XXX/000000" }).Result;
+        Assert.Equal(HttpStatusCode.NotFound, r.StatusCode);
+        Assert.Equal("Policy not found", r.ReasonPhrase);
+    }
+
+    [Fact]
+    public void MottoStageFollowsThePurchase()
+    {
+        string Stage() { var r = Api.PostAsJsonAsync("api/MottoStage", new { Email, RegistrationNumber = Reg }).Result; return $"{(int)r.StatusCode} {r.ReasonPhrase}"; }
+        Assert.Equal("404 No registration found for this email", Stage());
+        Api.PostAsJsonAsync("api/CustomerInfo", new { Email, Telephone = Mobile, Surname = "Obi" }).Wait();
+        Assert.Equal("200 vehicle", Stage());
+        Api.PostAsJsonAsync("api/VehicleInfo", new { Email, Product = "Classic", RegistrationNumber = Reg, ChasisNumber = "JTDBR32E720123456", VehicleValue = 2000000 }).Wait();
+        Assert.Equal("200 vehicle_image", Stage());
+        var video = new MultipartFormDataContent { { new ByteArrayContent(new byte[] { 1 }), $"\"{Reg}|Video\"", "\"v.mp4\"" } };
+        Api.PostAsync("api/VehicleImages", video).Wait();
+        Assert.Equal("200 payment", Stage());
+        Api.PostAsJsonAsync("api/Payment", new { PaymentMode = "Bank Deposit", PolicyType = $"Motor/Classic/{Reg}", PaymentStatus = "Pending", Email, AmountPaid = 70000, AmountDue = 70000, NoOfInstallments = 1 }).Wait();
+        Assert.Equal("409 This vehicle is already insured", Stage());
+        Api.PostAsJsonAsync("api/VehicleInfo", new { Email, Product = "3rd Party", RegistrationNumber = Reg + "T", ChasisNumber = "JTDBR32E720123456", VehicleSize = "Bus" }).Wait();
+        Assert.Equal("third_party_payment", Api.PostAsJsonAsync("api/MottoStage", new { Email, RegistrationNumber = Reg + "T" }).Result.ReasonPhrase);
+    }
+
+    [Fact]
+    public void EachKeyVariantIsUnderstood()
+    {
+        MotorPolicy();
+        Assert.All(new object[] { new { email = Email, pin = "secret1" }, new { email = Email, password = "secret1" }, new { Email, Password = "secret1" } },
+            body => Assert.Equal("00", Post("account/login", body).GetProperty("responseCode").GetString()));
+        var a = Post("life/calculator", new { dob = "12-Mar-1985", product = 2, term = "10", paymentFrequency = "Annual", sumAssured = "1000000" });
+        var b = Post("life/calculator", new { dateOfBirth = "12-Mar-1985", productId = 2, term = "10", frequency = "Annual", sumAssured = "1000000" });
+        Assert.Equal(a.GetProperty("data").ToString(), b.GetProperty("data").ToString());
+        var app = Api.PostAsJsonAsync("api/EIPInfo", new { Surname = "Obi", Email, Telephone = Mobile, ProductId = 2, Term = 10, Frequency = "Annual", Premium = 15960 }).Result.Content.ReadAsStringAsync().Result;
+        Api.PostAsJsonAsync("api/GeneralPayment", new { PaymentMode = "Bank Transfer", PolicyType = $"Life/WLP/{app}", PaymentStatus = "Pending", Email, AmountPaid = 15960, AmountDue = 15960, NoOfInstallments = 1 }).Wait();
+        var policyNo = Post("account/login", new { Email, Password = "secret1" }).GetProperty("data").GetProperty("Policies").EnumerateArray()
+            .Select(p => p.GetProperty("PolicyNo").GetString()).Single(p => p!.StartsWith("LIF"));
+        Assert.Equal(Post("api/LifePolicyQuery", new { PolicyNumber = policyNo }).ToString(), Post("api/LifePolicyQuery", new { policyno = policyNo }).ToString());
+    }
+}
