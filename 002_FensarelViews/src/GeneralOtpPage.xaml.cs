@@ -111,7 +111,7 @@ namespace Fensarel.Views {
                     await Navigation.PopToRootAsync();
                 }
                 else {
-                    await DisplayAlert("Transaction Successful", result.message, "Ok");
+                    await DisplayAlert("Transaction Failed", result.message, "Ok");
                     overlay.IsVisible = false;
                 }
             }

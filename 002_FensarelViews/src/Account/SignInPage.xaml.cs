@@ -47,7 +47,6 @@ namespace Fensarel.Views.Account {
                 this.overlay.IsVisible = false;
                 if (result.responseCode == "00")
                 {
-                    Application.Current.Properties["agentCode"] = result.data.AgentCode;
                     Application.Current.Properties["email"] = this.txtEmail.Text;
                     if (!string.IsNullOrEmpty(this.txtPassword.Text))
                     {
@@ -58,6 +57,7 @@ namespace Fensarel.Views.Account {
                     Application.Current.Properties["UserId"] = result.data.UserId;
                     if (!string.IsNullOrEmpty(result.data.AgentCode))
                     {
+                        Application.Current.Properties["agentCode"] = result.data.AgentCode;
                         Application.Current.Properties["firstName"] = result.data.AgentName;
                     }
                     App._isAuthenticated = true;

@@ -133,10 +133,7 @@ namespace Fensarel.Views.Claims
             Driver.isLicensed = chkOwnLicense.IsChecked;
             Driver.isConsumedAlcohol = chkAlcoholConsumed.IsChecked;
             Driver.isResposibilityAdmitted = chkAdmissionOfResponsibility.IsChecked;
-            // ResponsibilityDetails is never bound in the XAML, so it is normally null here and
-            // this test passes. The editor text is then copied even when the checkbox is
-            // unchecked, which means the placeholder-like default text can be sent.
-            if (Driver.ResponsibilityDetails != "Details for Admission of responsibility for accident")
+            if (txtAdmissionDetails.Text != "Details for Admission of responsibility for accident")
             {
                 Driver.ResponsibilityDetails = txtAdmissionDetails.Text.Trim();
             }

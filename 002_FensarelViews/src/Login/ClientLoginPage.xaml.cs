@@ -116,8 +116,8 @@ namespace Fensarel.Views.Login
                 overlay.IsVisible = false;
 
                 //save data in app properties
-                Application.Current.Properties["email"] = response.FirstOrDefault().email;
-                Application.Current.Properties["telephone"] = response.FirstOrDefault().phone;
+                Application.Current.Properties["email"] = mat.email;
+                Application.Current.Properties["telephone"] = mat.phone;
 
 
                 // Only these two names open a page. Any other non-null value opens nothing and

@@ -119,7 +119,7 @@ namespace Fensarel.Views.Product.Motor
                 }
                 else
                 {
-                    await DisplayAlert("Transaction Successful", data.message, "Ok");
+                    await DisplayAlert("Transaction Failed", data.message, "Ok");
                     overlay.IsVisible = false;
 
                 }
