@@ -6,7 +6,5 @@ namespace java.io
         public readonly System.IO.Stream stream;
 
         public InputStream(System.IO.Stream stream) { this.stream = stream; }
-
-        public int read() => stream.ReadByte();
     }
 }

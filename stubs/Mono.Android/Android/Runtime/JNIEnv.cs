@@ -280,10 +280,8 @@ namespace Android.Runtime
             return a;
         }
 
-        public static IntPtr NewArray(byte[] array) => Ref(Clone(array));
         public static IntPtr NewArray<T>(T[] array) => Ref(Clone(array));
 
-        public static void CopyArray(IntPtr src, byte[] dest) => CopyInto((Array)Deref(src), dest);
         public static void CopyArray(byte[] src, IntPtr dest) => CopyInto(src, (Array)Deref(dest));
         public static void CopyArray<T>(IntPtr src, T[] dest) => CopyInto((Array)Deref(src), dest);
 

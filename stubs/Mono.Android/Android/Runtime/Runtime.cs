@@ -23,8 +23,7 @@ namespace Android.Runtime
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class RegisterFieldAttribute : Attribute
     {
-        public RegisterFieldAttribute(string name) { Name = name; }
-        public string Name { get; }
+        public RegisterFieldAttribute(string name) { }
     }
 
     public interface IJavaObject : IDisposable
@@ -32,7 +31,7 @@ namespace Android.Runtime
         IntPtr Handle { get; }
     }
 
-    public enum JniHandleOwnership { DoNotTransfer, TransferLocalRef, TransferGlobalRef }
+    public enum JniHandleOwnership { DoNotTransfer, TransferLocalRef }
 
     // One JNI argument; the callee's signature says which member holds it.
     [StructLayout(LayoutKind.Explicit)]
