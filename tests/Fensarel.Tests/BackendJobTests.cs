@@ -1,3 +1,4 @@
+#pragma warning disable xUnit1031 // the phone stand-in drives the app synchronously; these calls run beside it
 using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
@@ -181,6 +182,18 @@ public class BackendJobTests
         var r = Api.PostAsJsonAsync("api/LifePolicyQuery", new { PolicyNumber = "LIF/XXX/000000" }).Result;
         Assert.Equal(HttpStatusCode.NotFound, r.StatusCode);
         Assert.Equal("Policy not found", r.ReasonPhrase);
+    }
+
+    [Fact]
+    public void TravelApplicationIsPricedWithItsLoadingsAndIssuedWhenPaid()
+    {
+        var from = DateTime.Today.AddDays(7);
+        var id = Api.PostAsJsonAsync("api/TravelInfo", new { Surname = "Obi", Email, Telephone = Mobile, PassportNo = "A1", Destination = "United Kingdom",
+            CoverBegins = $"{from:yyyy-MM-dd}", CoverEnds = $"{from.AddDays(14):yyyy-MM-dd}", PreExistingMedicalCondition = true }).Result.Content.ReadAsStringAsync().Result;
+        var photo = new MultipartFormDataContent { { new ByteArrayContent(new byte[] { 1 }), $"\"{id}|identification\"", "\"p.jpg\"" } };
+        Assert.Equal("45500", Api.PostAsync("api/TravelPhoto", photo).Result.Content.ReadAsStringAsync().Result);
+        Api.PostAsJsonAsync("api/GeneralPayment", new { PaymentMode = "Bank Transfer", PolicyType = $"Travel/TRV/{id}", PaymentStatus = "Pending", Email, AmountPaid = 45500, AmountDue = 45500 }).Wait();
+        Assert.Equal("45500", Post("api/Transaction", new { Email, RegistrationNumber = id }).GetProperty("PaymentDetails")[0].GetProperty("AmountPaid").ToString());
     }
 
     [Fact]
