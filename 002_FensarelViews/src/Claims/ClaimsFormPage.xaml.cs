@@ -143,7 +143,12 @@ namespace Fensarel.Views.Claims
                 // The claim id is read from the HTTP reason phrase, not the body; a non-numeric
                 // phrase throws here and lands in the catch below, so no navigation happens.
                 _motorClaim.MotorClaimId = long.Parse(response.ReasonPhrase);
-                await Navigation.PushAsync(new ClaimInspectionImagesPage(_motorClaim.MotorClaimId));
+                if (!_motorClaim.isDriverPolicyHolder)
+                    await Navigation.PushAsync(new DriverFormPage(_motorClaim.MotorClaimId, _motorClaim.isOtherVehicleInvolved));
+                else if (_motorClaim.isOtherVehicleInvolved)
+                    await Navigation.PushAsync(new ThirdPartyDetailsPage(_motorClaim.MotorClaimId));
+                else
+                    await Navigation.PushAsync(new ClaimInspectionImagesPage(_motorClaim.MotorClaimId));
 
             }
             catch (Exception ex)

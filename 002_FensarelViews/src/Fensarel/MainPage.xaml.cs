@@ -49,5 +49,39 @@ namespace Fensarel
         {
            await Navigation.PushAsync(new SignInPage(), true);
         }
+
+        public async void OnLinkTapped(object sender, EventArgs e)
+        {
+            switch (int.Parse(((TappedEventArgs)e).Parameter.ToString()))
+            {
+                case 0:
+                    await Navigation.PushAsync(new Views.Login.AgentLoginPage());
+                    break;
+                case 1:
+                    await Navigation.PushAsync(new Views.Login.ClientLoginPage("DuePoliciesPage"));
+                    break;
+                case 2:
+                    await Navigation.PushAsync(new Views.Product.Motor.ContinueMottoRegPage());
+                    break;
+                case 3:
+                    await Navigation.PushAsync(new Views.Product.TrackPage());
+                    break;
+                case 4:
+                    await Navigation.PushAsync(new Views.Claims.TrackMotorClaimPage());
+                    break;
+                case 5:
+                    await Navigation.PushAsync(new Views.Renewal.LifeRenewalPage());
+                    break;
+                case 6:
+                    await Navigation.PushAsync(new RequestStatement());
+                    break;
+                case 7:
+                    await Navigation.PushAsync(new Views.Others.NotificationPage());
+                    break;
+                case 8:
+                    await Navigation.PushAsync(new Views.Others.ContactPage());
+                    break;
+            }
+        }
     }
 }
