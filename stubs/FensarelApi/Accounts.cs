@@ -11,6 +11,9 @@ public record BrochureIn(string? Name, string? Phone, string? Email, string? Cat
 
 public static class Accounts
 {
+    // Brochure requests as received, for tests to read in-process.
+    public static readonly List<BrochureIn> Brochures = new();
+
     public static void Map(WebApplication app, RouteGroupBuilder api, Store s)
     {
         // One login for the three pages that send {email, pin}, {email, password} and {Email, Password}.
@@ -68,6 +71,7 @@ public static class Accounts
                 if (string.IsNullOrWhiteSpace(b.Email) || string.IsNullOrWhiteSpace(b.Name)) return ApiHost.Fail(c, 400, "Name and email are required");
                 if (b.Category is not ("Savings" or "Life" or "Motor" or "Travel")) return ApiHost.Fail(c, 400, "Unknown brochure category");
                 if (string.IsNullOrEmpty(b.Data) || !b.Data.All(Uri.IsHexDigit)) return ApiHost.Fail(c, 400, "Device not recognised");
+                Brochures.Add(b);
                 s.Notify($"The {b.Category} brochure was sent to {b.Email.Trim()}.");
                 return Results.Ok();
             }
