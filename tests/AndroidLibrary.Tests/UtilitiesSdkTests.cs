@@ -61,8 +61,8 @@ public class UtilitiesSdkTests
         {
             var encrypted = UtilitiesSDK.Encrypt(mechanism, mode, key, iv, data);
             Assert.Equal(RC.Success, encrypted.ReturnCode);
-            Assert.Equal(cipherText, encrypted.OutputData);
-            Assert.Equal(data, UtilitiesSDK.Decrypt(mechanism, mode, key, iv, cipherText).OutputData);
+            Assert.Equal(cipherText, encrypted.GetOutputData());
+            Assert.Equal(data, UtilitiesSDK.Decrypt(mechanism, mode, key, iv, cipherText).GetOutputData());
         }
     }
 
@@ -70,21 +70,21 @@ public class UtilitiesSdkTests
     public void AesCtrWithMasterKeyPutsItsCounterFirst()
     {
         byte[] key = RandomNumberGenerator.GetBytes(16), data = RandomNumberGenerator.GetBytes(20);
-        var output = UtilitiesSDK.EncryptAESCTRWithMasterKey(key, data).OutputData;
-        Assert.Equal(data, UtilitiesSDK.DecryptAESCTRWithMasterKey(key, output).OutputData);
-        Assert.Equal(output[16..], UtilitiesSDK.Encrypt(C.CipherMechanismAes, C.CipherModeCtr, key, output[..16], data).OutputData);
+        var output = UtilitiesSDK.EncryptAESCTRWithMasterKey(key, data).GetOutputData();
+        Assert.Equal(data, UtilitiesSDK.DecryptAESCTRWithMasterKey(key, output).GetOutputData());
+        Assert.Equal(output[16..], UtilitiesSDK.Encrypt(C.CipherMechanismAes, C.CipherModeCtr, key, output[..16], data).GetOutputData());
     }
 
     [Fact]
     public void HashAndHmacMatchDotNet()
     {
         byte[] key = RandomNumberGenerator.GetBytes(20), data = RandomNumberGenerator.GetBytes(50);
-        Assert.Equal(MD5.HashData(data), UtilitiesSDK.Hash(C.HashMd5, data).OutputData);
-        Assert.Equal(SHA1.HashData(data), UtilitiesSDK.Hash(C.HashSha1, data).OutputData);
-        Assert.Equal(SHA256.HashData(data), UtilitiesSDK.Hash(C.HashSha256, data).OutputData);
-        Assert.Equal(HMACMD5.HashData(key, data), UtilitiesSDK.Hmac(C.HashMd5, key, data).OutputData);
-        Assert.Equal(HMACSHA1.HashData(key, data), UtilitiesSDK.Hmac(C.HashSha1, key, data).OutputData);
-        Assert.Equal(HMACSHA256.HashData(key, data), UtilitiesSDK.Hmac(C.HashSha256, key, data).OutputData);
+        Assert.Equal(MD5.HashData(data), UtilitiesSDK.Hash(C.HashMd5, data).GetOutputData());
+        Assert.Equal(SHA1.HashData(data), UtilitiesSDK.Hash(C.HashSha1, data).GetOutputData());
+        Assert.Equal(SHA256.HashData(data), UtilitiesSDK.Hash(C.HashSha256, data).GetOutputData());
+        Assert.Equal(HMACMD5.HashData(key, data), UtilitiesSDK.Hmac(C.HashMd5, key, data).GetOutputData());
+        Assert.Equal(HMACSHA1.HashData(key, data), UtilitiesSDK.Hmac(C.HashSha1, key, data).GetOutputData());
+        Assert.Equal(HMACSHA256.HashData(key, data), UtilitiesSDK.Hmac(C.HashSha256, key, data).GetOutputData());
     }
 
     [Fact]
@@ -92,10 +92,10 @@ public class UtilitiesSdkTests
     {
         byte[] password = "secret"u8.ToArray(), salt = RandomNumberGenerator.GetBytes(16);
         Assert.Equal(Rfc2898DeriveBytes.Pbkdf2(password, salt, 1000, HashAlgorithmName.SHA256, 40), new PBKDF2_HMAC_SHA256().GenerateDerivedKey(password, salt, 1000, 40));
-        Assert.Equal(Rfc2898DeriveBytes.Pbkdf2(password, salt, 10, HashAlgorithmName.SHA1, 24), UtilitiesSDK.DeriveKey(C.HashSha1, password, salt, 10, 24).OutputData);
+        Assert.Equal(Rfc2898DeriveBytes.Pbkdf2(password, salt, 10, HashAlgorithmName.SHA1, 24), UtilitiesSDK.DeriveKey(C.HashSha1, password, salt, 10, 24).GetOutputData());
         var random = UtilitiesSDK.GenerateRandomByteArray(16);
-        Assert.Equal(16, random.OutputData.Length);
-        Assert.NotEqual(random.OutputData, UtilitiesSDK.GenerateRandomByteArray(16).OutputData);
+        Assert.Equal(16, random.GetOutputData().Length);
+        Assert.NotEqual(random.GetOutputData(), UtilitiesSDK.GenerateRandomByteArray(16).GetOutputData());
     }
 
     [Fact]
