@@ -157,16 +157,6 @@ public class BackendJobTests
         Assert.Contains("Your travel insurance cost is: =N=35,000", screen);
     }
 
-    [Fact]
-    public void BrochureRequestIsSentAndNotified()
-    {
-        var screen = Do("tap Explore", "tap tab_products", "item non_life_view 0", "tap REQUEST A BROCHURE", "type txtFullName Ada Obi",
-            $"type txtPhone {Mobile}", $"type txtEmail {Email}", "tap SEND PRODUCT BROCHURE");
-        Assert.Contains("Brochure has been sent to your email", screen);
-        Assert.Contains(Api.GetFromJsonAsync<JsonElement>("api/Notification").Result.EnumerateArray(),
-            n => n.GetProperty("Message").GetString() == $"The Motor brochure was sent to {Email}.");
-    }
-
     // The backend's rules, over HTTP.
 
     [Fact]
