@@ -30,22 +30,22 @@ public class JoinTests
     }
 
     [Theory]
-    [InlineData("Agent sign in", "type txtEmail agent@fensarel.test;type txtPassword agent1;tap Submit", "[ALERT] Logged In: Welcome Ada Obi")]
-    [InlineData("Renew by phone and registration number", "type txtPhoneNumber {phone};type txtRegNumber {reg};tap Login", "{policy}")]
-    [InlineData("Continue motor registration", "type txtExistingEmail {email};type txtRegistrationNumber NEW{id};tap Continue", "(VehicleInfoPage)")]
-    [InlineData("Track a purchase", "type txtEmail {email};type txtRegNumber {reg};tap Track", "{policy}")]
-    [InlineData("Renew by phone and registration number", "type txtPhoneNumber {phone};type txtRegNumber {reg};tap Login;back;back;tap Track claims", "{policy}")]
-    [InlineData("Renew a life policy", "type txtPolicyNo {life};tap Get Details", "lblInstallmentFees \"#10,000\"")]
-    [InlineData("Request a statement", "type txtPolicyNo {policy};tap View Statement", "36,750")]
-    [InlineData("Notifications", "show", "Policy {policy}")]
-    [InlineData("Contact us", "tap envelop", "[opened mailto:")]
-    public void EachLandingEntryOpensItsPageAndDoesItsJob(string entry, string commands, string expected)
+    [InlineData("tap Agent sign in;type txtEmail agent@fensarel.com;type txtPassword agent1;tap Submit", "[ALERT] Logged In: Welcome Ada Obi")]
+    [InlineData("tap Renew by phone and registration number;type txtPhoneNumber {phone};type txtRegNumber {reg};tap Login", "{policy}")]
+    [InlineData("tap Continue motor registration;type txtExistingEmail {email};type txtRegistrationNumber NEW{id};tap Continue", "(VehicleInfoPage)")]
+    [InlineData("tap Track a purchase;type txtEmail {email};type txtRegNumber {reg};tap Track", "{policy}")]
+    [InlineData("tap Renew by phone and registration number;type txtPhoneNumber {phone};type txtRegNumber {reg};tap Login;back;back;tap Track claims", "{policy}")]
+    [InlineData("tap Renew a life policy;type txtPolicyNo {life};tap Get Details", "lblInstallmentFees \"#10,000\"")]
+    [InlineData("tap Request a statement;type txtPolicyNo {policy};tap View Statement", "36,750")]
+    [InlineData("tap Notifications", "Policy {policy}")]
+    [InlineData("tap Contact us;tap envelop", "[opened mailto:")]
+    public void EachLandingEntryOpensItsPageAndDoesItsJob(string commands, string expected)
     {
         var policy = Backend.MotorPolicy(Email, _phoneNo, "REG" + _id);
         Backend.Claim(policy);
         var life = Backend.LifePolicy(Email, _phoneNo);
         string Fill(string t) => t.Replace("{phone}", _phoneNo).Replace("{reg}", "REG" + _id).Replace("{email}", Email).Replace("{id}", _id).Replace("{policy}", policy).Replace("{life}", life);
-        Assert.Contains(Fill(expected), Do(new[] { "tap " + entry }.Concat(commands.Split(';').Select(Fill))));
+        Assert.Contains(Fill(expected), Do(commands.Split(';').Select(Fill)));
     }
 
     [Fact]
