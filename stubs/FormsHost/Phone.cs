@@ -123,7 +123,7 @@ public sealed class Phone
         TimePicker t => $"time {Name(t)}{t.Time:hh\\:mm}",
         _ when CheckProperty(e) is { } c => $"checkbox {Name(e)}{((bool)c.GetValue(e) ? "[x]" : "[ ]")} {e.GetType().GetProperty("Text")?.GetValue(e)}",
         Image i when Tappable(i) => $"image {Name(i)}{ImageName(i.Source)} (tap)",
-        ListView lv => $"list {Name(lv)}" + (lv.TemplatedItems.Count == 0 ? "(empty)" : "") + string.Concat(Enumerable.Range(0, lv.TemplatedItems.Count).Select(i =>
+        ListView lv => $"list {lv.StyleId}" + (lv.TemplatedItems.Count == 0 ? " (empty)" : "") + string.Concat(Enumerable.Range(0, lv.TemplatedItems.Count).Select(i =>
             $"\n    {(Equals(lv.TemplatedItems[i].BindingContext, lv.SelectedItem) ? "*" : " ")}{i}: {CellText(lv.TemplatedItems[i])}")),
         WebView w => $"web {Name(w)}{(w.Source as UrlWebViewSource)?.Url}",
         ActivityIndicator { IsRunning: true } => "(busy)",
