@@ -107,7 +107,16 @@ public sealed class Phone
             foreach (var d in Visible(child)) yield return d;
     }
 
-    static string Name(Element e) => string.IsNullOrEmpty(e.StyleId) ? "" : e.StyleId + " ";
+    static string Name(Element e) => Id(e) is string id ? id + " " : "";
+
+    // A control's x:Name, or for an unnamed entry or editor the path its text is bound to ("Client.NextOfKinName").
+    static string Id(Element e) => !string.IsNullOrEmpty(e.StyleId) ? e.StyleId : e is InputView v ? BoundPath(v, InputView.TextProperty) : null;
+
+    static string BoundPath(BindableObject o, BindableProperty property)
+    {
+        var context = typeof(BindableObject).GetMethod("GetContext", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { property });
+        return (context?.GetType().GetField("Binding")?.GetValue(context) as Binding)?.Path;
+    }
     static bool Tappable(Element e) => e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
     static string TapMark(Element e) => Tappable(e) ? " (tap)" : "";
 
@@ -179,7 +188,7 @@ public sealed class Phone
     Element Find(string key, Type kind = null)
     {
         var all = Visible(CurrentPage).Where(e => kind?.IsInstanceOfType(e) != false).ToList();
-        return all.FirstOrDefault(e => e.StyleId == key)
+        return all.FirstOrDefault(e => Id(e) == key)
             ?? all.FirstOrDefault(e => string.Equals(Text(e), key, StringComparison.OrdinalIgnoreCase))
             ?? all.FirstOrDefault(e => Text(e)?.Contains(key, StringComparison.OrdinalIgnoreCase) == true)
             ?? throw new InvalidOperationException($"no {kind?.Name ?? "view"} named or labelled '{key}' on this page");
