@@ -2,6 +2,7 @@
 using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using FormsHost;
 using Xunit;
 
@@ -17,6 +18,7 @@ public class BackendJobTests
     string Email => $"u{_id}@mail.com";
     string Reg => "LAG" + _id.ToUpperInvariant();
     readonly string Mobile = "0803" + Random.Shared.Next(1000000, 9999999);
+    static readonly DateTime Dob = DateTime.Today.AddYears(-40);
 
     string Do(params string[] commands)
     {
@@ -54,6 +56,17 @@ public class BackendJobTests
         "pick pickerCarModel 0", "type txtYearManufactured 2018", "pick pickerColour Black", "pick pickerUsage Private", "tap Next",
         "pick pickerInspectionMethod Photos", "tap pickDashboard", "tap pickChasisNumber", "tap pickFrontView", "tap pickRearView", "tap pickLeftView",
         "tap pickRightView", "tap pickVehicleLicense", "tap Next");
+
+    // The details TravelPage and LifeCombinedPage both ask for (next of kin bound to `model`), then a bank transfer on the payment page.
+    string[] ApplyAndPayByBank(string model) => ["type txtSurname Obi", "type txtOthernames Ada", "pick pickerGender Female", "pick pickerTitle Mrs",
+        "pick pickerMaritalStatus Married", $"date dateOfBirth {Dob:yyyy-MM-dd}", $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "type txtAddress 1 Marina",
+        "pick pickerState Lagos", "pick pickerLGA 0", "type txtOccupation Nurse", "tap pickIdentification", $"type {model}.NextOfKinName Ike Obi",
+        $"type {model}.NextOfKinAddress 2 Broad St", $"type {model}.NextOfKinTelephone 08037654321", $"type {model}.NextOfKinRelationship Husband", "tap chkAgree",
+        "tap Next", "answer Ok", "pick pickerPaymentMode Bank Transfer", "pick pickerBank GTBank", "type txtReferenceNo TRF003", "tap chkAgree", "tap Make Payment"];
+
+    // The first payment on the newest policy of a product issued to Obi Ada, as the backend recorded it.
+    JsonElement Bought(string product) => Post("api/Transaction", new { Email, RegistrationNumber =
+        Regex.Match(Api.GetStringAsync("api/Notification").Result, $@"Policy (\S+) \({product}\) issued to Obi Ada").Groups[1].Value }).GetProperty("PaymentDetails")[0];
 
     JsonElement Purchase() => Post("api/Transaction", new { Email, RegistrationNumber = Reg });
 
@@ -139,22 +152,28 @@ public class BackendJobTests
     }
 
     [Fact]
-    public void LifeQuoteIsComputedPerFrequency()
+    public void LifeQuoteThenApplicationPaidByBankTransfer()
     {
-        var screen = Do("tap Explore", "tap tab_products", "item life_view 1", "tap GET A QUOTE", "pick pickerProduct 1", "date dateOfBirth 1985-03-12",
-            "type txtTerm 10", "pick pickerFrequency Annual", "type txtSumAssured 1000000", "tap Compute Premium");
-        Assert.Contains("Premium (Annual): =N=", screen);
-        Assert.Contains("Premium (Monthly): =N=", screen);
+        string[] plan = ["pick pickerProduct 1", $"date dateOfBirth {Dob:yyyy-MM-dd}", "type txtTerm 10", "pick pickerFrequency Annual", "type txtSumAssured 1000000"];
+        var screen = Do(["tap Explore", "tap tab_products", "item life_view 1", "tap GET A QUOTE", .. plan, "tap Compute Premium"]);
+        Assert.Contains("Premium (Annual): =N=15,600", screen);
+        Assert.Contains("Premium (Monthly): =N=1,365", screen);
+        Do(["tap Buy now", .. plan, "type txtOfficeAddress 3 Broad St", "type txtOfficeTelephone 08030000000", "pick pickerPreferredCorrespondence Email",
+            "tap pickPassportPhoto", .. ApplyAndPayByBank("Client")]);
+        Assert.Equal(15600, Bought("Life WLP").GetProperty("AmountPaid").GetDecimal());
     }
 
     [Fact]
-    public void TravelQuoteIsComputedFromDestinationAndDays()
+    public void TravelQuoteThenApplicationWithAMedicalConditionPaidByBankTransfer()
     {
         var from = DateTime.Today.AddDays(7);
-        var screen = Do("tap Explore", "tap tab_products", "item non_life_view 3", "tap GET A QUOTE", "date dateOfBirth 1985-03-12",
-            $"date coverBegin {from:yyyy-MM-dd}", $"date coverEnd {from.AddDays(14):yyyy-MM-dd}", "pick pickerDestination United Kingdom",
-            $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "tap Submit", "answer Ok");
+        string[] cover = [$"date coverBegin {from:yyyy-MM-dd}", $"date coverEnd {from.AddDays(14):yyyy-MM-dd}", "pick pickerDestination United Kingdom"];
+        var screen = Do(["tap Explore", "tap tab_products", "item non_life_view 3", "tap GET A QUOTE", $"date dateOfBirth {Dob:yyyy-MM-dd}", .. cover,
+            $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "tap Submit", "answer Ok"]);
         Assert.Contains("Your travel insurance cost is: =N=35,000", screen);
+        Do(["answer Ok", "tap Buy now", .. cover, "pick pickerPurposeOfTravel Tourism", "type txtPassportNumber A1234567", "tap chkPreExistingMedicalCondition",
+            .. ApplyAndPayByBank("Travel")]);
+        Assert.Equal(45500, Bought("Travel").GetProperty("AmountPaid").GetDecimal());
     }
 
     // The backend's rules, over HTTP.
@@ -172,18 +191,6 @@ public class BackendJobTests
         var r = Api.PostAsJsonAsync("api/LifePolicyQuery", new { PolicyNumber = "LIF/XXX/000000" }).Result;
         Assert.Equal(HttpStatusCode.NotFound, r.StatusCode);
         Assert.Equal("Policy not found", r.ReasonPhrase);
-    }
-
-    [Fact]
-    public void TravelApplicationIsPricedWithItsLoadingsAndIssuedWhenPaid()
-    {
-        var from = DateTime.Today.AddDays(7);
-        var id = Api.PostAsJsonAsync("api/TravelInfo", new { Surname = "Obi", Email, Telephone = Mobile, PassportNo = "A1", Destination = "United Kingdom",
-            CoverBegins = $"{from:yyyy-MM-dd}", CoverEnds = $"{from.AddDays(14):yyyy-MM-dd}", PreExistingMedicalCondition = true }).Result.Content.ReadAsStringAsync().Result;
-        var photo = new MultipartFormDataContent { { new ByteArrayContent(new byte[] { 1 }), $"\"{id}|identification\"", "\"p.jpg\"" } };
-        Assert.Equal("45500", Api.PostAsync("api/TravelPhoto", photo).Result.Content.ReadAsStringAsync().Result);
-        Api.PostAsJsonAsync("api/GeneralPayment", new { PaymentMode = "Bank Transfer", PolicyType = $"Travel/TRV/{id}", PaymentStatus = "Pending", Email, AmountPaid = 45500, AmountDue = 45500 }).Wait();
-        Assert.Equal("45500", Post("api/Transaction", new { Email, RegistrationNumber = id }).GetProperty("PaymentDetails")[0].GetProperty("AmountPaid").ToString());
     }
 
     [Fact]
@@ -213,10 +220,7 @@ public class BackendJobTests
         var a = Post("life/calculator", new { dob = "12-Mar-1985", product = 2, term = "10", paymentFrequency = "Annual", sumAssured = "1000000" });
         var b = Post("life/calculator", new { dateOfBirth = "12-Mar-1985", productId = 2, term = "10", frequency = "Annual", sumAssured = "1000000" });
         Assert.Equal(a.GetProperty("data").ToString(), b.GetProperty("data").ToString());
-        var app = Api.PostAsJsonAsync("api/EIPInfo", new { Surname = "Obi", Email, Telephone = Mobile, ProductId = 2, Term = 10, Frequency = "Annual", Premium = 15960 }).Result.Content.ReadAsStringAsync().Result;
-        Api.PostAsJsonAsync("api/GeneralPayment", new { PaymentMode = "Bank Transfer", PolicyType = $"Life/WLP/{app}", PaymentStatus = "Pending", Email, AmountPaid = 15960, AmountDue = 15960, NoOfInstallments = 1 }).Wait();
-        var policyNo = Post("account/login", new { Email, Password = "secret1" }).GetProperty("data").GetProperty("Policies").EnumerateArray()
-            .Select(p => p.GetProperty("PolicyNo").GetString()).Single(p => p!.StartsWith("LIF"));
+        var policyNo = Backend.LifePolicy(Email, Mobile);
         Assert.Equal(Post("api/LifePolicyQuery", new { PolicyNumber = policyNo }).ToString(), Post("api/LifePolicyQuery", new { policyno = policyNo }).ToString());
     }
 }
