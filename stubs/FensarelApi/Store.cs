@@ -141,7 +141,7 @@ public partial class Store
     // Records a payment. With a policy number it pays into that policy (renewing it when `renew`); otherwise the policy type
     // "Motor/<product>/<reg>", "Life/<acronym>/<application id>" or "Travel/TRV/<application id>" names what was bought, and a
     // policy is issued for the payer (or the running one for the same purchase is paid into).
-    public (Tx? Tx, int Status, string Why) Record(TxIn t, bool renew, Func<string, string?, (string Name, string Phone, DateTime From, DateTime To, int Months)?> holder)
+    public (Tx? Tx, int Status, string Why) Record(TxIn t, bool renew, Func<string, string, (string Name, string Phone, DateTime From, DateTime To, int Months)?> holder)
     {
         if (t.AmountPaid <= 0) return (null, 400, "Amount paid must be greater than zero");
         if (string.IsNullOrWhiteSpace(t.Email)) return (null, 400, "Email is required");
