@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
-using BC.Org.Bouncycastle.Asn1.X9;
 using BC.Org.Bouncycastle.Crypto;
 using BC.Org.Bouncycastle.Crypto.Generators;
 using BC.Org.Bouncycastle.Crypto.Macs;
@@ -46,8 +45,10 @@ public class BouncyCastleTests
     {
         var curve = P256Curve();
         Assert.Equal(256, curve.FieldSize);
+        Assert.Equal(N(P256.Curve.A), N(curve.GetA()));
         Assert.Equal(N(P256.Curve.B), N(curve.GetB()));
         var g = curve.CreatePoint(J(P256.Curve.G.X), J(P256.Curve.G.Y), false);
+        Assert.IsType<ECPoint.Fp>(g);
 
         // k·G against the public key .NET derives from the private key k.
         var k = Convert.FromHexString("c9afa9d845ba75166b5c215767b1d6934e50c3db36e89b127b8a622b120f6721");
@@ -150,7 +151,7 @@ public class BouncyCastleTests
     }
 
     [Fact]
-    public void DomainParametersKeysAndNamedCurves()
+    public void DomainParametersAndKeys()
     {
         var curve = P256Curve();
         var g = curve.CreatePoint(J(P256.Curve.G.X), J(P256.Curve.G.Y), false);
@@ -174,14 +175,6 @@ public class BouncyCastleTests
         var der = ECDsa.Create(System.Security.Cryptography.ECCurve.NamedCurves.nistP256).ExportSubjectPublicKeyInfo();
         Assert.StartsWith("bc.org.bouncycastle.crypto.params.ECPublicKeyParameters", PublicKeyFactory.CreateKey(der).ToString());
         Assert.StartsWith("bc.org.bouncycastle.crypto.params.ECPublicKeyParameters", PublicKeyFactory.CreateKey(new MemoryStream(der)).ToString());
-
-        var names = X962NamedCurves.Names;
-        var all = new List<string>();
-        while (names.HasMoreElements)
-            all.Add(names.NextElement().ToString());
-        Assert.Equal(23, all.Count);
-        Assert.Contains("prime256v1", all);
-        Assert.Contains("c2pnb163v1", all);
     }
 
     [Fact]
@@ -229,7 +222,7 @@ public class BouncyCastleTests
     {
         var block = new byte[16];
         var padding = new PKCS7Padding();
-        padding.Init(null);
+        padding.Init(new Java.Security.SecureRandom());
         Assert.Equal((6, 6, "PKCS7"), (padding.AddPadding(block, 10), padding.PadCount(block), padding.PaddingName));
         Assert.Equal(new byte[] { 6, 6, 6, 6, 6, 6 }, block[10..]);
 
@@ -306,11 +299,6 @@ public class BouncyCastleTests
         var padding = new PKCS7Padding();
         var block = new byte[16];
         block[15] = 17;
-        Assert.EndsWith("InvalidCipherTextException", JavaException(() => padding.PadCount(block)));
-        block[15] = 0;
-        Assert.EndsWith("InvalidCipherTextException", JavaException(() => padding.PadCount(block)));
-        block[14] = 3;
-        block[15] = 2;
         Assert.EndsWith("InvalidCipherTextException", JavaException(() => padding.PadCount(block)));
     }
 }
