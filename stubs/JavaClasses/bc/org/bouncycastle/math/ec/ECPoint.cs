@@ -28,7 +28,12 @@ namespace bc.org.bouncycastle.math.ec
         public virtual bool isInfinity() => p.IsInfinity;
         public virtual ECFieldElement getX() => ECFieldElement.Of(p.Normalize().AffineXCoord, p.Curve);
         public virtual ECFieldElement getY() => ECFieldElement.Of(p.Normalize().AffineYCoord, p.Curve);
-        public virtual ECPoint multiply(BigInteger k) => W(() => p.Multiply(Bc.B(k)));
+        public virtual ECPoint multiply(BigInteger k)
+        {
+            if (k != null && k.value.SignValue < 0)
+                throw new java.lang.IllegalArgumentException("The multiplicator cannot be negative");
+            return W(() => p.Multiply(Bc.B(k)));
+        }
         public virtual ECPoint add(ECPoint b) => W(() => p.Add(b.p));
         public virtual ECPoint subtract(ECPoint b) => W(() => p.Subtract(b.p));
         public virtual ECPoint negate() => W(p.Negate);
