@@ -280,6 +280,7 @@ public class BouncyCastleTests
         var g = curve.CreatePoint(J(P256.Curve.G.X), J(P256.Curve.G.Y), true).GetEncoded();
         Assert.Equal("java/lang/IllegalArgumentException", JavaException(() => curve.DecodePoint(new byte[] { 5 }.Concat(g[1..]).ToArray())));
         Assert.Equal("java/lang/IllegalArgumentException", JavaException(() => curve.DecodePoint(g[..20])));
+        Assert.Equal("java/lang/ArrayIndexOutOfBoundsException", JavaException(() => curve.DecodePoint(new byte[0])));
     }
 
     [Fact]

@@ -14,7 +14,7 @@ namespace bc.org.bouncycastle
             try { return f(); }
             catch (ArgumentNullException e) { throw new java.lang.NullPointerException(e.Message, e); }
             catch (NullReferenceException e) { throw new java.lang.NullPointerException(e.Message, e); }
-            catch (ArgumentOutOfRangeException e) { throw new java.lang.ArrayIndexOutOfBoundsException(e.Message, e); }
+            catch (Exception e) when (e is ArgumentOutOfRangeException || e is IndexOutOfRangeException) { throw new java.lang.ArrayIndexOutOfBoundsException(e.Message, e); }
             catch (Exception e) when (e is ArgumentException || e is FormatException) { throw new java.lang.IllegalArgumentException(e.Message, e); }
             catch (InvalidOperationException e) { throw new java.lang.IllegalStateException(e.Message, e); }
             catch (System.ArithmeticException e) { throw new java.lang.ArithmeticException(e.Message, e); }

@@ -10,8 +10,6 @@ namespace bc.org.bouncycastle.math.ec
 
         public ECCurve() { }
 
-        internal static ECCurve Of(E.ECCurve c) => c is E.AbstractF2mCurve ? new F2m(c) : new Fp(c);
-
         public virtual ECFieldElement getA() => ECFieldElement.Of(c.A, c);
         public virtual ECFieldElement getB() => ECFieldElement.Of(c.B, c);
         public virtual int getFieldSize() => c.FieldSize;
@@ -23,12 +21,11 @@ namespace bc.org.bouncycastle.math.ec
 
         // A compressed encoding (02/03) gives a point that encodes compressed, as in Java.
         public virtual ECPoint decodePoint(byte[] encoded) =>
-            ECPoint.Of(Bc.Do(() => c.DecodePoint(encoded)), this, encoded[0] == 2 || encoded[0] == 3);
+            Bc.Do(() => ECPoint.Of(c.DecodePoint(encoded), this, encoded[0] == 2 || encoded[0] == 3));
 
         public class Fp : ECCurve
         {
             public Fp(BigInteger q, BigInteger a, BigInteger b) { c = Bc.Do(() => new E.FpCurve(Bc.B(q), Bc.B(a), Bc.B(b), null, null)); }
-            internal Fp(E.ECCurve c) { this.c = c; }
 
             public virtual BigInteger getQ() => Bc.J(c.Field.Characteristic);
         }
@@ -42,7 +39,6 @@ namespace bc.org.bouncycastle.math.ec
             {
                 c = Bc.Do(() => new E.F2mCurve(m, k1, k2, k3, Bc.B(a), Bc.B(b), Bc.B(n), Bc.B(h)));
             }
-            internal F2m(E.ECCurve c) { this.c = c; }
 
             E.F2mCurve f => (E.F2mCurve)c;
             public virtual int getM() => f.M;
