@@ -4,22 +4,12 @@ namespace bc.org.bouncycastle.crypto
     public class BufferedBlockCipher
     {
         internal readonly Org.BouncyCastle.Crypto.BufferedBlockCipher b;
-        readonly BlockCipher cipher;
 
-        internal BufferedBlockCipher(Org.BouncyCastle.Crypto.BufferedBlockCipher b, BlockCipher cipher)
-        {
-            this.b = b;
-            this.cipher = cipher;
-        }
+        internal BufferedBlockCipher(Org.BouncyCastle.Crypto.BufferedBlockCipher b) { this.b = b; }
 
-        public virtual BlockCipher getUnderlyingCipher() => cipher;
         public virtual void init(bool forEncryption, CipherParameters @params) => Bc.Do(() => b.Init(forEncryption, Bc.P(@params)));
-        public virtual int getBlockSize() => b.GetBlockSize();
         public virtual int getOutputSize(int len) => b.GetOutputSize(len);
-        public virtual int getUpdateOutputSize(int len) => b.GetUpdateOutputSize(len);
-        public virtual int processByte(sbyte @in, byte[] @out, int outOff) => Bc.Do(() => b.ProcessByte((byte)@in, @out, outOff));
         public virtual int processBytes(byte[] @in, int inOff, int len, byte[] @out, int outOff) => Bc.Do(() => b.ProcessBytes(@in, inOff, len, @out, outOff));
         public virtual int doFinal(byte[] @out, int outOff) => Bc.Do(() => b.DoFinal(@out, outOff));
-        public virtual void reset() => b.Reset();
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for BouncyCastle's Java interfaces org.bouncycastle.crypto.CipherParameters, BlockCipher, Digest and Signer (repackaged under bc/).
+// Stand-in for BouncyCastle's Java interfaces org.bouncycastle.crypto.CipherParameters, BlockCipher and Digest (repackaged under bc/).
 namespace bc.org.bouncycastle.crypto
 {
     public interface CipherParameters { }
@@ -19,16 +19,6 @@ namespace bc.org.bouncycastle.crypto
         void update(sbyte @in);
         void update(byte[] @in, int inOff, int len);
         int doFinal(byte[] @out, int outOff);
-        void reset();
-    }
-
-    public interface Signer
-    {
-        void init(bool forSigning, CipherParameters param);
-        void update(sbyte b);
-        void update(byte[] @in, int off, int len);
-        byte[] generateSignature();
-        bool verifySignature(byte[] signature);
         void reset();
     }
 }

@@ -5,6 +5,6 @@ namespace bc.org.bouncycastle.crypto.paddings
     {
         // As Java's one-argument form: PKCS7 padding.
         public PaddedBufferedBlockCipher(BlockCipher cipher)
-            : base(new Org.BouncyCastle.Crypto.Paddings.PaddedBufferedBlockCipher(BlockCipherAdapter.Of(cipher), new Org.BouncyCastle.Crypto.Paddings.Pkcs7Padding()), cipher) { }
+            : base(new Org.BouncyCastle.Crypto.Paddings.PaddedBufferedBlockCipher(BlockCipherAdapter.Of(cipher), new Org.BouncyCastle.Crypto.Paddings.Pkcs7Padding())) { }
     }
 }

@@ -12,8 +12,6 @@ namespace bc.org.bouncycastle.crypto.@params
         // The Java class of the key's kind where the Java side has one.
         internal static AsymmetricKeyParameter Of(Org.BouncyCastle.Crypto.AsymmetricKeyParameter k) =>
             k is K.ECPublicKeyParameters ? new ECPublicKeyParameters(k) : new AsymmetricKeyParameter(k);
-
-        public virtual bool isPrivate() => k.IsPrivate;
     }
 
     public class ECKeyParameters : AsymmetricKeyParameter
