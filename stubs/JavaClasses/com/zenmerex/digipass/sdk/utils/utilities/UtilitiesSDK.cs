@@ -76,8 +76,7 @@ namespace com.zenmerex.digipass.sdk.utils.utilities
             var cipher = CipherUtilities.GetCipher(Mechanisms[mechanism] + "/" + Modes[mode] + "/NoPadding");
             ICipherParameters p = new KeyParameter(key);
             cipher.Init(forEncryption, mode == ECB ? p : new ParametersWithIV(p, iv));
-            var output = cipher.DoFinal(input);
-            return output == null ? Fail(OUTPUT_DATA_NULL) : output.Length != input.Length ? Fail(OUTPUT_DATA_INCORRECT_LENGTH) : Ok(output);
+            return Ok(cipher.DoFinal(input));
         }
 
         // AES-CTR under the given master key with a fresh random 16-byte counter block; the output is that counter followed by the ciphertext.
