@@ -72,7 +72,11 @@ public class UtilitiesSdkTests
         byte[] key = RandomNumberGenerator.GetBytes(16), data = RandomNumberGenerator.GetBytes(20);
         var output = UtilitiesSDK.EncryptAESCTRWithMasterKey(key, data).GetOutputData();
         Assert.Equal(data, UtilitiesSDK.DecryptAESCTRWithMasterKey(key, output).GetOutputData());
-        Assert.Equal(output[16..], UtilitiesSDK.Encrypt(C.CipherMechanismAes, C.CipherModeCtr, key, output[..16], data).GetOutputData());
+        var aes = Aes.Create();
+        aes.Key = key;
+        byte[] counter = output[..16], counters = new byte[32];
+        for (int i = 0; i < 2; i++) { counter.CopyTo(counters, i * 16); for (int j = 15; j >= 0 && ++counter[j] == 0; j--) { } }
+        Assert.Equal(aes.EncryptEcb(counters, PaddingMode.None).Zip(data, (k, d) => (byte)(k ^ d)).ToArray(), output[16..]);
     }
 
     [Fact]
