@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
@@ -149,6 +150,10 @@ namespace Android.Runtime
             for (int i = 0; i < a.Length; i++)
                 a[i] = FromJValue(args[i], ps[i].ParameterType);
             try {
+                // A nonvirtual call runs the given class's own implementation, even where the runtime class overrides it.
+                if (!dispatch && target != null && m.IsVirtual && !m.IsAbstract)
+                    return ((Delegate)Activator.CreateInstance(Expression.GetDelegateType(ps.Select(p => p.ParameterType).Concat(new[] { ((MethodInfo)m).ReturnType }).ToArray()),
+                        target, m.MethodHandle.GetFunctionPointer())).DynamicInvoke(a);
                 return m is ConstructorInfo c ? c.Invoke(a) : m.Invoke(target, a);
             } catch (TargetInvocationException e) {
                 throw Surface(e);
