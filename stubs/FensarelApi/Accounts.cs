@@ -2,7 +2,7 @@
 namespace FensarelApi;
 
 public record LoginIn(string? Email, string? Password, string? Pin);
-public record SignUpIn(string? Email, string? FirstName, string? LastName, string? MiddleName, string? DateOfBirth, string? Telephone, string? Password, string? PasswordConfirmation);
+public record SignUpIn(string? Email, string? FirstName, string? LastName, string? MiddleName, string? DateOfBirth, string? Password, string? PasswordConfirmation);
 public record ClientInfo(string MobileNumber);
 public record ClientPolicy(string PolicyNo, string premium, string coverFrom, string coverTo, string Product, string? RegNo, string Telephone, ClientInfo client);
 public record LoginData(string? AgentCode, string? AgentName, string FirstName, string LastName, string UserId, List<ClientPolicy> Policies);
@@ -11,9 +11,6 @@ public record BrochureIn(string? Name, string? Phone, string? Email, string? Cat
 
 public static class Accounts
 {
-    // Brochure requests as received, for tests to read in-process.
-    public static readonly List<BrochureIn> Brochures = new();
-
     public static void Map(WebApplication app, RouteGroupBuilder api, Store s)
     {
         // One login for the three pages that send {email, pin}, {email, password} and {Email, Password}.
@@ -30,7 +27,7 @@ public static class Accounts
                     : Store.Age(u.DateOfBirth) is not int a || a < 18 ? "You must be at least 18 years old"
                     : s.Users.ContainsKey(u.Email.Trim()) ? "An account with this email already exists" : null;
                 if (why != null) return Results.Json(new LoginRes("01", why, null));
-                var user = new User(u.Email!.Trim(), u.FirstName!.Trim(), u.LastName!.Trim(), u.Telephone ?? "", u.Password!, $"U{s.Next():D5}", null);
+                var user = new User(u.Email!.Trim(), u.FirstName!.Trim(), u.LastName!.Trim(), u.Password!, $"U{s.Next():D5}", null);
                 s.Users[user.Email] = user;
                 s.Notify($"Welcome {user.FirstName}, your account was created.");
                 return Results.Json(new LoginRes("00", "Sign up successful", Data(s, user)));
@@ -71,7 +68,7 @@ public static class Accounts
                 if (string.IsNullOrWhiteSpace(b.Email) || string.IsNullOrWhiteSpace(b.Name)) return ApiHost.Fail(c, 400, "Name and email are required");
                 if (b.Category is not ("Savings" or "Life" or "Motor" or "Travel")) return ApiHost.Fail(c, 400, "Unknown brochure category");
                 if (string.IsNullOrEmpty(b.Data) || !b.Data.All(Uri.IsHexDigit)) return ApiHost.Fail(c, 400, "Device not recognised");
-                Brochures.Add(b);
+                s.Brochures.Add(b);
                 s.Notify($"The {b.Category} brochure was sent to {b.Email.Trim()}.");
                 return Results.Ok();
             }

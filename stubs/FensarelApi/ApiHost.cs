@@ -11,10 +11,11 @@ public static class ApiHost
         builder.Logging.ClearProviders();
         builder.WebHost.UseUrls(url);
         builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.PropertyNamingPolicy = null);
+        var store = new Store(builder.Configuration.GetSection("Rates").Get<Rates>()!);
+        builder.Services.AddSingleton(store); // tests read the records through the app's services
         var app = builder.Build();
-        var store = new Store(app.Configuration.GetSection("Rates").Get<Rates>()!);
         foreach (var a in app.Configuration.GetSection("Agents").GetChildren())
-            store.Users[a["Email"]!] = new User(a["Email"]!, a["FirstName"]!, a["LastName"]!, "", a["Password"]!, a["AgentCode"]!, a["AgentCode"]);
+            store.Users[a["Email"]!] = new User(a["Email"]!, a["FirstName"]!, a["LastName"]!, a["Password"]!, a["AgentCode"]!, a["AgentCode"]);
         var api = app.MapGroup("/api");
         Accounts.Map(app, api, store);
         Motor.Map(api, store);

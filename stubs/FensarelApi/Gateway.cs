@@ -12,9 +12,9 @@ public record CardDetails(string? PBFPubKey, string? cardno, string? cvv, string
 // GeneralOtpPage sends txref/SECKEY/otp, OtpPage transactionreference/publickey/pin.
 public record OtpIn(string? txref, string? SECKEY, string? otp, string? transactionreference, string? publickey, string? pin);
 public record VerifyIn(string? txref, string? SECKEY, string? normalize);
-public record FlwMeta(string chargeResponse, string chargeResponseMessage);
-public record ChargeData(string flwRef, string txRef, string status, decimal amount, FlwMeta flwMeta);
-public record GatewayAnswer(string status, string message, ChargeData? data);
+public record FlwMeta(string chargeResponse);
+public record ChargeData(string flwRef, string status, decimal amount, FlwMeta flwMeta);
+public record GatewayAnswer(string message, ChargeData? data);
 
 public static class Gateway
 {
@@ -32,7 +32,7 @@ public static class Gateway
     {
         var keys = cfg.GetSection("Keys").GetChildren().ToDictionary(k => k.Key, k => k.Value!);
         var otp = cfg["Otp"];
-        IResult Bad(HttpContext h, string message) => ApiHost.Phrase(h, message, Results.Json(new GatewayAnswer("error", message, null), statusCode: 400));
+        IResult Bad(HttpContext h, string message) => ApiHost.Phrase(h, message, Results.Json(new GatewayAnswer(message, null), statusCode: 400));
 
         app.MapPost("/gateway/charge", (ChargeIn c, HttpContext h) =>
         {
@@ -46,8 +46,8 @@ public static class Gateway
             var amount = decimal.Parse(card!.amount!, System.Globalization.CultureInfo.InvariantCulture);
             var flwRef = "FLW-" + Convert.ToHexString(RandomNumberGenerator.GetBytes(6));
             lock (Gate) Charges[flwRef] = (c.PBFPubKey, secret, amount, card.txRef!, false);
-            return Results.Json(new GatewayAnswer("success", "V-COMP", new ChargeData(flwRef, card.txRef!, "pending", amount,
-                new FlwMeta("02", "Enter the OTP sent to your phone"))));
+            return Results.Json(new GatewayAnswer("V-COMP", new ChargeData(flwRef, "pending", amount,
+                new FlwMeta("02"))));
         });
 
         app.MapPost("/gateway/validate", (OtpIn o, HttpContext h) =>
@@ -60,7 +60,7 @@ public static class Gateway
                 if (key != ch.Public && key != ch.Secret) return Bad(h, "Invalid key");
                 if ((o.otp ?? o.pin) != otp) return Bad(h, "Invalid OTP");
                 Charges[flwRef] = ch with { Validated = true };
-                return Results.Json(new GatewayAnswer("success", "Charge validated", new ChargeData(flwRef, ch.TxRef, "pending", ch.Amount, new FlwMeta("02", "Awaiting settlement"))));
+                return Results.Json(new GatewayAnswer("Charge validated", new ChargeData(flwRef, "pending", ch.Amount, new FlwMeta("02"))));
             }
         });
 
@@ -71,9 +71,9 @@ public static class Gateway
                 if (!Charges.TryGetValue(v.txref ?? "", out var ch)) return Bad(h, "Transaction not found");
                 if (v.SECKEY != ch.Secret) return Bad(h, "Invalid secret key");
                 return Paid && ch.Validated
-                    ? Results.Json(new GatewayAnswer("success", "Payment received", new ChargeData(v.txref!, ch.TxRef, "successful", ch.Amount, new FlwMeta("00", "Approved"))))
-                    : Results.Json(new GatewayAnswer("success", "Payment not received: the transaction is unpaid", new ChargeData(v.txref!, ch.TxRef,
-                        ch.Validated ? "pending" : "failed", ch.Amount, new FlwMeta("02", "Unpaid"))));
+                    ? Results.Json(new GatewayAnswer("Payment received", new ChargeData(v.txref!, "successful", ch.Amount, new FlwMeta("00"))))
+                    : Results.Json(new GatewayAnswer("Payment not received: the transaction is unpaid", new ChargeData(v.txref!,
+                        ch.Validated ? "pending" : "failed", ch.Amount, new FlwMeta("02"))));
             }
         });
     }

@@ -7,7 +7,7 @@ public record Vehicle(string? Email, string? Product, string? RegistrationNumber
     string? CommencementDate, string? Make, string? Model, string? Colour, string? VehicleSize, string? Usage, decimal VehicleValue);
 public record Installments(List<decimal> Totals);
 public record Trackability(bool IsTrackable, decimal TrackingFees);
-public record ThirdPartyQuote(string? VehicleSize, decimal Price);
+public record ThirdPartyQuote(decimal Price);
 public record TrackIn(string? Email, string? RegistrationNumber);
 
 public partial class Store
@@ -32,7 +32,7 @@ public static class Motor
             lock (s.Gate)
             {
                 if (q.Product == Store.ThirdParty)
-                    return s.ThirdPartyPrice(q.VehicleSize) is decimal p ? Results.Json(new ThirdPartyQuote(q.VehicleSize, p)) : ApiHost.Fail(c, 400, "Unknown vehicle size");
+                    return s.ThirdPartyPrice(q.VehicleSize) is decimal p ? Results.Json(new ThirdPartyQuote(p)) : ApiHost.Fail(c, 400, "Unknown vehicle size");
                 return s.MotorQuote(q.Product, q.VehicleValue, q.DateOfBirth) is { } r
                     ? Results.Json(new Installments(r.Select(x => x.Premium).ToList()))
                     : ApiHost.Fail(c, 400, "Enter a known product and the vehicle value");
@@ -75,7 +75,7 @@ public static class Motor
                 {
                     if (s.ThirdPartyPrice(v.VehicleSize) is not decimal price) return ApiHost.Fail(c, 400, "Unknown vehicle size");
                     s.Vehicles[Store.Key(v.RegistrationNumber)] = v with { Email = v.Email!.Trim() };
-                    return Results.Json(new ThirdPartyQuote(v.VehicleSize, price));
+                    return Results.Json(new ThirdPartyQuote(price));
                 }
                 if (s.Quote(v with { Email = v.Email!.Trim() }) is not { } q) return ApiHost.Fail(c, 400, "Enter a known product and the vehicle value");
                 s.Vehicles[Store.Key(v.RegistrationNumber)] = v with { Email = v.Email!.Trim() };

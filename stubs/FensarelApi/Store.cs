@@ -41,8 +41,8 @@ public class TravelRates
     public decimal MedicalLoading { get; set; }
 }
 
-public record User(string Email, string FirstName, string LastName, string Telephone, string Password, string UserId, string? AgentCode);
-public record Notice(string Message, string DateAdded, string TimeAdded, string? MyDate);
+public record User(string Email, string FirstName, string LastName, string Password, string UserId, string? AgentCode);
+public record Notice(string Message, string DateAdded, string TimeAdded);
 public record TxIn(string? PaymentMode, string? PaymentReference, string? PolicyType, string? PolicyNumber, string? PaymentStatus, string? Bank,
     string? Email, string? ReferenceNumber, string? AgentCode, string? DeviceFingerPrint, decimal AmountPaid, decimal AmountDue, int InstallmentNo, int NoOfInstallments);
 public record Tx(int TransactionId, TxIn In, Policy Policy, int Term, DateTime At, string ReceiptNo);
@@ -66,6 +66,7 @@ public partial class Store
     public readonly List<Policy> Policies = new();
     public readonly List<Tx> Transactions = new();
     public readonly List<Notice> Notices = new();
+    public readonly List<BrochureIn> Brochures = new();
     int _seq;
 
     public Store(Rates rates) => R = rates;
@@ -98,7 +99,7 @@ public partial class Store
     public void Notify(string message)
     {
         var now = DateTime.Now;
-        Notices.Add(new Notice(message, Day(now), now.ToString("HH:mm", CultureInfo.InvariantCulture), null));
+        Notices.Add(new Notice(message, Day(now), now.ToString("HH:mm", CultureInfo.InvariantCulture)));
     }
 
     // Stores an upload under "<owner>|<kind>" and returns the file name it is served under.

@@ -19,7 +19,7 @@ public class BrochureTests
             _phone.Do(c);
         Assert.Contains("[ALERT] Successful: Brochure has been sent to your email", _phone.Do("tap SEND PRODUCT BROCHURE"));
 
-        var sent = Assert.Single(FensarelApi.Accounts.Brochures, b => b.Email == email);
+        var sent = Assert.Single(AppFixture.Store.Brochures, b => b.Email == email);
         Assert.Equal("Motor", sent.Category);
         var expected = SHA256.HashData(Encoding.UTF8.GetBytes(ServiceManager.DigipassActionSalt + Environment.MachineName));
         Assert.Equal(Convert.ToHexString(expected), sent.Data);
