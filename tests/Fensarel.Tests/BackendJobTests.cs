@@ -12,12 +12,11 @@ namespace Fensarel.Tests;
 public class BackendJobTests
 {
     Phone _phone = AppFixture.Phone();
-    static readonly HttpClient Api = new() { BaseAddress = new Uri(AppFixture.ApiUrl) };
-    readonly string _id = Guid.NewGuid().ToString("N")[..6];
+    readonly string _id = Backend.Id(), Mobile = Backend.Phone();
 
     string Email => $"u{_id}@mail.com";
-    string Reg => "LAG" + _id.ToUpperInvariant();
-    readonly string Mobile = "0803" + Random.Shared.Next(1000000, 9999999);
+    string Reg => "LAG" + _id;
+    string Surname => "Obi" + _id;
     static readonly DateTime Dob = DateTime.Today.AddYears(-40);
 
     string Do(params string[] commands)
@@ -26,23 +25,6 @@ public class BackendJobTests
             try { _phone.Do(c); }
             catch (InvalidOperationException e) { throw new InvalidOperationException($"{c}: {e.Message}\n{_phone.Screen}", e); }
         return _phone.Screen;
-    }
-
-    static JsonElement Post(string path, object body) =>
-        JsonDocument.Parse(Api.PostAsJsonAsync(path, body).Result.Content.ReadAsStringAsync().Result).RootElement;
-
-    // A user with a Premium motor policy (two instalments, the first paid), set up through the backend's own endpoints.
-    string MotorPolicy()
-    {
-        Api.PostAsJsonAsync("account/signup", new { email = Email, firstName = "Ada", lastName = "Obi", dateOfBirth = "1980-01-01", telephone = Mobile, password = "secret1", passwordConfirmation = "secret1" }).Wait();
-        Api.PostAsJsonAsync("api/CustomerInfo", new { Email, Telephone = Mobile, Surname = "Obi", Othernames = "Ada", DateOfBirth = "1980-01-01" }).Wait();
-        Api.PostAsJsonAsync("api/VehicleInfo", new { Email, Product = "Premium", RegistrationNumber = Reg, ChasisNumber = "JTDBR32E720123456", CommencementDate = DateTime.Today.ToString("yyyy/MM/dd"), VehicleValue = 3000000 }).Wait();
-        var photos = new MultipartFormDataContent();
-        foreach (var view in new[] { "DiagonalView", "ChasisView", "FrontView", "RearView", "LeftView", "RightView", "VehicleLicense" })
-            photos.Add(new ByteArrayContent(new byte[] { 1 }), $"\"{Reg}|{view}\"", "\"p.jpg\"");
-        Api.PostAsync("api/VehicleImages", photos).Wait();
-        Api.PostAsJsonAsync("api/Payment", new { PaymentMode = "Bank Transfer", PaymentReference = "T1", PolicyType = $"Motor/Premium/{Reg}", PaymentStatus = "Pending", Email, ReferenceNumber = "MTR/MOB/", AmountPaid = 78750, AmountDue = 157500, InstallmentNo = 1, NoOfInstallments = 2 }).Wait();
-        return Post("api/ClientLogin", new { Email = Mobile, RegistrationNumber = "" })[0].GetProperty("PolicyNo").GetString()!;
     }
 
     string SignIn() => Do("tap Sign in", $"type txtEmail {Email}", "type txtPassword secret1", "tap SUBMIT");
@@ -58,17 +40,17 @@ public class BackendJobTests
         "tap pickRightView", "tap pickVehicleLicense", "tap Next");
 
     // The details TravelPage and LifeCombinedPage both ask for (next of kin bound to `model`), then a bank transfer on the payment page.
-    string[] ApplyAndPayByBank(string model) => ["type txtSurname Obi", "type txtOthernames Ada", "pick pickerGender Female", "pick pickerTitle Mrs",
+    string[] ApplyAndPayByBank(string model) => [$"type txtSurname {Surname}", "type txtOthernames Ada", "pick pickerGender Female", "pick pickerTitle Mrs",
         "pick pickerMaritalStatus Married", $"date dateOfBirth {Dob:yyyy-MM-dd}", $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "type txtAddress 1 Marina",
         "pick pickerState Lagos", "pick pickerLGA 0", "type txtOccupation Nurse", "tap pickIdentification", $"type {model}.NextOfKinName Ike Obi",
         $"type {model}.NextOfKinAddress 2 Broad St", $"type {model}.NextOfKinTelephone 08037654321", $"type {model}.NextOfKinRelationship Husband", "tap chkAgree",
         "tap Next", "answer Ok", "pick pickerPaymentMode Bank Transfer", "pick pickerBank GTBank", "type txtReferenceNo TRF003", "tap chkAgree", "tap Make Payment"];
 
-    // The first payment on the newest policy of a product issued to Obi Ada, as the backend recorded it.
-    JsonElement Bought(string product) => Post("api/Transaction", new { Email, RegistrationNumber =
-        Regex.Match(Api.GetStringAsync("api/Notification").Result, $@"Policy (\S+) \({product}\) issued to Obi Ada").Groups[1].Value }).GetProperty("PaymentDetails")[0];
+    // The first payment on the policy of a product issued to this test's applicant, as the backend recorded it.
+    JsonElement Bought(string product) => Backend.Json("api/Transaction", new { Email, RegistrationNumber =
+        Regex.Match(Backend.Api.GetStringAsync("api/Notification").Result, $@"Policy (\S+) \({product}\) issued to {Surname} ").Groups[1].Value }).GetProperty("PaymentDetails")[0];
 
-    JsonElement Purchase() => Post("api/Transaction", new { Email, RegistrationNumber = Reg });
+    JsonElement Purchase() => Backend.Json("api/Transaction", new { Email, RegistrationNumber = Reg });
 
     [Fact]
     public void SignUpThenSignInReachesTheDashboard()
@@ -108,10 +90,10 @@ public class BackendJobTests
     public void MotorCoverByCardIsUnpaidUntilTheGatewayAnswersPaid()
     {
         MotorCoverToPayment();
-        Do("pick pickerPaymentMode Card", "type txtCardNumber 4111111111111111", "type txtExpiration 12/30", "type txtCVV2 123", "type txtPIN 1234",
+        Do("pick pickerPaymentMode Card", "type txtCardNumber 4111111111111111", $"type txtExpiration {DateTime.Today.AddYears(3):MM/yy}", "type txtCVV2 123", "type txtPIN 1234",
             "tap chkAgree", "tap Make Payment");
-        Assert.Contains("unpaid", Do("type txtOTP 12345", "tap btnSubmit"));
-        Assert.Equal(HttpStatusCode.NotFound, Api.PostAsJsonAsync("api/Transaction", new { Email, RegistrationNumber = Reg }).Result.StatusCode);
+        Assert.Contains("[ALERT] Transaction Failed: Payment not received: the transaction is unpaid", Do("type txtOTP 12345", "tap btnSubmit"));
+        Assert.Equal(HttpStatusCode.NotFound, Backend.Api.PostAsJsonAsync("api/Transaction", new { Email, RegistrationNumber = Reg }).Result.StatusCode);
         try
         {
             FensarelApi.Gateway.Paid = true;
@@ -124,13 +106,14 @@ public class BackendJobTests
     [Fact]
     public void ClaimWithItsPhotosIsApprovedForAssessment()
     {
-        var policyNo = MotorPolicy();
+        Backend.SignUp(Email);
+        var policyNo = Backend.MotorPolicy(Email, Mobile, Reg);
         SignIn();
         var screen = Do("tap tab_claims", "item lvMotorPolicy 0", "tap chkAccidentalDamage", "tap chkDriver",
             "type txtNarrationOfLoss Hit a pole", "type txtRoadWeatherCondition Wet", "tap Continue");
         Assert.Contains("(ClaimInspectionImagesPage)", screen);
         Do("tap pickCertificate", "answer Ok", "tap pickCertificate", "answer Ok", "tap Submit");
-        var claim = Api.GetFromJsonAsync<JsonElement>("api/ClaimForm/" + Mobile).Result[0];
+        var claim = Backend.Api.GetFromJsonAsync<JsonElement>("api/ClaimForm/" + Mobile).Result[0];
         Assert.Equal(policyNo, claim.GetProperty("PolicyNumber").GetString());
         Assert.Equal(1, claim.GetProperty("ApprovalStatus").GetInt32());
     }
@@ -138,17 +121,18 @@ public class BackendJobTests
     [Fact]
     public void MyPolicyShowsItsStatementAndRenewsTheNextInstalment()
     {
-        var policyNo = MotorPolicy();
+        Backend.SignUp(Email);
+        var policyNo = Backend.MotorPolicy(Email, Mobile, Reg);
         SignIn();
         var screen = Do("tap tab_manage_policies", "item policyView 0");
         Assert.Contains(policyNo, screen);
         screen = Do("tap Account Statement");
-        Assert.Contains("=N= 78,750", screen);
-        Assert.Contains("txtTotalOutstanding \"=N= 78,750\"", screen);
+        Assert.Contains("=N= 36,750", screen);
+        Assert.Contains("txtTotalOutstanding \"=N= 36,750\"", screen);
         screen = Do("back", "tap Renew / Extend");
-        Assert.Contains("lblInstallmentFees \"#78,750\"", screen);
+        Assert.Contains("lblInstallmentFees \"#36,750\"", screen);
         Assert.Contains("[ALERT] Success", Do("pick pickerPaymentMode Bank Transfer", "pick pickerBank GTBank", "type txtReferenceNo TRF002", "tap chkAgree", "tap Make Payment"));
-        Assert.Equal("0", Post("account/statement", new { policyNo }).GetProperty("data")[1].GetProperty("totalOutstanding").GetString());
+        Assert.Equal("0", Backend.Json("account/statement", new { policyNo }).GetProperty("data")[1].GetProperty("totalOutstanding").GetString());
     }
 
     [Fact]
@@ -181,14 +165,14 @@ public class BackendJobTests
     [Fact]
     public void WrongPasswordIsRefused()
     {
-        MotorPolicy();
-        Assert.Equal("01", Post("account/login", new { email = Email, pin = "wrong" }).GetProperty("responseCode").GetString());
+        Backend.SignUp(Email);
+        Assert.Equal("01", Backend.Json("account/login", new { email = Email, pin = "wrong" }).GetProperty("responseCode").GetString());
     }
 
     [Fact]
     public void UnknownPolicyIsNotFound()
     {
-        var r = Api.PostAsJsonAsync("api/LifePolicyQuery", new { PolicyNumber = "LIF/XXX/000000" }).Result;
+        var r = Backend.Api.PostAsJsonAsync("api/LifePolicyQuery", new { PolicyNumber = "LIF/XXX/000000" }).Result;
         Assert.Equal(HttpStatusCode.NotFound, r.StatusCode);
         Assert.Equal("Policy not found", r.ReasonPhrase);
     }
@@ -196,31 +180,31 @@ public class BackendJobTests
     [Fact]
     public void MottoStageFollowsThePurchase()
     {
-        string Stage() { var r = Api.PostAsJsonAsync("api/MottoStage", new { Email, RegistrationNumber = Reg }).Result; return $"{(int)r.StatusCode} {r.ReasonPhrase}"; }
+        string Stage() { var r = Backend.Api.PostAsJsonAsync("api/MottoStage", new { Email, RegistrationNumber = Reg }).Result; return $"{(int)r.StatusCode} {r.ReasonPhrase}"; }
         Assert.Equal("404 No registration found for this email", Stage());
-        Api.PostAsJsonAsync("api/CustomerInfo", new { Email, Telephone = Mobile, Surname = "Obi" }).Wait();
+        Backend.Post("api/CustomerInfo", new { Email, Telephone = Mobile, Surname = "Obi" });
         Assert.Equal("200 vehicle", Stage());
-        Api.PostAsJsonAsync("api/VehicleInfo", new { Email, Product = "Classic", RegistrationNumber = Reg, ChasisNumber = "JTDBR32E720123456", VehicleValue = 2000000 }).Wait();
+        Backend.Post("api/VehicleInfo", new { Email, Product = "Classic", RegistrationNumber = Reg, ChasisNumber = "JTDBR32E720123456", VehicleValue = 2000000 });
         Assert.Equal("200 vehicle_image", Stage());
         var video = new MultipartFormDataContent { { new ByteArrayContent(new byte[] { 1 }), $"\"{Reg}|Video\"", "\"v.mp4\"" } };
-        Api.PostAsync("api/VehicleImages", video).Wait();
+        Backend.Api.PostAsync("api/VehicleImages", video).Wait();
         Assert.Equal("200 payment", Stage());
-        Api.PostAsJsonAsync("api/Payment", new { PaymentMode = "Bank Deposit", PolicyType = $"Motor/Classic/{Reg}", PaymentStatus = "Pending", Email, AmountPaid = 70000, AmountDue = 70000, NoOfInstallments = 1 }).Wait();
+        Backend.Post("api/Payment", new { PaymentMode = "Bank Deposit", PolicyType = $"Motor/Classic/{Reg}", PaymentStatus = "Pending", Email, AmountPaid = 70000, AmountDue = 70000, NoOfInstallments = 1 });
         Assert.Equal("409 This vehicle is already insured", Stage());
-        Api.PostAsJsonAsync("api/VehicleInfo", new { Email, Product = "3rd Party", RegistrationNumber = Reg + "T", ChasisNumber = "JTDBR32E720123456", VehicleSize = "Bus" }).Wait();
-        Assert.Equal("third_party_payment", Api.PostAsJsonAsync("api/MottoStage", new { Email, RegistrationNumber = Reg + "T" }).Result.ReasonPhrase);
+        Backend.Post("api/VehicleInfo", new { Email, Product = "3rd Party", RegistrationNumber = Reg + "T", ChasisNumber = "JTDBR32E720123456", VehicleSize = "Bus" });
+        Assert.Equal("third_party_payment", Backend.Api.PostAsJsonAsync("api/MottoStage", new { Email, RegistrationNumber = Reg + "T" }).Result.ReasonPhrase);
     }
 
     [Fact]
     public void EachKeyVariantIsUnderstood()
     {
-        MotorPolicy();
+        Backend.SignUp(Email);
         Assert.All(new object[] { new { email = Email, pin = "secret1" }, new { email = Email, password = "secret1" }, new { Email, Password = "secret1" } },
-            body => Assert.Equal("00", Post("account/login", body).GetProperty("responseCode").GetString()));
-        var a = Post("life/calculator", new { dob = "12-Mar-1985", product = 2, term = "10", paymentFrequency = "Annual", sumAssured = "1000000" });
-        var b = Post("life/calculator", new { dateOfBirth = "12-Mar-1985", productId = 2, term = "10", frequency = "Annual", sumAssured = "1000000" });
+            body => Assert.Equal("00", Backend.Json("account/login", body).GetProperty("responseCode").GetString()));
+        var a = Backend.Json("life/calculator", new { dob = "12-Mar-1985", product = 2, term = "10", paymentFrequency = "Annual", sumAssured = "1000000" });
+        var b = Backend.Json("life/calculator", new { dateOfBirth = "12-Mar-1985", productId = 2, term = "10", frequency = "Annual", sumAssured = "1000000" });
         Assert.Equal(a.GetProperty("data").ToString(), b.GetProperty("data").ToString());
         var policyNo = Backend.LifePolicy(Email, Mobile);
-        Assert.Equal(Post("api/LifePolicyQuery", new { PolicyNumber = policyNo }).ToString(), Post("api/LifePolicyQuery", new { policyno = policyNo }).ToString());
+        Assert.Equal(Backend.Json("api/LifePolicyQuery", new { PolicyNumber = policyNo }).ToString(), Backend.Json("api/LifePolicyQuery", new { policyno = policyNo }).ToString());
     }
 }

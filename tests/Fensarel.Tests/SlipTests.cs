@@ -5,7 +5,6 @@ using Fensarel.ViewModels;
 using Fensarel.Views;
 using Fensarel.Views.Claims;
 using Fensarel.Views.Login;
-using Fensarel.Views.Product.Motor;
 using FormsHost;
 using Newtonsoft.Json;
 using Xamarin.Forms;
@@ -35,7 +34,7 @@ public class SlipTests
     [Fact] // S17
     public void ACustomerWhoSignsInIsNotTakenForAnAgent()
     {
-        Backend.Post("account/signup", new { email = $"c{_id}@mail.com", firstName = "Ada", lastName = "Obi", dateOfBirth = "1980-01-01", password = "secret1", passwordConfirmation = "secret1" });
+        Backend.SignUp($"c{_id}@mail.com");
         Assert.Contains("(DashBoardPage)", Do("tap Sign in", $"type txtEmail c{_id}@mail.com", "type txtPassword secret1", "tap SUBMIT"));
         Assert.False(Application.Current.Properties.ContainsKey("agentCode"));
     }
@@ -61,17 +60,15 @@ public class SlipTests
         Assert.Equal($"second{_id}@mail.com", Application.Current.Properties["email"]);
     }
 
-    [Theory] // S2
-    [InlineData(false)]
-    [InlineData(true)]
-    public void AnUnpaidCardPaymentIsReportedAsFailed(bool motor)
+    [Fact] // S2 (OtpPage's alert is checked by BackendJobTests' motor card job)
+    public void AnUnpaidCardPaymentIsReportedAsFailed()
     {
-        var card = new CardPaymentDetails(ServiceManager._publicKeyNonLifePolicy) { cardno = "5399838383838381", cvv = "470", amount = "15000", expirymonth = "12", expiryyear = "39", pin = "3310", email = $"p{_id}@mail.com" };
+        var card = new CardPaymentDetails(ServiceManager._publicKeyNonLifePolicy) { cardno = "5399838383838381", cvv = "470", amount = "15000", expirymonth = "12", expiryyear = DateTime.Today.AddYears(3).ToString("yy"), pin = "3310", email = $"p{_id}@mail.com" };
         var rave = new RavePaymentDataEncryption();
         var charge = JsonConvert.DeserializeObject<ResponseData>(Backend.Post(ServiceManager._paymentUrl, new CardPaymentViewModel
             { PBFPubKey = card.PBFPubKey, alg = "3DES-24", client = rave.EncryptData(rave.GetEncryptionKey(ServiceManager._secretKeyNonLifePolicy), JsonConvert.SerializeObject(card)) }));
         var tx = new TransactionViewModel { AmountPaid = 15000, PaymentReference = card.txRef };
-        Push(() => motor ? new OtpPage(tx, charge, "Paid") : new GeneralOtpPage(ServiceManager._publicKeyNonLifePolicy, ServiceManager._secretKeyNonLifePolicy, tx, charge, "Paid", "GeneralPayment"));
+        Push(() => new GeneralOtpPage(ServiceManager._publicKeyNonLifePolicy, ServiceManager._secretKeyNonLifePolicy, tx, charge, "Paid", "GeneralPayment"));
         Assert.Contains("[ALERT] Transaction Failed: Payment not received", Do("type txtOTP 12345", "tap Submit"));
     }
 }
