@@ -17,7 +17,7 @@ sealed class UiLoop : SynchronizationContext
     public Thread MainThread = Thread.CurrentThread;
     public readonly List<Exception> Errors = new(); // exceptions escaping posted work (async void handlers)
     int _requests; // HTTP requests in flight: their continuations are still to come
-    long _lastRequestEnd;
+    long _lastRequestEnd, _posts, _postsAtRequestEnd; // posts from other threads: one after a request ended is taken for its continuation
 
     public UiLoop()
     {
@@ -26,21 +26,28 @@ sealed class UiLoop : SynchronizationContext
             ShouldListenTo = s => s.Name == "System.Net.Http",
             Sample = (ref ActivityCreationOptions<ActivityContext> _) => ActivitySamplingResult.PropagationData,
             ActivityStarted = _ => Interlocked.Increment(ref _requests),
-            ActivityStopped = _ => { Interlocked.Decrement(ref _requests); _lastRequestEnd = Environment.TickCount64; },
+            ActivityStopped = _ => { _postsAtRequestEnd = Interlocked.Read(ref _posts); _lastRequestEnd = Environment.TickCount64; Interlocked.Decrement(ref _requests); },
         });
     }
 
-    public override void Post(SendOrPostCallback d, object state) => _queue.Add(() => d(state));
+    public override void Post(SendOrPostCallback d, object state)
+    {
+        _queue.Add(() => d(state));
+        if (Thread.CurrentThread != MainThread) Interlocked.Increment(ref _posts);
+    }
     public override void Send(SendOrPostCallback d, object state) => d(state);
 
-    // Run posted work until nothing is queued, no request is open and quietMs have passed (bounded, so a fast timer can't hang it).
-    public void Drain(int quietMs = 50, int maxMs = 30000)
+    // Run posted work until nothing is queued for quietMs and no request is open. A request ends when its headers arrive; its body is
+    // read and the page's continuation posted after that, so wait for a post after the last request or requestQuietMs from its end
+    // (bounded, so a fast timer can't hang it).
+    public void Drain(int quietMs = 50, int requestQuietMs = 200, int maxMs = 30000)
     {
         var end = Environment.TickCount64 + maxMs;
         while (Environment.TickCount64 < end)
             if (_queue.TryTake(out var work, quietMs))
                 try { work(); } catch (Exception e) { Errors.Add(e); }
-            else if (_requests == 0 && Environment.TickCount64 - _lastRequestEnd > quietMs) return;
+            else if (_requests == 0 && _queue.Count == 0
+                && (Interlocked.Read(ref _posts) > _postsAtRequestEnd || Environment.TickCount64 - _lastRequestEnd > requestQuietMs)) return;
     }
 }
 
