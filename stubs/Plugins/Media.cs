@@ -6,15 +6,14 @@ using System.Threading.Tasks;
 
 namespace Plugin.Media.Abstractions
 {
-    public enum PhotoSize { Small, Medium, Large, Full }
-    public enum VideoQuality { Low, Medium, High }
+    public enum PhotoSize { Small }
+    public enum VideoQuality { Low }
 
-    public class MediaFile : IDisposable
+    public class MediaFile
     {
         public MediaFile(string path) { Path = path; }
         public string Path { get; }
         public Stream GetStream() => File.OpenRead(Path);
-        public void Dispose() { }
     }
 
     public class StoreCameraMediaOptions
