@@ -3,6 +3,5 @@ namespace Fensarel.Models
     public class StateLGA
     {
         public string State { get; set; }
-        public string LGA { get; set; }
     }
 }
