@@ -3,5 +3,6 @@ namespace Fensarel.Models
     public class StateLGA
     {
         public string State { get; set; }
+        public string LGA { get; set; }
     }
 }

@@ -207,7 +207,7 @@ namespace Fensarel.Services
         public List<string> GetVehicleSizes() => ThirdPartyProducts.Select(p => p.VehicleSize).ToList();
 
         public List<StateLGA> StateLGAs() =>
-            Lgas.Keys.Select(s => new StateLGA { State = s }).ToList();
+            Lgas.SelectMany(s => s.Value.Select(lga => new StateLGA { State = s.Key, LGA = lga })).ToList();
 
         public ThirdPartyProduct GetThirdPartyProduct(string vehicleSize) =>
             ThirdPartyProducts.First(p => p.VehicleSize == vehicleSize);
