@@ -62,6 +62,7 @@ public sealed class Phone
         SynchronizationContext.SetSynchronizationContext(_ui);
         _ui.MainThread = Thread.CurrentThread;
         int errors = _ui.Errors.Count;
+        _ui.Begin();
         try
         {
             action();
@@ -71,10 +72,13 @@ public sealed class Phone
         finally { SynchronizationContext.SetSynchronizationContext(old); }
     }
 
-    // Let posted work run, then do what a renderer does when the visible pages change.
+    // Let posted work run while the page shows it is busy (as a user waits for the spinner), then do what a renderer does when
+    // the visible pages change.
     void Settle()
     {
-        _ui.Drain();
+        var end = Environment.TickCount64 + 15000;
+        do _ui.Drain(); while (Visible(CurrentPage).Any(e => e is ActivityIndicator { IsRunning: true })
+            && _dialogs.Count == 0 && Environment.TickCount64 < end);
         var chain = PageChain();
         foreach (var gone in _shown.Except(chain).Reverse()) gone.SendDisappearing();
         foreach (var page in chain) { page.IsPlatformEnabled = true; page.SendAppearing(); } // enabling releases queued alerts

@@ -16,8 +16,8 @@ sealed class UiLoop : SynchronizationContext
     readonly BlockingCollection<Action> _queue = new();
     public Thread MainThread = Thread.CurrentThread;
     public readonly List<Exception> Errors = new(); // exceptions escaping posted work (async void handlers)
-    int _requests; // HTTP requests in flight: their continuations are still to come
-    long _lastRequestEnd, _posts, _postsAtRequestEnd; // posts from other threads: one after a request ended is taken for its continuation
+    int _requests, _started, _startedBefore; // HTTP requests in flight (their continuations are still to come), started in all, before this command
+    long _lastRequestEnd, _lastPost; // when the last request ended, and when work was last posted from another thread
 
     public UiLoop()
     {
@@ -25,29 +25,32 @@ sealed class UiLoop : SynchronizationContext
         {
             ShouldListenTo = s => s.Name == "System.Net.Http",
             Sample = (ref ActivityCreationOptions<ActivityContext> _) => ActivitySamplingResult.PropagationData,
-            ActivityStarted = _ => Interlocked.Increment(ref _requests),
-            ActivityStopped = _ => { _postsAtRequestEnd = Interlocked.Read(ref _posts); _lastRequestEnd = Environment.TickCount64; Interlocked.Decrement(ref _requests); },
+            ActivityStarted = _ => { Interlocked.Increment(ref _requests); Interlocked.Increment(ref _started); },
+            ActivityStopped = _ => { _lastRequestEnd = Environment.TickCount64; Interlocked.Decrement(ref _requests); },
         });
     }
 
     public override void Post(SendOrPostCallback d, object state)
     {
         _queue.Add(() => d(state));
-        if (Thread.CurrentThread != MainThread) Interlocked.Increment(ref _posts);
+        if (Thread.CurrentThread != MainThread) _lastPost = Environment.TickCount64;
     }
     public override void Send(SendOrPostCallback d, object state) => d(state);
 
+    // A command begins: requests from here on are its own.
+    public void Begin() => _startedBefore = _started;
+
     // Run posted work until nothing is queued for quietMs and no request is open. A request ends when its headers arrive; its body is
-    // read and the page's continuation posted after that, so wait for a post after the last request or requestQuietMs from its end
-    // (bounded, so a fast timer can't hang it).
-    public void Drain(int quietMs = 50, int requestQuietMs = 200, int maxMs = 30000)
+    // read and the page's continuations posted from other threads after that, so once the command has made a request, wait until
+    // requestQuietMs pass with no such post (bounded, so a fast timer can't hang it).
+    public void Drain(int quietMs = 50, int requestQuietMs = 300, int maxMs = 30000)
     {
         var end = Environment.TickCount64 + maxMs;
         while (Environment.TickCount64 < end)
             if (_queue.TryTake(out var work, quietMs))
                 try { work(); } catch (Exception e) { Errors.Add(e); }
             else if (_requests == 0 && _queue.Count == 0
-                && (Interlocked.Read(ref _posts) > _postsAtRequestEnd || Environment.TickCount64 - _lastRequestEnd > requestQuietMs)) return;
+                && (_started == _startedBefore || Environment.TickCount64 - Math.Max(_lastRequestEnd, _lastPost) > requestQuietMs)) return;
     }
 }
 
