@@ -53,12 +53,14 @@ public class BackendJobTests
     JsonElement Purchase() => Backend.Json("api/Transaction", new { Email, RegistrationNumber = Reg });
 
     [Fact]
-    public void SignUpThenSignInReachesTheDashboard()
+    public void SignUpSignsTheUserInAndSignInReachesTheDashboardAgain()
     {
         var screen = Do("tap Sign up", "type txtFirstName Ada", "type txtLastName Obi", "date dateOfBirth 1990-05-01", $"type txtTelephone {Mobile}",
             $"type txtEmail {Email}", "type txtPassword secret1", "type txtConfirmPassword secret1", "tap SUBMIT");
         Assert.Contains("(DashBoardPage)", screen);
         Assert.Contains("\"Ada Obi\"", screen);
+        Assert.DoesNotContain("[ALERT]", screen);
+        Assert.Contains("list policyView (empty)", Do("tap tab_manage_policies"));
 
         _phone = AppFixture.Phone();
         Assert.Contains("(DashBoardPage)", SignIn());

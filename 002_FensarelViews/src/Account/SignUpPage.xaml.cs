@@ -64,6 +64,9 @@ namespace Fensarel.Views.Account
                 // message lacks the lowercase word "successful" shows as a validation error.
                 if (res.message.Contains("successful"))
                 {
+                    Application.Current.Properties["email"] = txtEmail.Text;
+                    Application.Current.Properties["password"] = txtPassword.Text;
+                    App._isAuthenticated = true;
                     await Navigation.PushAsync(new DashBoardPage(res.data));
                 }
                 else {
