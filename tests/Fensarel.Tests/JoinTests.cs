@@ -37,6 +37,7 @@ public class JoinTests
     [InlineData("tap Request a statement;type txtPolicyNo {policy};tap View Statement", "36,750")]
     [InlineData("tap Notifications", "Policy {policy}")]
     [InlineData("tap Contact us;tap envelop", "[opened mailto:")]
+    [InlineData("tap Approved transactions;type txtPhoneNumber {phone};type txtRegNumber {reg};tap Login", "list TransactionView\n     0: {policy}")]
     public void EachLandingEntryOpensItsPageAndDoesItsJob(string commands, string expected)
     {
         var policy = Backend.MotorPolicy(Email, _phoneNo, "REG" + _id);

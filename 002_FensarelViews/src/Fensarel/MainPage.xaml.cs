@@ -81,6 +81,9 @@ namespace Fensarel
                 case 8:
                     await Navigation.PushAsync(new Views.Others.ContactPage());
                     break;
+                case 9:
+                    await Navigation.PushAsync(new Views.Login.ClientLoginPage("ApprovedTransactionPage"));
+                    break;
             }
         }
     }
