@@ -135,7 +135,7 @@ public sealed class Phone
         DatePicker d => $"date {Name(d)}{d.Date:yyyy-MM-dd}",
         TimePicker t => $"time {Name(t)}{t.Time:hh\\:mm}",
         _ when CheckProperty(e) is { } c => $"checkbox {Name(e)}{((bool)c.GetValue(e) ? "[x]" : "[ ]")} {e.GetType().GetProperty("Text")?.GetValue(e)}",
-        Image i when Tappable(i) => $"image {Name(i)}{ImageName(i.Source)} (tap)",
+        Image i => $"image {Name(i)}{ImageName(i.Source)}{TapMark(i)}",
         ListView lv => $"list {lv.StyleId}" + (lv.TemplatedItems.Count == 0 ? " (empty)" : "") + string.Concat(Enumerable.Range(0, lv.TemplatedItems.Count).Select(i =>
             $"\n    {(Equals(lv.TemplatedItems[i].BindingContext, lv.SelectedItem) ? "*" : " ")}{i}: {CellText(lv.TemplatedItems[i])}")),
         WebView w => $"web {Name(w)}{(w.Source as UrlWebViewSource)?.Url}",
@@ -151,10 +151,12 @@ public sealed class Phone
         _ => c.BindingContext?.ToString(),
     };
 
-    // An image's file or resource name without folders and extension ("Fensarel.Images.tab_news.png" -> "tab_news").
+    // An image's file or resource name without folders and extension ("Fensarel.Images.tab_news.png" -> "tab_news"), or the address
+    // of a picture from a URI.
     static string ImageName(ImageSource source)
     {
-        var name = source switch { FileImageSource f => f.File, UriImageSource u => u.Uri?.ToString(), StreamImageSource s => FirstString(s.Stream?.Target, 0), _ => null };
+        if (source is UriImageSource u) return u.Uri?.ToString() ?? "";
+        var name = source switch { FileImageSource f => f.File, StreamImageSource s => FirstString(s.Stream?.Target, 0), _ => null };
         if (name == null) return "";
         name = System.IO.Path.GetFileNameWithoutExtension(name);
         return name[(name.LastIndexOf('.') + 1)..];

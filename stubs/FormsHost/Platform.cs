@@ -1,4 +1,4 @@
-// Stand-in for the phone's Xamarin.Forms platform: main-thread queue, platform services, ticker, resources, properties store.
+// Stand-in for the phone's Xamarin.Forms platform: main-thread queue, platform services, ticker, resources, app storage, properties store.
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
@@ -70,8 +70,9 @@ sealed class PhonePlatform(UiLoop ui, Action<string> opened) : IPlatformServices
         NamedSize.Large or NamedSize.Subtitle => 20, NamedSize.Header or NamedSize.Title => 24, _ => 14,
     };
     public Color GetNamedColor(string name) => Color.Default;
-    public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(new MemoryStream());
-    public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+    static readonly HttpClient Http = new();
+    public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Http.GetStreamAsync(uri, cancellationToken);
+    public IIsolatedStorageFile GetUserStoreForApplication() => new AppStorage(FileProperties.Folder);
     public void OpenUriAction(Uri uri) => opened(uri.ToString());
     readonly HashSet<System.Threading.Timer> _timers = new(); // keeps running timers from being garbage-collected
     public void StartTimer(TimeSpan interval, Func<bool> callback)
@@ -99,10 +100,23 @@ sealed class SystemResources : ISystemResourcesProvider
     public IResourceDictionary GetSystemResources() => new ResourceDictionary();
 }
 
+// The app's own storage (Xamarin.Forms caches downloaded images in it): a folder in the phone's temp folder.
+sealed class AppStorage(string root) : IIsolatedStorageFile
+{
+    string Full(string path) => System.IO.Path.Combine(root, path);
+    public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+    public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+    public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+    public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult<DateTimeOffset>(File.GetLastWriteTimeUtc(Full(path)));
+    public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
+    public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
+}
+
 // Application.Current.Properties kept in a file in a temp folder (DataContractSerializer, as the platforms do).
 sealed class FileProperties : IDeserializer
 {
-    public static readonly string Path = System.IO.Path.Combine(Directory.CreateTempSubdirectory("phone").FullName, "PropertyStore.forms");
+    public static readonly string Folder = Directory.CreateTempSubdirectory("phone").FullName;
+    public static readonly string Path = System.IO.Path.Combine(Folder, "PropertyStore.forms");
     static readonly DataContractSerializer Serializer = new(typeof(Dictionary<string, object>));
     public Task<IDictionary<string, object>> DeserializePropertiesAsync()
     {

@@ -67,6 +67,18 @@ public class BackendJobTests
     }
 
     [Fact]
+    public void ProfilePhotoUploadedFromSettingsShowsOnTheDashboard()
+    {
+        Backend.SignUp(Email);
+        SignIn();
+        Assert.Contains("(MainPage)", Do("menu Help", "tap tab_settings", "tap pickIdentification", "tap Upload"));
+        var screen = SignIn();
+        var file = Backend.Api.GetFromJsonAsync<string>("api/ProfilePhoto/" + Email.Replace('.', '~')).Result;
+        Assert.Contains($"image imgProfile {AppFixture.ApiUrl}ProfileImage/{file}\n", screen);
+        Assert.DoesNotContain("[ALERT]", screen);
+    }
+
+    [Fact]
     public void MotorQuoteIsComputedFromTheVehicleValue()
     {
         var screen = Do("tap Explore", "tap tab_products", "item non_life_view 0", "tap GET A QUOTE", "date dateOfBirth 1980-01-01",
