@@ -41,7 +41,11 @@ public static class ApiHost
     {
         var list = new List<(string, string, Upload)>();
         if (!req.HasFormContentType) return list;
-        foreach (var f in (await req.ReadFormAsync()).Files)
+        IFormCollection form;
+        // An empty form (a multipart body with nothing added to it) is one section with no headers, which the form reader refuses.
+        try { form = await req.ReadFormAsync(); }
+        catch (InvalidDataException) { return list; }
+        foreach (var f in form.Files)
         {
             var name = f.Name.Trim('"', '\\');
             var bar = name.LastIndexOf('|');

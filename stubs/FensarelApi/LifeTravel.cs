@@ -126,7 +126,7 @@ public static class LifeTravel
                 // Periods due so far (the current one included) against periods paid; earlier unpaid periods are arrears.
                 var due = Math.Max(1, ((DateTime.Today.Year - p.From.Year) * 12 + DateTime.Today.Month - p.From.Month) / p.MonthsPerInstalment + 1);
                 var paid = s.PaidInstalments(p);
-                var payable = p.To < DateTime.Today ? 0 : p.Instalment;
+                var payable = p.To < DateTime.Today || paid >= Store.Periods(p) ? 0 : p.Instalment;
                 return Results.Json(new[] { new TqLifeResult(payable, Math.Max(0, due - paid - 1) * p.Instalment, p.Source, p.Email, p.PolicyNo) });
             }
         });

@@ -34,7 +34,7 @@ public static class Payments
                         var paid = s.Paid(p);
                         var n = s.PaidInstalments(p);
                         var due = n >= p.Instalments ? p.To : p.From.AddMonths(n * p.MonthsPerInstalment);
-                        return new TqData(p.PolicyNo, p.RegNo, p.Email, p.Telephone, Store.Day(p.To), Store.Day(due), Store.Whole(p.Instalment), Store.Whole(p.Premium),
+                        return new TqData(p.PolicyNo, p.RegNo, p.Email, p.Telephone, Store.Day(p.To), Store.Day(due), Store.Whole(n >= p.Instalments ? 0 : p.Instalment), Store.Whole(p.Premium),
                             Store.Whole(p.Premium - paid), Store.Whole(paid), p.Reference);
                     }).ToList());
         });
@@ -48,11 +48,13 @@ public static class Payments
                 decimal running = 0;
                 var txs = s.Transactions.Where(t => t.Policy == p && t.Term == p.Term).ToList();
                 var total = txs.Sum(t => t.In.AmountPaid);
+                // A life plan's premium is the period premium for every period of its term.
+                var premium = p.Kind == "Life" ? p.Instalment * Store.Periods(p) : p.Premium;
                 return Results.Json(new StatementResponse(txs.Select(t =>
                 {
                     running += t.In.AmountPaid;
-                    return new StatementData(t.ReceiptNo, Store.Whole(t.In.AmountPaid), Store.Day(t.At), Store.Whole(p.Premium), Store.Whole(p.Premium - total),
-                        Store.Whole(p.Premium - running), Store.Whole(total), p.Name);
+                    return new StatementData(t.ReceiptNo, Store.Whole(t.In.AmountPaid), Store.Day(t.At), Store.Whole(premium), Store.Whole(premium - total),
+                        Store.Whole(premium - running), Store.Whole(total), p.Name);
                 }).ToList()));
             }
         });
@@ -81,7 +83,7 @@ public static class Payments
         switch (kind)
         {
             case "Motor" when s.Vehicles.TryGetValue(Store.Key(key), out var v) && s.Customers.TryGetValue(v.Email ?? "", out var cu):
-                var from = Store.Date(v.CommencementDate) is DateTime d && d > today ? d : today;
+                var from = Store.Date(v.CommencementDate) ?? today;
                 return ($"{cu.Surname} {cu.Othernames}".Trim(), cu.Telephone ?? "", from, from.AddYears(1).AddDays(-1), 0);
             case "Life" when s.LifeApps.TryGetValue(key, out var e):
                 var m = Store.PerYear(e.Frequency);

@@ -23,19 +23,21 @@ static class Backend
     public static void SignUp(string email) =>
         Post("account/signup", new { email, firstName = "Ada", lastName = "Obi", dateOfBirth = "1980-01-01", password = "secret1", passwordConfirmation = "secret1" });
 
-    // A Classic motor policy bought by bank transfer in two instalments, the first paid; returns its number.
-    public static string MotorPolicy(string email, string phone, string reg)
+    // A Classic motor policy bought by bank transfer in two instalments, the first paid, its cover beginning on the commencement
+    // date (yyyy/MM/dd, today when none); returns its number.
+    public static string MotorPolicy(string email, string phone, string reg, string commencement = null)
     {
         Post("api/CustomerInfo", new { Email = email, Telephone = phone, Surname = "Obi", Othernames = "Ada", DateOfBirth = "1980-01-01" });
-        Post("api/VehicleInfo", new { Email = email, Product = "Classic", RegistrationNumber = reg, ChasisNumber = "JTDBR32E720123456", VehicleValue = 2000000 });
+        Post("api/VehicleInfo", new { Email = email, Product = "Classic", RegistrationNumber = reg, ChasisNumber = "JTDBR32E720123456", VehicleValue = 2000000,
+            CommencementDate = commencement });
         Post("api/Payment", new { PaymentMode = "Bank Transfer", PolicyType = $"Motor/Classic/{reg}", PaymentStatus = "Pending", Email = email, AmountPaid = 36750, AmountDue = 73500, NoOfInstallments = 2 });
         return Json("api/Transaction", new { Email = email, RegistrationNumber = reg }).GetProperty("PolicyNumber").GetString()!;
     }
 
-    // A life policy (EIP, yearly premium) bought by bank transfer; returns its number.
-    public static string LifePolicy(string email, string phone)
+    // A life policy (EIP, yearly premium of 10,000 for five years, unless told otherwise) bought by bank transfer; returns its number.
+    public static string LifePolicy(string email, string phone, int productId = 1, string frequency = "Annual", int term = 5)
     {
-        var app = Post("api/EIPInfo", new { Surname = "Obi", Othernames = "Ada", Email = email, Telephone = phone, DateOfBirth = "1980-01-01", ProductId = 1, Premium = 10000, SumAssured = 1000000, Frequency = "Annual", Term = 5 });
+        var app = Post("api/EIPInfo", new { Surname = "Obi", Othernames = "Ada", Email = email, Telephone = phone, DateOfBirth = "1980-01-01", ProductId = productId, Premium = 10000, SumAssured = 1000000, Frequency = frequency, Term = term });
         Post("api/GeneralPayment", new { PaymentMode = "Bank Transfer", PolicyType = $"Life/EIP/{app}", PaymentStatus = "Pending", Email = email, AmountPaid = 10000, AmountDue = 10000, NoOfInstallments = 1 });
         return Json("api/Transaction", new { Email = email, RegistrationNumber = app }).GetProperty("PolicyNumber").GetString()!;
     }

@@ -30,21 +30,26 @@ public class BackendJobTests
     string SignIn() => Do("tap Sign in", $"type txtEmail {Email}", "type txtPassword secret1", "tap SUBMIT");
 
     // Quote, customer, vehicle and photos for Premium cover of a 4,000,000 vehicle, up to the payment page.
-    string MotorCoverToPayment() => Do("tap Explore", "tap tab_products", "item non_life_view 0", "tap GET A QUOTE",
+    string MotorCoverToPayment() => Do(["tap Explore", "tap tab_products", "item non_life_view 0", "tap GET A QUOTE",
         "date dateOfBirth 1980-01-01", "pick pickerGender Male", $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "pick pickerProduct Premium",
         "type txtVehicleValue 4000000", "tap Submit", "tap BUY", "type txtSurname Obi", "type txtOthernames Ada", "pick pickerTitle Mr",
         "type txtAddress 1 Marina", "pick pickerState Lagos", "pick pickerLGA 0", "tap pickIdentification", "tap pickUtilityBill", "tap Next",
         $"type txtRegistrationNumber {Reg}", "type txtChasisNumber JTDBR32E720123456", "type txtEngineNumber 2ZR123456", "pick pickerCarMake Toyota",
-        "pick pickerCarModel 0", "type txtYearManufactured 2018", "pick pickerColour Black", "pick pickerUsage Private", "tap Next",
-        "pick pickerInspectionMethod Photos", "tap pickDashboard", "tap pickChasisNumber", "tap pickFrontView", "tap pickRearView", "tap pickLeftView",
-        "tap pickRightView", "tap pickVehicleLicense", "tap Next");
+        "pick pickerCarModel 0", "type txtYearManufactured 2018", "pick pickerColour Black", "pick pickerUsage Private", "tap Next", .. VehiclePhotos]);
+
+    // Every view of the vehicle photographed on the inspection page, then Next.
+    static readonly string[] VehiclePhotos = ["pick pickerInspectionMethod Photos", "tap pickDashboard", "tap pickChasisNumber", "tap pickFrontView",
+        "tap pickRearView", "tap pickLeftView", "tap pickRightView", "tap pickVehicleLicense", "tap Next"];
+
+    // A bank transfer on a payment page.
+    static string[] PayByBank(string reference) => ["pick pickerPaymentMode Bank Transfer", "pick pickerBank GTBank", $"type txtReferenceNo {reference}", "tap chkAgree", "tap Make Payment"];
 
     // The details TravelPage and LifeCombinedPage both ask for (next of kin bound to `model`), then a bank transfer on the payment page.
     string[] ApplyAndPayByBank(string model) => [$"type txtSurname {Surname}", "type txtOthernames Ada", "pick pickerGender Female", "pick pickerTitle Mrs",
         "pick pickerMaritalStatus Married", $"date dateOfBirth {Dob:yyyy-MM-dd}", $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "type txtAddress 1 Marina",
         "pick pickerState Lagos", "pick pickerLGA 0", "type txtOccupation Nurse", "tap pickIdentification", $"type {model}.NextOfKinName Ike Obi",
         $"type {model}.NextOfKinAddress 2 Broad St", $"type {model}.NextOfKinTelephone 08037654321", $"type {model}.NextOfKinRelationship Husband", "tap chkAgree",
-        "tap Next", "answer Ok", "pick pickerPaymentMode Bank Transfer", "pick pickerBank GTBank", "type txtReferenceNo TRF003", "tap chkAgree", "tap Make Payment"];
+        "tap Next", "answer Ok", .. PayByBank("TRF003")];
 
     // The first payment on the policy of a product issued to this test's applicant, as the backend recorded it.
     JsonElement Bought(string product) => Backend.Json("api/Transaction", new { Email, RegistrationNumber =
@@ -91,8 +96,7 @@ public class BackendJobTests
     public void MotorCoverPaidByBankTransferIsRecorded()
     {
         Assert.Contains("(VehiclePaymentInfoPage)", MotorCoverToPayment());
-        var screen = Do("pick pickerInstallment 1", "pick pickerPaymentMode Bank Transfer", "pick pickerBank GTBank", "type txtReferenceNo TRF001",
-            "tap chkAgree", "tap Make Payment");
+        var screen = Do(["pick pickerInstallment 1", .. PayByBank("TRF001")]);
         Assert.Contains("[ALERT] Success", screen);
         var purchase = Purchase();
         Assert.Equal("Pending", purchase.GetProperty("PaymentStatus").GetString());
@@ -133,7 +137,7 @@ public class BackendJobTests
     }
 
     [Fact]
-    public void MyPolicyShowsItsStatementAndRenewsTheNextInstalment()
+    public void MyPolicyShowsItsStatementAndRenewsTheNextInstalmentUntilTheTermIsPaid()
     {
         Backend.SignUp(Email);
         var policyNo = Backend.MotorPolicy(Email, Mobile, Reg);
@@ -145,8 +149,27 @@ public class BackendJobTests
         Assert.Contains("txtTotalOutstanding \"=N= 36,750\"", screen);
         screen = Do("back", "tap Renew / Extend");
         Assert.Contains("lblInstallmentFees \"#36,750\"", screen);
-        Assert.Contains("[ALERT] Success", Do("pick pickerPaymentMode Bank Transfer", "pick pickerBank GTBank", "type txtReferenceNo TRF002", "tap chkAgree", "tap Make Payment"));
+        Assert.Contains("[ALERT] Success", Do(PayByBank("TRF002")));
         Assert.Equal("0", Backend.Json("account/statement", new { policyNo }).GetProperty("data")[1].GetProperty("totalOutstanding").GetString());
+        Do("answer Ok");
+        SignIn();
+        Assert.Contains("lblInstallmentFees \"#0\"", Do("tap tab_manage_policies", "item policyView 0", "tap Renew / Extend"));
+    }
+
+    [Fact]
+    public void LapsedMotorCoverIsRenewedThroughTheCalculatorFromToday()
+    {
+        Backend.SignUp(Email);
+        Backend.MotorPolicy(Email, Mobile, Reg, DateTime.Today.AddYears(-2).ToString("yyyy/MM/dd"));
+        SignIn();
+        Assert.Contains("(RenewalCalculatorPage)", Do("tap tab_manage_policies", "item policyView 0", "tap Renew / Extend"));
+        Do(["type txtVehicleValue 2500000", "tap Calculate Renewal", .. VehiclePhotos]);
+        Assert.Contains("[ALERT] Success", Do(PayByBank("TRF004")));
+        Do("answer Ok");
+        SignIn();
+        var screen = Do("tap tab_manage_policies", "item policyView 0");
+        Assert.Contains($"lblDateIssued \"{DateTime.Today:yyyy-MM-dd}\"", screen);
+        Assert.Contains($"lblExpiryDate \"{DateTime.Today.AddYears(1).AddDays(-1):yyyy-MM-dd}\"", screen);
     }
 
     [Fact]
@@ -159,6 +182,18 @@ public class BackendJobTests
         Do(["tap Buy now", .. plan, "type txtOfficeAddress 3 Broad St", "type txtOfficeTelephone 08030000000", "pick pickerPreferredCorrespondence Email",
             "tap pickPassportPhoto", .. ApplyAndPayByBank("Client")]);
         Assert.Equal(15600, Bought("Life WLP").GetProperty("AmountPaid").GetDecimal());
+    }
+
+    [Fact]
+    public void LifePlanOwesItsPremiumForEveryPeriodOfItsTerm()
+    {
+        Backend.SignUp(Email);
+        var policyNo = Backend.LifePolicy(Email, Mobile);
+        SignIn();
+        Do(["tap tab_manage_policies", "item policyView 0", "tap Renew / Extend", "type txtAmount 10000", .. PayByBank("TRF005"), "answer Ok"]);
+        Assert.Contains("txtTotalOutstanding \"=N= 30,000\"", Do("tap Request a statement", $"type txtPolicyNo {policyNo}", "tap View Statement"));
+        var instantPlan = Backend.LifePolicy(Email, Mobile, productId: 6, frequency: null, term: 0);
+        Assert.Equal(0, Backend.Json("api/LifePolicyQuery", new { PolicyNumber = instantPlan })[0].GetProperty("PREMIUM_PAYABLE").GetDecimal());
     }
 
     [Fact]
@@ -181,6 +216,15 @@ public class BackendJobTests
     {
         Backend.SignUp(Email);
         Assert.Equal("01", Backend.Json("account/login", new { email = Email, pin = "wrong" }).GetProperty("responseCode").GetString());
+    }
+
+    [Fact]
+    public void AnEmptyUploadIsReadAsNoFiles()
+    {
+        Backend.SignUp(Email);
+        var claim = Backend.Claim(Backend.MotorPolicy(Email, Mobile, Reg));
+        Assert.Equal(HttpStatusCode.OK, Backend.Api.PutAsync($"api/ClaimInspection/{claim}", new MultipartFormDataContent()).Result.StatusCode);
+        Assert.Equal("No photo received", Backend.Api.PostAsync("api/ProfilePhoto", new MultipartFormDataContent()).Result.ReasonPhrase);
     }
 
     [Fact]
