@@ -124,7 +124,7 @@ public static class LifeTravel
                 var p = s.Find(q.PolicyNumber ?? q.Policyno);
                 if (p == null || p.Kind != "Life") return ApiHost.Fail(c, 404, "Policy not found");
                 // Periods due so far (the current one included) against periods paid; earlier unpaid periods are arrears.
-                var due = Math.Max(1, ((DateTime.Today.Year - p.From.Year) * 12 + DateTime.Today.Month - p.From.Month) / p.MonthsPerInstalment + 1);
+                var due = Math.Max(1, Store.Months(p.From, DateTime.Today) / p.MonthsPerInstalment + 1);
                 var paid = s.PaidInstalments(p);
                 var payable = p.To < DateTime.Today || paid >= Store.Periods(p) ? 0 : p.Instalment;
                 return Results.Json(new[] { new TqLifeResult(payable, Math.Max(0, due - paid - 1) * p.Instalment, p.Source, p.Email, p.PolicyNo) });

@@ -136,12 +136,10 @@ public partial class Store
 
     public decimal Paid(Policy p) => Transactions.Where(t => t.Policy == p && t.Term == p.Term).Sum(t => t.In.AmountPaid);
     public int PaidInstalments(Policy p) => p.Instalment <= 0 ? 0 : (int)(Paid(p) / p.Instalment);
+    // Calendar months from one date to another (day of the month ignored).
+    public static int Months(DateTime from, DateTime to) => (to.Year - from.Year) * 12 + to.Month - from.Month;
     // The periods of cover a policy's instalments are paid for: its months of cover over the months an instalment covers.
-    public static int Periods(Policy p)
-    {
-        var end = p.To.AddDays(1);
-        return Math.Max(1, ((end.Year - p.From.Year) * 12 + end.Month - p.From.Month) / p.MonthsPerInstalment);
-    }
+    public static int Periods(Policy p) => Math.Max(1, Months(p.From, p.To.AddDays(1)) / p.MonthsPerInstalment);
 
     public Policy? Find(string? policyNo) => Policies.FirstOrDefault(p => string.Equals(p.PolicyNo, policyNo?.Trim(), StringComparison.OrdinalIgnoreCase));
 
