@@ -24,7 +24,8 @@ public static class Payments
                 }
             });
 
-        // Motor policies of a phone number (Email carries the phone; the page matches the registration number itself).
+        // Motor policies of a phone number (Email carries the phone; the page matches the registration number itself). A term paid
+        // in full owes its premium again, for the next term, on its renewal date.
         api.MapPost("/ClientLogin", (TrackIn t) =>
         {
             lock (s.Gate)
@@ -34,7 +35,7 @@ public static class Payments
                         var paid = s.Paid(p);
                         var n = s.PaidInstalments(p);
                         var due = n >= p.Instalments ? p.To : p.From.AddMonths(n * p.MonthsPerInstalment);
-                        return new TqData(p.PolicyNo, p.RegNo, p.Email, p.Telephone, Store.Day(p.To), Store.Day(due), Store.Whole(n >= p.Instalments ? 0 : p.Instalment), Store.Whole(p.Premium),
+                        return new TqData(p.PolicyNo, p.RegNo, p.Email, p.Telephone, Store.Day(p.To), Store.Day(due), Store.Whole(n >= p.Instalments ? p.Premium : p.Instalment), Store.Whole(p.Premium),
                             Store.Whole(p.Premium - paid), Store.Whole(paid), p.Reference);
                     }).ToList());
         });

@@ -143,7 +143,8 @@ public partial class Store
 
     public Policy? Find(string? policyNo) => Policies.FirstOrDefault(p => string.Equals(p.PolicyNo, policyNo?.Trim(), StringComparison.OrdinalIgnoreCase));
 
-    // Records a payment. With a policy number it pays into that policy (renewing it when `renew`); otherwise the policy type
+    // Records a payment. With a policy number it pays into that policy (renewing it when `renew`, or when it is a
+    // motor policy whose term is paid in full); otherwise the policy type
     // "Motor/<product>/<reg>", "Life/<acronym>/<application id>" or "Travel/TRV/<application id>" names what was bought, and a
     // policy is issued for the payer (or the running one for the same purchase is paid into).
     public (Tx? Tx, int Status, string Why) Record(TxIn t, bool renew, Func<string, string, (string Name, string Phone, DateTime From, DateTime To, int Months)?> holder)
@@ -156,10 +157,10 @@ public partial class Store
         {
             p = Find(t.PolicyNumber);
             if (p == null) return (null, 404, "Policy not found");
-            if (renew)
+            if (renew || p.Kind == "Motor" && PaidInstalments(p) >= p.Instalments)
             {
                 var parts = (t.PolicyType ?? "").Split('/');
-                if (parts.Length == 3) p.Product = "Motor " + parts[1];
+                if (renew && parts.Length == 3) p.Product = "Motor " + parts[1];
                 p.From = p.To >= DateTime.Today ? p.To.AddDays(1) : DateTime.Today;
                 p.To = p.From.AddYears(1).AddDays(-1);
                 Plan(p, t);

@@ -137,7 +137,7 @@ public class BackendJobTests
     }
 
     [Fact]
-    public void MyPolicyShowsItsStatementAndRenewsTheNextInstalmentUntilTheTermIsPaid()
+    public void MyPolicyShowsItsStatementRenewsTheNextInstalmentAndExtendsAPaidUpTerm()
     {
         Backend.SignUp(Email);
         var policyNo = Backend.MotorPolicy(Email, Mobile, Reg);
@@ -153,7 +153,10 @@ public class BackendJobTests
         Assert.Equal("0", Backend.Json("account/statement", new { policyNo }).GetProperty("data")[1].GetProperty("totalOutstanding").GetString());
         Do("answer Ok");
         SignIn();
-        Assert.Contains("lblInstallmentFees \"#0\"", Do("tap tab_manage_policies", "item policyView 0", "tap Renew / Extend"));
+        Assert.Contains("lblInstallmentFees \"#73,500\"", Do("tap tab_manage_policies", "item policyView 0", "tap Renew / Extend"));
+        Do([.. PayByBank("TRF006"), "answer Ok"]);
+        SignIn();
+        Assert.Contains($"lblDateIssued \"{DateTime.Today.AddYears(1):yyyy-MM-dd}\"", Do("tap tab_manage_policies", "item policyView 0"));
     }
 
     [Fact]
