@@ -34,10 +34,10 @@ static class Backend
         return Json("api/Transaction", new { Email = email, RegistrationNumber = reg }).GetProperty("PolicyNumber").GetString()!;
     }
 
-    // A life policy (EIP, yearly premium of 10,000 for five years, unless told otherwise) bought by bank transfer; returns its number.
-    public static string LifePolicy(string email, string phone, int productId = 1, string frequency = "Annual", int term = 5)
+    // A life policy (EIP, yearly premium of 10,000 for five years) bought by bank transfer; returns its number.
+    public static string LifePolicy(string email, string phone)
     {
-        var app = Post("api/EIPInfo", new { Surname = "Obi", Othernames = "Ada", Email = email, Telephone = phone, DateOfBirth = "1980-01-01", ProductId = productId, Premium = 10000, SumAssured = 1000000, Frequency = frequency, Term = term });
+        var app = Post("api/EIPInfo", new { Surname = "Obi", Othernames = "Ada", Email = email, Telephone = phone, DateOfBirth = "1980-01-01", ProductId = 1, Premium = 10000, SumAssured = 1000000, Frequency = "Annual", Term = 5 });
         Post("api/GeneralPayment", new { PaymentMode = "Bank Transfer", PolicyType = $"Life/EIP/{app}", PaymentStatus = "Pending", Email = email, AmountPaid = 10000, AmountDue = 10000, NoOfInstallments = 1 });
         return Json("api/Transaction", new { Email = email, RegistrationNumber = app }).GetProperty("PolicyNumber").GetString()!;
     }

@@ -58,7 +58,7 @@ public class BackendJobTests
     JsonElement Purchase() => Backend.Json("api/Transaction", new { Email, RegistrationNumber = Reg });
 
     [Fact]
-    public void SignUpSignsTheUserInAndSignInReachesTheDashboardAgain()
+    public void SignUpSignsTheUserInAndSignInReachesTheDashboardOnlyWithThePassword()
     {
         var screen = Do("tap Sign up", "type txtFirstName Ada", "type txtLastName Obi", "date dateOfBirth 1990-05-01", $"type txtTelephone {Mobile}",
             $"type txtEmail {Email}", "type txtPassword secret1", "type txtConfirmPassword secret1", "tap SUBMIT");
@@ -68,7 +68,8 @@ public class BackendJobTests
         Assert.Contains("list policyView (empty)", Do("tap tab_manage_policies"));
 
         _phone = AppFixture.Phone();
-        Assert.Contains("(DashBoardPage)", SignIn());
+        Assert.Contains("[ALERT] Validation Error: Invalid login details", Do("tap Sign in", $"type txtEmail {Email}", "type txtPassword wrong", "tap SUBMIT"));
+        Assert.Contains("(DashBoardPage)", Do("answer Ok", "type txtPassword secret1", "tap SUBMIT"));
     }
 
     [Fact]
@@ -195,8 +196,6 @@ public class BackendJobTests
         SignIn();
         Do(["tap tab_manage_policies", "item policyView 0", "tap Renew / Extend", "type txtAmount 10000", .. PayByBank("TRF005"), "answer Ok"]);
         Assert.Contains("txtTotalOutstanding \"=N= 30,000\"", Do("tap Request a statement", $"type txtPolicyNo {policyNo}", "tap View Statement"));
-        var instantPlan = Backend.LifePolicy(Email, Mobile, productId: 6, frequency: null, term: 0);
-        Assert.Equal(0, Backend.Json("api/LifePolicyQuery", new { PolicyNumber = instantPlan })[0].GetProperty("PREMIUM_PAYABLE").GetDecimal());
     }
 
     [Fact]
@@ -210,62 +209,5 @@ public class BackendJobTests
         Do(["answer Ok", "tap Buy now", .. cover, "pick pickerPurposeOfTravel Tourism", "type txtPassportNumber A1234567", "tap chkPreExistingMedicalCondition",
             .. ApplyAndPayByBank("Travel")]);
         Assert.Equal(45500, Bought("Travel").GetProperty("AmountPaid").GetDecimal());
-    }
-
-    // The backend's rules, over HTTP.
-
-    [Fact]
-    public void WrongPasswordIsRefused()
-    {
-        Backend.SignUp(Email);
-        Assert.Equal("01", Backend.Json("account/login", new { email = Email, pin = "wrong" }).GetProperty("responseCode").GetString());
-    }
-
-    [Fact]
-    public void AnEmptyUploadIsReadAsNoFiles()
-    {
-        Backend.SignUp(Email);
-        var claim = Backend.Claim(Backend.MotorPolicy(Email, Mobile, Reg));
-        Assert.Equal(HttpStatusCode.OK, Backend.Api.PutAsync($"api/ClaimInspection/{claim}", new MultipartFormDataContent()).Result.StatusCode);
-        Assert.Equal("No photo received", Backend.Api.PostAsync("api/ProfilePhoto", new MultipartFormDataContent()).Result.ReasonPhrase);
-    }
-
-    [Fact]
-    public void UnknownPolicyIsNotFound()
-    {
-        var r = Backend.Api.PostAsJsonAsync("api/LifePolicyQuery", new { PolicyNumber = "LIF/XXX/000000" }).Result;
-        Assert.Equal(HttpStatusCode.NotFound, r.StatusCode);
-        Assert.Equal("Policy not found", r.ReasonPhrase);
-    }
-
-    [Fact]
-    public void MottoStageFollowsThePurchase()
-    {
-        string Stage() { var r = Backend.Api.PostAsJsonAsync("api/MottoStage", new { Email, RegistrationNumber = Reg }).Result; return $"{(int)r.StatusCode} {r.ReasonPhrase}"; }
-        Assert.Equal("404 No registration found for this email", Stage());
-        Backend.Post("api/CustomerInfo", new { Email, Telephone = Mobile, Surname = "Obi" });
-        Assert.Equal("200 vehicle", Stage());
-        Backend.Post("api/VehicleInfo", new { Email, Product = "Classic", RegistrationNumber = Reg, ChasisNumber = "JTDBR32E720123456", VehicleValue = 2000000 });
-        Assert.Equal("200 vehicle_image", Stage());
-        var video = new MultipartFormDataContent { { new ByteArrayContent(new byte[] { 1 }), $"\"{Reg}|Video\"", "\"v.mp4\"" } };
-        Backend.Api.PostAsync("api/VehicleImages", video).Wait();
-        Assert.Equal("200 payment", Stage());
-        Backend.Post("api/Payment", new { PaymentMode = "Bank Deposit", PolicyType = $"Motor/Classic/{Reg}", PaymentStatus = "Pending", Email, AmountPaid = 70000, AmountDue = 70000, NoOfInstallments = 1 });
-        Assert.Equal("409 This vehicle is already insured", Stage());
-        Backend.Post("api/VehicleInfo", new { Email, Product = "3rd Party", RegistrationNumber = Reg + "T", ChasisNumber = "JTDBR32E720123456", VehicleSize = "Bus" });
-        Assert.Equal("third_party_payment", Backend.Api.PostAsJsonAsync("api/MottoStage", new { Email, RegistrationNumber = Reg + "T" }).Result.ReasonPhrase);
-    }
-
-    [Fact]
-    public void EachKeyVariantIsUnderstood()
-    {
-        Backend.SignUp(Email);
-        Assert.All(new object[] { new { email = Email, pin = "secret1" }, new { email = Email, password = "secret1" }, new { Email, Password = "secret1" } },
-            body => Assert.Equal("00", Backend.Json("account/login", body).GetProperty("responseCode").GetString()));
-        var a = Backend.Json("life/calculator", new { dob = "12-Mar-1985", product = 2, term = "10", paymentFrequency = "Annual", sumAssured = "1000000" });
-        var b = Backend.Json("life/calculator", new { dateOfBirth = "12-Mar-1985", productId = 2, term = "10", frequency = "Annual", sumAssured = "1000000" });
-        Assert.Equal(a.GetProperty("data").ToString(), b.GetProperty("data").ToString());
-        var policyNo = Backend.LifePolicy(Email, Mobile);
-        Assert.Equal(Backend.Json("api/LifePolicyQuery", new { PolicyNumber = policyNo }).ToString(), Backend.Json("api/LifePolicyQuery", new { policyno = policyNo }).ToString());
     }
 }

@@ -35,6 +35,7 @@ public class JoinTests
     [InlineData("tap Renew by phone and registration number;type txtPhoneNumber {phone};type txtRegNumber {reg};tap Login;back;back;tap Track claims", "{policy}")]
     [InlineData("tap Renew a life policy;type txtPolicyNo {life};tap Get Details", "lblInstallmentFees \"#10,000\"")]
     [InlineData("tap Request a statement;type txtPolicyNo {policy};tap View Statement", "36,750")]
+    [InlineData("tap Request a statement;type txtPolicyNo MTR/PRE/000000;tap View Statement", "[ALERT] Error: Policy not found")]
     [InlineData("tap Notifications", "Policy {policy}")]
     [InlineData("tap Contact us;tap envelop", "[opened mailto:")]
     [InlineData("tap Approved transactions;type txtPhoneNumber {phone};type txtRegNumber {reg};tap Login", "list TransactionView\n     0: {policy}")]
