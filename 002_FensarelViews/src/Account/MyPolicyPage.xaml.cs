@@ -99,6 +99,7 @@ namespace Fensarel.Views.Account
 
                 if (result.responseCode == "00" && result.data.Policies.Any())
                 {
+                    _policies.Clear();
                     foreach (ClientPolicy row in result.data.Policies)
                     {
                         row.PolicyNo = "Policy No.: " + row.PolicyNo;
