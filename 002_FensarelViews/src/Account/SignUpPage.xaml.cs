@@ -101,9 +101,8 @@ namespace Fensarel.Views.Account
                 DisplayAlert("Validation Error", "You have selected a future date", "Ok");
                 return false;
             }
-            // Compares calendar years only, not full birthdays. Someone born in December 2007
-            // passes on 1 January 2025 at age 17.
-            if((DateTime.Now.Year - dateOfBirth.Date.Year) < 18)
+            // Compares full birthdays, so the user must have turned 18 on or before today.
+            if(dateOfBirth.Date > DateTime.Now.Date.AddYears(-18))
             {
                 DisplayAlert("Validation Error", "Age is less than 18 years", "Ok");
                 return false;
@@ -124,7 +123,7 @@ namespace Fensarel.Views.Account
                 DisplayAlert("Validation Error", "Enter Email Address", "Ok");
                 return false;
             }
-            System.Text.RegularExpressions.Regex ss = new System.Text.RegularExpressions.Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+            System.Text.RegularExpressions.Regex ss = new System.Text.RegularExpressions.Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
             if (!ss.Match(txtEmail.Text).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Email Address", "Ok");
