@@ -145,7 +145,7 @@ namespace Fensarel.Views.Claims
                 return false;
             }
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(ServiceManager._gsmValidator);
-            if (!regex.Match(Detail.Telephone).Success)
+            if (Detail.Telephone == null || !regex.Match(Detail.Telephone).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Mobile Number", "Ok");
                 return false;
@@ -165,7 +165,7 @@ namespace Fensarel.Views.Claims
 
         private async void TakePicx(object sender, EventArgs e)
         {
-            certificate = await SnapImage("certificate", pickCertificate, imgCertificate);
+            certificate = await SnapImage("certificate", pickCertificate, imgCertificate) ?? certificate;
         }
         private async System.Threading.Tasks.Task<MediaFile> SnapImage(string viewName, Button btn, Image img)
         {
@@ -214,6 +214,7 @@ namespace Fensarel.Views.Claims
             }
             catch (Exception x)
             {
+                btn.IsEnabled = true;
                 await DisplayAlert("Unexpected Error", x.Message, "Ok");
                 return null;
             }
