@@ -13,7 +13,7 @@ namespace Fensarel.Views.Claims
     public partial class TrackMotorClaimPage : ContentPage
     {
         /// <summary>
-        /// Set once in the constructor from the deserialized claims, then used as the ClaimsView
+        /// Set once after construction from the deserialized claims, then used as the ClaimsView
         /// item source. Reassigning it later raises no change notification, so the list only
         /// updates if ItemsSource is set again.
         /// </summary>
@@ -34,7 +34,21 @@ namespace Fensarel.Views.Claims
                 return;
             }
             HttpClient client = new HttpClient();
-            var api = client.GetStringAsync(ServiceManager._url + "ClaimForm/" + _user).Result;
+            LoadClaims(client);
+        }
+
+        private async void LoadClaims(HttpClient client)
+        {
+            string api;
+            try
+            {
+                api = await client.GetStringAsync(ServiceManager._url + "ClaimForm/" + _user);
+            }
+            catch (System.Exception)
+            {
+                await DisplayAlert("Alert", "Your claims could not be loaded", "Ok");
+                return;
+            }
 
             if (api == null)
             {
@@ -42,6 +56,11 @@ namespace Fensarel.Views.Claims
                 return;
             }            
             List<MotorClaim> claims = JsonConvert.DeserializeObject<List<MotorClaim>>(api);
+            if (claims == null)
+            {
+                await DisplayAlert("Alert", "You currently have no claim", "Ok");
+                return;
+            }
 
             for (int e = 0; e < claims.Count; e++)
             {
