@@ -25,7 +25,7 @@ namespace Fensarel.Views
     {
         /// <summary>
         /// These fields are null until a photo is taken. OnSubmit reads them without a null check,
-        /// relying on the image Source checks in ValidateControls.
+        /// relying on the photo checks in ValidateControls.
         /// </summary>
         private MediaFile _identification;
         private MediaFile _utilityBill;
@@ -331,6 +331,7 @@ namespace Fensarel.Views
                     await Navigation.PushAsync(new Product.Motor.VehicleInfoPage(Customer.Email, this._product));
                 else
                     await Navigation.PushAsync(new Product.Motor.VehicleInfoPage(Vehicle));
+                overlay.IsVisible = false;
             }
             catch (Exception ex)
             {
@@ -364,9 +365,9 @@ namespace Fensarel.Views
                 DisplayAlert("Validation Error", "You have selected a future date", "Ok");
                 return false;
             }
-            // Only the calendar years are subtracted, ignoring month and day. Someone born in
-            // December 2000 gets 2018 - 2000 = 18 as early as January 2018.
-            if (DateTime.Now.Year - dateOfBirth.Date.Year < 18)
+            // The birth date is compared with the date 18 years before today, so month and day
+            // count as well as the year.
+            if (dateOfBirth.Date > DateTime.Today.AddYears(-18))
             {
                 DisplayAlert("Validation Error", "Age is less than 18 years", "Ok");
                 return false;
@@ -382,7 +383,7 @@ namespace Fensarel.Views
                 return false;
             }
 
-            var regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            var regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             if (!regex.Match(Customer.Email).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Email Address", "Ok");
@@ -419,13 +420,13 @@ namespace Fensarel.Views
                 return false;
             }
             // The photos are checked through the image Source, which is only set after a photo was
-            // actually taken. The _identification and _utilityBill fields are not checked here.
-            if (imgIdentification.Source == null)
+            // actually taken, and through the _identification and _utilityBill fields.
+            if (imgIdentification.Source == null || _identification == null)
             {
                 DisplayAlert("Validation Error", "Select Identification Image", "Ok");
                 return false;
             }
-            if (imgUtilityBill.Source == null)
+            if (imgUtilityBill.Source == null || _utilityBill == null)
             {
                 DisplayAlert("Validation Error", "Select Utility Bill Image", "Ok");
                 return false;
@@ -480,6 +481,7 @@ namespace Fensarel.Views
             }
             catch (Exception ex)
             {
+                btn.IsEnabled = true;
                 await DisplayAlert("Unexpected Error", ex.Message, "Ok");
                 return null;
             }
