@@ -95,6 +95,11 @@ namespace Fensarel.Views.Others
             MessagingCenter.Subscribe<object, string>(this, "NotificationReceived", OnMessageReceived);
 
         }
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            MessagingCenter.Unsubscribe<object, string>(this, "NotificationReceived");
+        }
         private void OnMessageReceived(object sender, string msg)
         {
             Device.BeginInvokeOnMainThread(() =>
