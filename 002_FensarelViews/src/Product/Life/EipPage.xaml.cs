@@ -106,17 +106,18 @@ namespace Fensarel.Views.Product.Life
                     await DisplayAlert("Access Denied", "Unable to select image from storage", "Ok");
                     return;
                 }
-                _identification = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
+                var pickedIdentification = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
                 {
                     PhotoSize = PhotoSize.Small
                 });
-                if (_identification == null)
+                if (pickedIdentification == null)
                 {
                     pickIdentification.IsEnabled = true;
                     return;
                 }
                 else
                 {
+                    _identification = pickedIdentification;
                     // The factory opens a new stream from the file each time the image is loaded.
                     imgIdentification.Source = ImageSource.FromStream(() =>
                     {
@@ -140,17 +141,18 @@ namespace Fensarel.Views.Product.Life
                     await DisplayAlert("Access Denied", "Unable to select image from storage", "Ok");
                     return;
                 }
-                _passportPhoto = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
+                var pickedPassportPhoto = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
                 {
                     PhotoSize = PhotoSize.Small
                 });
-                if (_passportPhoto == null)
+                if (pickedPassportPhoto == null)
                 {
                     pickPassportPhoto.IsEnabled = true;
                     return;
                 }
                 else
                 {
+                    _passportPhoto = pickedPassportPhoto;
                     imgPassportPhoto.Source = ImageSource.FromStream(() =>
                     {
                         return _passportPhoto.GetStream();
@@ -275,6 +277,7 @@ namespace Fensarel.Views.Product.Life
                         new ServiceManager().AutoAdd(customer);
                     }
 					await Navigation.PushAsync(new GeneralPaymentPage(Client.Email, new ServiceManager().ConvertToDecimal(lblPremium.Text), "EIP", string.Format("Life/EIP/{0}", Id)));
+					this.overlay.IsVisible = false;
 				}
 			}
 			catch (Exception ex)
@@ -321,14 +324,13 @@ namespace Fensarel.Views.Product.Life
 				DisplayAlert("Validation Error", "You have selected a future date", "Ok");
 				return false;
 			}
-			// Age is the difference between calendar years only, ignoring month and day. Anyone
-			// born in a year 18 to 60 years before the current year passes.
-			if ((DateTime.Now.Year - this.dateOfBirth.Date.Year) < 18)
+			// Age counts whole years from the birthday, so only someone aged 18 to 60 today passes.
+			if (this.dateOfBirth.Date > DateTime.Now.Date.AddYears(-18))
 			{
 				DisplayAlert("Validation Error", "Age is less than 18 years", "Ok");
 				return false;
 			}
-			if ((DateTime.Now.Year - this.dateOfBirth.Date.Year) > 60)
+			if (this.dateOfBirth.Date <= DateTime.Now.Date.AddYears(-61))
 			{
 				DisplayAlert("Validation Error", "Age is more than 60 years", "Ok");
 				return false;
@@ -338,9 +340,9 @@ namespace Fensarel.Views.Product.Life
 				DisplayAlert("Validation Error", "Enter Email Address", "Ok");
 				return false;
 			}
-			// The domain must end in one or more dot segments of two or three word characters, so
-			// "x.co.uk" passes but "x.info" does not.
-			Regex regexEmail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+			// The domain must end in one or more dot segments of two or more word characters, so
+			// "x.co.uk" and "x.info" both pass.
+			Regex regexEmail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
 			Match m = regexEmail.Match(Client.Email);
 			if (!m.Success)
 			{
