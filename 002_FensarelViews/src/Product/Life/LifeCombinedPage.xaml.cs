@@ -114,22 +114,25 @@ namespace Fensarel.Views.Product.Life
 
                 await CrossMedia.Current.Initialize();
 
-                if (!CrossMedia.Current.IsCameraAvailable || !CrossMedia.Current.IsTakePhotoSupported)
+                if (!CrossMedia.Current.IsPickPhotoSupported)
                 {
                     await DisplayAlert("Access Denied", "Unable to select image from storage", "Ok");
+                    pickIdentification.IsEnabled = true;
                     return;
                 }
 
-                _identification = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
+                var identification = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
                 {
                     PhotoSize = PhotoSize.Small,
                 });
 
-                if (_identification == null)
+                if (identification == null)
                 {
                     pickIdentification.IsEnabled = true;
                     return;
                 }
+
+                _identification = identification;
 
                 // GetStream is called every time the image source is loaded, so the file must
                 // remain on disk for as long as it is displayed.
@@ -155,22 +158,25 @@ namespace Fensarel.Views.Product.Life
 
                 await CrossMedia.Current.Initialize();
 
-                if (!CrossMedia.Current.IsCameraAvailable || !CrossMedia.Current.IsTakePhotoSupported)
+                if (!CrossMedia.Current.IsPickPhotoSupported)
                 {
                     await DisplayAlert("Access Denied", "Unable to select image from storage", "Ok");
+                    pickPassportPhoto.IsEnabled = true;
                     return;
                 }
 
-                _passportPhoto = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
+                var passportPhoto = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
                 {
                     PhotoSize = PhotoSize.Small,
                 });
 
-                if (_passportPhoto == null)
+                if (passportPhoto == null)
                 {
                     pickPassportPhoto.IsEnabled = true;
                     return;
                 }
+
+                _passportPhoto = passportPhoto;
 
                 imgPassportPhoto.Source = ImageSource.FromStream(() =>
                 {
@@ -511,15 +517,14 @@ namespace Fensarel.Views.Product.Life
                 return false;
             }
 
-            // Age is judged by calendar year only. Someone born in December 2000 passes the 18
-            // check from January 2018.
-            if (DateTime.Now.Year - dateOfBirth.Date.Year < 18)
+            // Age counts whole years from the birthday, not calendar years.
+            if (dateOfBirth.Date > DateTime.Now.Date.AddYears(-18))
             {
                 DisplayAlert("Validation Error", "Age is less than 18 years", "Ok");
                 return false;
             }
 
-            if (DateTime.Now.Year - dateOfBirth.Date.Year > 60)
+            if (dateOfBirth.Date <= DateTime.Now.Date.AddYears(-61))
             {
                 DisplayAlert("Validation Error", "Age is more than 60 years", "Ok");
                 return false;
@@ -531,7 +536,7 @@ namespace Fensarel.Views.Product.Life
                 return false;
             }
 
-            Regex regex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+            Regex regex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
             if (!regex.Match(Client.Email).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Email Address", "Ok");
