@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Fensarel.ViewModels;
@@ -63,7 +64,7 @@ namespace Fensarel.Views.Product.Motor
             // pickers have a selection and the index is never -1.
             Customer.Gender = pickerGender.Items[pickerGender.SelectedIndex];
             Customer.Product = pickerProduct.Items[pickerProduct.SelectedIndex];
-            Customer.DateOfBirth = dateOfBirth.Date.ToString("yyyy/MM/dd");
+            Customer.DateOfBirth = dateOfBirth.Date.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
             // VehicleSize is set only for third party; for any other product it keeps whatever
             // value an earlier submit left on Customer.
             if (pickerProduct.SelectedIndex == new ServiceManager()._thirdParty)
@@ -132,9 +133,8 @@ namespace Fensarel.Views.Product.Motor
                 DisplayAlert("Validation Error", "You have selected a future date", "Ok");
                 return false;
             }
-            // Only calendar years are compared, so someone born in December 2000 counts as 18 on 1
-            // January 2018 even though the birthday is still months away.
-            if ((DateTime.Now.Year - dateOfBirth.Date.Year) < 18)
+            // The 18th birthday must be on or before today for the applicant to count as 18.
+            if (dateOfBirth.Date.AddYears(18) > DateTime.Now.Date)
             {
                 DisplayAlert("Validation Error", "Age is less than 18 years", "Ok");
                 return false;
@@ -150,7 +150,7 @@ namespace Fensarel.Views.Product.Motor
                 return false;
             }
 
-            System.Text.RegularExpressions.Regex _email = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            System.Text.RegularExpressions.Regex _email = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             if (!_email.Match(Customer.Email).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Email Address", "Ok");
