@@ -77,8 +77,8 @@ namespace Fensarel.Views.Product.Motor
                 {
                     await DisplayAlert("Error", response.ReasonPhrase, "Ok");
 
-                    // The overlay is hidden only on error paths; after a successful push it stays
-                    // visible on this page.
+                    // The overlay is hidden on error paths here, and after a successful push once
+                    // the request completes.
                     overlay.IsVisible = false;
                 }
                 else
@@ -151,6 +151,10 @@ namespace Fensarel.Views.Product.Motor
             {
                 await DisplayAlert("Error", ex.Message, "Ok");
 
+                overlay.IsVisible = false;
+            }
+            finally
+            {
                 overlay.IsVisible = false;
             }
 
