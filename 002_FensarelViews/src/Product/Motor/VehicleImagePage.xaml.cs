@@ -70,42 +70,42 @@ namespace Fensarel.Views.Product.Motor
 
         private async void AddImage1_Clicked(object sender, EventArgs e)
         {
-            Photos.ChasisView = await SnapImage("chasisView",pickChasisNumber, imgChasisNumber);
+            Photos.ChasisView = await SnapImage("chasisView",pickChasisNumber, imgChasisNumber) ?? Photos.ChasisView;
         }
 
         private async void AddImage0_Clicked(object sender, EventArgs e)
         {
-            Photos.Dashboard = await SnapImage("dashboardView", pickDashboard, imgDashboard);
+            Photos.Dashboard = await SnapImage("dashboardView", pickDashboard, imgDashboard) ?? Photos.Dashboard;
         }
 
         private async void AddImage2_Clicked(object sender, EventArgs e)
         {
-            Photos.FrontView = await SnapImage("frontView", pickFrontView, imgFrontView);
+            Photos.FrontView = await SnapImage("frontView", pickFrontView, imgFrontView) ?? Photos.FrontView;
         }
 
         private async void AddImage3_Clicked(object sender, EventArgs e)
         {
-            Photos.RearView = await SnapImage("rearView", pickRearView, imgRearView);
+            Photos.RearView = await SnapImage("rearView", pickRearView, imgRearView) ?? Photos.RearView;
         }
 
         private async void AddImage5_Clicked(object sender, EventArgs e)
         {
-            Photos.VehicleLicense = await SnapImage("license", pickVehicleLicense, imgVehicleLicense);
+            Photos.VehicleLicense = await SnapImage("license", pickVehicleLicense, imgVehicleLicense) ?? Photos.VehicleLicense;
         }
 
         private async void AddImage6_Clicked(object sender, EventArgs e)
         {
-            Photos.LeftView = await SnapImage("leftView", pickLeftView, imgLeftView);
+            Photos.LeftView = await SnapImage("leftView", pickLeftView, imgLeftView) ?? Photos.LeftView;
         }
 
         private async void AddImage7_Clicked(object sender, EventArgs e)
         {
-            Photos.RightView = await SnapImage("rightView", pickRightView, imgRightView);
+            Photos.RightView = await SnapImage("rightView", pickRightView, imgRightView) ?? Photos.RightView;
         }
 
         /// <summary>
         /// Returns null when there is no camera, when the user cancels, or on any error. Callers
-        /// assign the result directly, so a failed retake replaces a photo already taken with null.
+        /// then keep the photo already taken.
         /// </summary>
         async System.Threading.Tasks.Task<MediaFile> SnapImage(string viewName, Button btn, Image img)
         {
@@ -156,6 +156,7 @@ namespace Fensarel.Views.Product.Motor
             }
             catch (Exception ex)
             {
+                btn.IsEnabled = true;
                 await DisplayAlert("Unexpected Error", ex.Message, "Ok");
                 return null;
             }
@@ -220,6 +221,7 @@ namespace Fensarel.Views.Product.Motor
                     {
                         await Navigation.PushAsync(new VehiclePaymentInfoPage(_installments, _vehicle, tracker));
                     }
+                    overlay.IsVisible = false;
             }
             catch (Exception ex)
             {
@@ -296,6 +298,7 @@ namespace Fensarel.Views.Product.Motor
                     {
                         await Navigation.PushAsync(new VehiclePaymentInfoPage(_installments, _vehicle, tracker));
                     }
+                    overlay.IsVisible = false;
             }
             catch (TaskCanceledException ex)
             {
