@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using Fensarel.Models;
 using Fensarel.Services;
@@ -272,7 +273,7 @@ namespace Fensarel.Views.Product.Motor
 			Vehicle.Product = pickerProduct.Items[pickerProduct.SelectedIndex];
 			// The server gets year first with slashes, while the picker shows dd-MM-yyyy; for
 			// example 5 March 2024 is sent as "2024/03/05".
-			Vehicle.CommencementDate = commencementDate.Date.ToString("yyyy/MM/dd");
+			Vehicle.CommencementDate = commencementDate.Date.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
 			Vehicle.Make = pickerCarMake.Items[pickerCarMake.SelectedIndex];
 			Vehicle.Model = pickerCarModel.Items[pickerCarModel.SelectedIndex];
 			Vehicle.Colour = pickerColour.Items[pickerColour.SelectedIndex];
@@ -286,7 +287,8 @@ namespace Fensarel.Views.Product.Motor
 			}
 			
 
-			Vehicle.Usage = pickerUsage.Items[pickerUsage.SelectedIndex];
+			if (pickerUsage.SelectedIndex != -1)
+				Vehicle.Usage = pickerUsage.Items[pickerUsage.SelectedIndex];
 
 			if (!CrossConnectivity.Current.IsConnected)
 			{
@@ -300,8 +302,8 @@ namespace Fensarel.Views.Product.Motor
 
 			try
 			{
-				// On success the overlay stays visible because the app moves to the next page;
-				// only the error paths hide it.
+				// The overlay is hidden again once the next page has been pushed, and on the error
+				// paths.
 				overlay.IsVisible = true;
 
 				var httpClient = new System.Net.Http.HttpClient();
@@ -325,11 +327,13 @@ namespace Fensarel.Views.Product.Motor
 				if (pickerProduct.SelectedIndex == new ServiceManager()._thirdParty)
 				{
 					await Navigation.PushAsync(new VehiclePaymentInfoPage(Vehicle));
+					overlay.IsVisible = false;
 					return;
 				}
 
 				var pricing = JsonConvert.DeserializeObject<Installments>(jsonContent);
 				await Navigation.PushAsync(new VehicleImagePage(pricing, Vehicle, false, null));
+				overlay.IsVisible = false;
 
 
 			}
@@ -402,7 +406,7 @@ namespace Fensarel.Views.Product.Motor
 					return false;
 				}
 
-				if (Double.Parse(txtVehicleValue.Text) < new ServiceManager()._minimumVehicleValue)
+				if (!Double.TryParse(txtVehicleValue.Text, out double vehicleValue) || vehicleValue < new ServiceManager()._minimumVehicleValue)
 				{
 					DisplayAlert("Validation Error", "Vehicle value cannot be less then " + new ServiceManager()._minimumVehicleValue, "Ok");
 					return false;
