@@ -84,22 +84,24 @@ namespace Fensarel.Views.Product.Travels
                 pickIdentification.IsEnabled = false;
 
                 await CrossMedia.Current.Initialize();
-                if (!CrossMedia.Current.IsCameraAvailable || !CrossMedia.Current.IsTakePhotoSupported)
+                if (!CrossMedia.Current.IsPickPhotoSupported)
                 {
                     // This return leaves the pick button disabled.
                     await DisplayAlert("Access Denied", "Unable to select image from storage", "Ok");
                     return;
                 }
-                _identification = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
+                var identification = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
                 {
                     PhotoSize = PhotoSize.Small
                 });
 
-                if (_identification == null)
+                if (identification == null)
                 {
                     pickIdentification.IsEnabled = true;
                     return;
                 }
+
+                _identification = identification;
 
                 // The factory opens a new stream from the picked file each time the image loads
                 // the source.
@@ -296,6 +298,7 @@ namespace Fensarel.Views.Product.Travels
                 // The payment page receives the email, the premium, the product code TRV and a
                 // route built from the application Id.
                 await Navigation.PushAsync(new GeneralPaymentPage(Travel.Email, premium, "TRV", $"Travel/TRV/{Id}"));
+                overlay.IsVisible = false;
             }
             catch (Exception ex)
             {
@@ -354,7 +357,7 @@ namespace Fensarel.Views.Product.Travels
                 return false;
             }
 
-            Regex emailValidator = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            Regex emailValidator = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             var res = emailValidator.Match(Travel.Email);
 
             if (!res.Success)
