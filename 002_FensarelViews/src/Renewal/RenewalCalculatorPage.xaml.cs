@@ -117,7 +117,7 @@ namespace Fensarel.Views.Renewal
                 return false;
             }
 
-            Regex emailRegex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+            Regex emailRegex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
             if (!emailRegex.Match(txtEmail.Text).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Email Address", "Ok");
