@@ -232,6 +232,7 @@ namespace Fensarel.Views.Renewal
                     var responseData = JsonConvert.DeserializeObject<ResponseData>(response.Content.ReadAsStringAsync().Result);
                     var successMessage = "You can track your transaction approval by clicking on the 'Track Status' button";
                     await Navigation.PushAsync(new OtpPage(transactionDetails, responseData, successMessage));
+                    overlay.IsVisible = false;
                     return;
                 }
 
