@@ -207,6 +207,7 @@ namespace Fensarel.Views
                     var msg = "Your transaction was successful, you will be contacted by our Telesales Team.";
                     var pk = _policyType.Contains("Life") ? ServiceManager._publicKeyLifePolicy : ServiceManager._publicKeyNonLifePolicy;
                     await Navigation.PushAsync(new GeneralOtpPage(pk, secKey, transactionDetails, renderObj, msg, "GeneralPayment"));
+                    overlay.IsVisible = false;
                     return;
                 }
                 string packageJson = JsonConvert.SerializeObject(transactionDetails);

@@ -122,7 +122,7 @@ namespace Fensarel.Views.Claims
                 _motorClaim.isOtherVehicleInvolved = chkOtherDamages.IsChecked;
 
                 // The overlay covers the form while posting to block repeat taps; every failure
-                // path hides it again, but on success it stays up behind the pushed page.
+                // path hides it again, and so does a successful push.
                 overlay.IsVisible = true;
 
                 var httpClient = new HttpClient();
@@ -149,6 +149,7 @@ namespace Fensarel.Views.Claims
                     await Navigation.PushAsync(new ThirdPartyDetailsPage(_motorClaim.MotorClaimId));
                 else
                     await Navigation.PushAsync(new ClaimInspectionImagesPage(_motorClaim.MotorClaimId));
+                overlay.IsVisible = false;
 
             }
             catch (Exception ex)

@@ -208,6 +208,7 @@ namespace Fensarel.Views.Renewal
                     var message = "Your transaction was successful, you will be contacted by our Telesales Team.";
                     await Navigation.PushAsync(new GeneralOtpPage(ServiceManager._publicKeyNonLifePolicy,
                         ServiceManager._secretKeyNonLifePolicy, transactionDetails, responseData, message, "InstallmentPayment"));
+                    overlay.IsVisible = false;
                 }
                 else
                 {

@@ -223,6 +223,7 @@ namespace Fensarel.Views.Renewal
                     var message = "Your transaction was successful, you will be contacted by our Telesales Team.";
 
                     await Navigation.PushAsync(new GeneralOtpPage(ServiceManager._publicKeyLifePolicy, ServiceManager._secretKeyLifePolicy, transactionDetails, result, message, "InstallmentPayment"));
+                    overlay.IsVisible = false;
 
                     return;
 

@@ -319,6 +319,7 @@ namespace Fensarel.Views.Product.Motor
                     ResponseData responseData = JsonConvert.DeserializeObject<ResponseData>(response.Content.ReadAsStringAsync().Result);
                     string dispalyMsg = "You can track your transaction approval by clicking on the 'Track Status' button";
                     await Navigation.PushAsync(new OtpPage(transactionDetails, responseData, dispalyMsg));
+                    overlay.IsVisible = false;
 
                     return;
                 }
