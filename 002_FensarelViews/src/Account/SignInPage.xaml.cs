@@ -80,7 +80,7 @@ namespace Fensarel.Views.Account {
                 this.DisplayAlert("Validation Error", "Enter Email Address", "Ok");
                 return false;
             }
-            var mailExp = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            var mailExp = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             var isValidMail = mailExp.Match(this.txtEmail.Text);
             if (!isValidMail.Success)
             {
@@ -109,7 +109,7 @@ namespace Fensarel.Views.Account {
                 await this.DisplayAlert("Validation Error", "Enter Email Address", "Ok");
                 return;
             }
-            var mailExp = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            var mailExp = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             var isValidMail = mailExp.Match(this.txtEmail.Text);
             if (!isValidMail.Success)
             {

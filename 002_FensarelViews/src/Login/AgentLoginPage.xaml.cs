@@ -107,7 +107,7 @@ namespace Fensarel.Views.Login
             {
                 DisplayAlert("Validation Error", "Enter Email Address", "Ok"); return false;
             }
-            Regex emailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            Regex emailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             if (!emailRegex.Match(txtEmail.Text).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Email Address", "Ok");

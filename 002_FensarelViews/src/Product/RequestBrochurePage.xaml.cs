@@ -109,7 +109,7 @@ namespace Fensarel.Views.Product
                 return false;
             }
 
-            var validateEmail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+            var validateEmail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
             var emailMatch = validateEmail.Match(txtEmail.Text);
 
             if (!emailMatch.Success)

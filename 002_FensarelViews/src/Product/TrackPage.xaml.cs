@@ -96,7 +96,7 @@ namespace Fensarel.Views.Product {
                 DisplayAlert ("Validation Error", "Enter Email Address", "Ok");
                 return false;
             }
-            var regex = new System.Text.RegularExpressions.Regex (@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            var regex = new System.Text.RegularExpressions.Regex (@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             if (!regex.Match (txtEmail.Text).Success) {
                 DisplayAlert ("Validation Error", "Invalid Email Address", "Ok");
                 txtEmail.Focus ();

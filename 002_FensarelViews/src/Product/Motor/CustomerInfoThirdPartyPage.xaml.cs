@@ -266,7 +266,7 @@ namespace Fensarel.Views.Product.Motor
 
 
 
-            var emailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            var emailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 
             if (!emailRegex.Match(Customer.Email).Success)
 

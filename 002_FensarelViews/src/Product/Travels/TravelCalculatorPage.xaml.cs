@@ -118,7 +118,7 @@ namespace Fensarel.Views.Product.Travels
             }
 
             System.Text.RegularExpressions.Regex emailRegex = new System.Text.RegularExpressions.Regex(
-                @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 
             if (!emailRegex.Match(txtEmail.Text).Success)
             {
