@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -50,8 +51,8 @@ namespace Fensarel.Views.Claims
 
         async void TakePicx(object sender, EventArgs e)
         {
-            // The result replaces any earlier photo, so a cancel or an error sets this to null.
-            driverLicense = await SnapImage("driverLicense", pickDriverLicense, imgDriverLicense);
+            // A cancel or an error returns null and keeps the earlier photo.
+            driverLicense = await SnapImage("driverLicense", pickDriverLicense, imgDriverLicense) ?? driverLicense;
         }
 
         async Task<Plugin.Media.Abstractions.MediaFile> SnapImage(string viewName, Button btn, Image img)
@@ -107,6 +108,7 @@ namespace Fensarel.Views.Claims
             }
             catch (Exception e)
             {
+                btn.IsEnabled = true;
                 await DisplayAlert("Unexpected Error", e.Message, "Ok");
                 return null;
             }
@@ -128,7 +130,7 @@ namespace Fensarel.Views.Claims
 
             // Sent as day/month/year, for example 5 March 1990 becomes "05/03/1990", whatever the
             // picker's display format.
-            Driver.DateOfBirth = dateOfBirth.Date.ToString("dd/MM/yyyy");
+            Driver.DateOfBirth = dateOfBirth.Date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
             Driver.isUsedWithInsuredConsent = chkUsedWithInsuredConsent.IsChecked;
             Driver.isLicensed = chkOwnLicense.IsChecked;
             Driver.isConsumedAlcohol = chkAlcoholConsumed.IsChecked;
