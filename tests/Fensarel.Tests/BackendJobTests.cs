@@ -60,15 +60,18 @@ public class BackendJobTests
     [Fact]
     public void SignUpSignsTheUserInAndSignInReachesTheDashboardOnlyWithThePassword()
     {
-        var screen = Do("tap Sign up", "type txtFirstName Ada", "type txtLastName Obi", "date dateOfBirth 1990-05-01", $"type txtTelephone {Mobile}",
-            $"type txtEmail {Email}", "type txtPassword secret1", "type txtConfirmPassword secret1", "tap SUBMIT");
+        var email = $"u{_id}@mail.info";
+        var screen = Do("tap Sign up", "type txtFirstName Ada", "type txtLastName Obi", $"date dateOfBirth {DateTime.Today.AddYears(-18).AddDays(1):yyyy-MM-dd}",
+            $"type txtTelephone {Mobile}", $"type txtEmail {email}", "type txtPassword secret1", "type txtConfirmPassword secret1", "tap SUBMIT");
+        Assert.Contains("[ALERT] Validation Error: Age is less than 18 years", screen);
+        screen = Do("answer Ok", "date dateOfBirth 1990-05-01", "tap SUBMIT");
         Assert.Contains("(DashBoardPage)", screen);
         Assert.Contains("\"Ada Obi\"", screen);
         Assert.DoesNotContain("[ALERT]", screen);
         Assert.Contains("list policyView (empty)", Do("tap tab_manage_policies"));
 
         _phone = AppFixture.Phone();
-        Assert.Contains("[ALERT] Validation Error: Invalid login details", Do("tap Sign in", $"type txtEmail {Email}", "type txtPassword wrong", "tap SUBMIT"));
+        Assert.Contains("[ALERT] Validation Error: Invalid login details", Do("tap Sign in", $"type txtEmail {email}", "type txtPassword wrong", "tap SUBMIT"));
         Assert.Contains("(DashBoardPage)", Do("answer Ok", "type txtPassword secret1", "tap SUBMIT"));
     }
 

@@ -25,12 +25,17 @@ public class JoinTests
             "tap chkAccidentalDamage", "type txtNarrationOfLoss Hit from behind", "type txtRoadWeatherCondition Dry", "tap chkOtherDamages", "tap Continue"]));
         Assert.Contains("(ThirdPartyDetailsPage)", Do(["type Fullname Ike Obi", "type Address 2 Broad St", "type Phone 08031234567", "date dateOfBirth 1990-01-01",
             "type Relationship Brother", "tap chkUsedWithInsuredConsent", "tap Continue"]));
+        Assert.Contains("[ALERT] Validation Error: Invalid Mobile Number", Do(["type Detail.Name Ike Obi", "pick pickerCarMake Toyota", "pick pickerCarModel 0",
+            "type txtDamageDescription Rear bumper dented", "tap Continue"]));
     }
 
     [Theory]
     [InlineData("tap Agent sign in;type txtEmail agent@fensarel.com;type txtPassword agent1;tap Submit", "[ALERT] Logged In: Welcome Ada Obi")]
     [InlineData("tap Renew by phone and registration number;type txtPhoneNumber {phone};type txtRegNumber {reg};tap Login", "{policy}")]
     [InlineData("tap Continue motor registration;type txtExistingEmail {email};type txtRegistrationNumber NEW{id};tap Continue", "(VehicleInfoPage)")]
+    [InlineData("tap Continue motor registration;type txtExistingEmail {email};type txtRegistrationNumber NEW{id};tap Continue;type txtRegistrationNumber NEW{id};" +
+        "type txtChasisNumber JTDBR32E720123456;pick pickerCarMake Toyota;pick pickerCarModel 0;pick pickerColour Black;pick pickerProduct 3rd Party;pick pickerVehicleSize 0;tap Next",
+        "(VehiclePaymentInfoPage)")]
     [InlineData("tap Track a purchase;type txtEmail {email};type txtRegNumber {reg};tap Track", "{policy}")]
     [InlineData("tap Renew by phone and registration number;type txtPhoneNumber {phone};type txtRegNumber {reg};tap Login;back;back;tap Track claims", "{policy}")]
     [InlineData("tap Renew a life policy;type txtPolicyNo {life};tap Get Details", "lblInstallmentFees \"#10,000\"")]
