@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Fensarel.Tests;
 
-// Pages joined to the running program (PLAN.md "Decisions already taken"), each doing its job against the backend stand-in.
+// Pages joined to the running program, each doing its job against the backend stand-in.
 public class JoinTests
 {
     readonly Phone _phone = AppFixture.Phone();

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Fensarel.Tests;
 
-// catalog/app.md §8: one test a mended slip.
+// One test a mended slip.
 public class SlipTests
 {
     readonly Phone _phone = AppFixture.Phone();
