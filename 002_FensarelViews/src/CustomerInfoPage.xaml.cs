@@ -490,31 +490,31 @@ namespace Fensarel.Views
         /// <summary>
         /// This toggles every input and its label, but not the two preview images or the overlay.
         /// </summary>
-        private void ToggleControlsVisibility(bool visiblility)
+        private void ToggleControlsVisibility(bool visibility)
         {
-            txtSurname.IsVisible = visiblility;
-            lblSurname.IsVisible = visiblility;
-            txtOthernames.IsVisible = visiblility;
-            lblOthernames.IsVisible = visiblility;
-            txtAddress.IsVisible = visiblility;
-            lblAddress.IsVisible = visiblility;
-            txtEmail.IsVisible = visiblility;
-            lblEmail.IsVisible = visiblility;
-            txtTelephone.IsVisible = visiblility;
-            lblTelephone.IsVisible = visiblility;
-            pickerGender.IsVisible = visiblility;
-            lblGender.IsVisible = visiblility;
-            pickerLGA.IsVisible = visiblility;
-            lblLGA.IsVisible = visiblility;
-            pickerState.IsVisible = visiblility;
-            lblState.IsVisible = visiblility;
-            pickerTitle.IsVisible = visiblility;
-            lblTitle.IsVisible = visiblility;
-            pickIdentification.IsVisible = visiblility;
-            pickUtilityBill.IsVisible = visiblility;
-            dateOfBirth.IsVisible = visiblility;
-            lblDOB.IsVisible = visiblility;
-            btnSubmit.IsVisible = visiblility;
+            txtSurname.IsVisible = visibility;
+            lblSurname.IsVisible = visibility;
+            txtOthernames.IsVisible = visibility;
+            lblOthernames.IsVisible = visibility;
+            txtAddress.IsVisible = visibility;
+            lblAddress.IsVisible = visibility;
+            txtEmail.IsVisible = visibility;
+            lblEmail.IsVisible = visibility;
+            txtTelephone.IsVisible = visibility;
+            lblTelephone.IsVisible = visibility;
+            pickerGender.IsVisible = visibility;
+            lblGender.IsVisible = visibility;
+            pickerLGA.IsVisible = visibility;
+            lblLGA.IsVisible = visibility;
+            pickerState.IsVisible = visibility;
+            lblState.IsVisible = visibility;
+            pickerTitle.IsVisible = visibility;
+            lblTitle.IsVisible = visibility;
+            pickIdentification.IsVisible = visibility;
+            pickUtilityBill.IsVisible = visibility;
+            dateOfBirth.IsVisible = visibility;
+            lblDOB.IsVisible = visibility;
+            btnSubmit.IsVisible = visibility;
         }
         async void Help_Clicked(object sender, System.EventArgs e)
         {

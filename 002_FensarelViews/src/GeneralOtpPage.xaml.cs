@@ -14,7 +14,7 @@ namespace Fensarel.Views {
 
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class GeneralOtpPage : ContentPage {
-        private ResponseData _responseDate;
+        private ResponseData _responseData;
         private TransactionViewModel _transactionDetail;
         private string _successMsg = string.Empty;
         private string _postUrl = string.Empty;
@@ -27,7 +27,7 @@ namespace Fensarel.Views {
             Title = "OTP";
             App.NavPage.BarBackgroundColor = Color.FromHex("#3C3C3C");
             _transactionDetail = transactionDetail;
-            _responseDate = responseData;
+            _responseData = responseData;
             _successMsg = successMsg;
             _postUrl = postUrl;
             _publicKey = publicKey;
@@ -51,7 +51,7 @@ namespace Fensarel.Views {
 
             try {
                 var newResource = new {
-                    txref = _responseDate.data.flwRef,
+                    txref = _responseData.data.flwRef,
                     SECKEY = _publicKey,
                     otp = txtOTP.Text.Trim()
                 };
@@ -73,7 +73,7 @@ namespace Fensarel.Views {
                 }
 
                 var verifyReq = new {
-                    txref = _responseDate.data.flwRef,
+                    txref = _responseData.data.flwRef,
                     SECKEY = _secretKey,
                     normalize = "1"
                 };

@@ -19,18 +19,18 @@ namespace Fensarel.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class GeneralPaymentPage
     {
-        private decimal _travelCost;
+        private decimal _amount;
 
         private string _referenceNo = "/MOB/";
         private string _policyType = string.Empty;
         private string _email = string.Empty;
 
-        public GeneralPaymentPage(string email, decimal travelCost, string referenceNo, string policyType)
+        public GeneralPaymentPage(string email, decimal amount, string referenceNo, string policyType)
         {
             InitializeComponent();
             Title = "PREMIUM DETAILS";
             App.NavPage.BarBackgroundColor = Color.FromHex("#3C3C3C");
-            _travelCost = travelCost;
+            _amount = amount;
             _referenceNo = referenceNo + _referenceNo;
             _policyType = policyType;
             _email = email;
@@ -62,7 +62,7 @@ namespace Fensarel.Views
                 btnSubmit.IsEnabled = chkAgree.IsChecked;
             };
 
-            lblInstallmentFees.Text = string.Format("#{0:#,##0}", _travelCost);
+            lblInstallmentFees.Text = string.Format("#{0:#,##0}", _amount);
 
             pickerPaymentMode.SelectedIndexChanged += (sender, args) =>
             {
@@ -146,11 +146,11 @@ namespace Fensarel.Views
                 PolicyType = _policyType,
                 NoOfInstallments = 1,
                 InstallmentNo = 1,
-                AmountPaid = _travelCost,
+                AmountPaid = _amount,
                 PaymentStatus = "Pending",
                 Bank = pickerBank.SelectedIndex < 0 ? null : pickerBank.Items[pickerBank.SelectedIndex],
                 Email = _email,
-                AmountDue = _travelCost,
+                AmountDue = _amount,
                 ReferenceNumber = _referenceNo
             };
 

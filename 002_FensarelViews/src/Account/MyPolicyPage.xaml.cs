@@ -26,7 +26,7 @@ namespace Fensarel.Views.Account
 			get {
 				return new Command (async () => {
 					IsRefreshing = true;
-                    await LoadMockData();
+                    await LoadPolicies();
 					IsRefreshing = false;
 				});
 			}
@@ -41,7 +41,7 @@ namespace Fensarel.Views.Account
             _policies = new ObservableCollection<ClientPolicy>();
 
 			BindingContext = this;
-            LoadMockData();
+            LoadPolicies();
 
             policyView.ItemsSource = _policies;
 
@@ -65,7 +65,7 @@ namespace Fensarel.Views.Account
             }
         }
 
-        async Task LoadMockData()
+        async Task LoadPolicies()
         {
             try
             {

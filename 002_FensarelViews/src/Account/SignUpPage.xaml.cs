@@ -123,8 +123,8 @@ namespace Fensarel.Views.Account
                 DisplayAlert("Validation Error", "Enter Email Address", "Ok");
                 return false;
             }
-            System.Text.RegularExpressions.Regex ss = new System.Text.RegularExpressions.Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
-            if (!ss.Match(txtEmail.Text).Success)
+            System.Text.RegularExpressions.Regex emailRegex = new System.Text.RegularExpressions.Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
+            if (!emailRegex.Match(txtEmail.Text).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Email Address", "Ok");
                 txtEmail.Focus();

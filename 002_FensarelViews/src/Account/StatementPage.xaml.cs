@@ -27,7 +27,7 @@ namespace Fensarel.Views.Account
                 return new Command(async () =>
                 {
                     IsRefreshing = true;
-                    await LoadMockData(_policyNo);
+                    await LoadStatement(_policyNo);
                     IsRefreshing = false;
                 });
             }
@@ -48,13 +48,13 @@ namespace Fensarel.Views.Account
             BindingContext = this;
             // Not awaited: the constructor returns while the request runs, and rows appear as
             // Transactions fills because the list observes the collection.
-            LoadMockData(_policyNo);
+            LoadStatement(_policyNo);
             TransactionView.ItemsSource = Transactions;
 
 
         }
 
-        private async Task LoadMockData(string policyNo)
+        private async Task LoadStatement(string policyNo)
         {
             if (!CrossConnectivity.Current.IsConnected)
             {

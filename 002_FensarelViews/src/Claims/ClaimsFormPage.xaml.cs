@@ -18,14 +18,14 @@ namespace Fensarel.Views.Claims
     {
         public Fensarel.Models.MotorClaim _motorClaim { get; set; }
 
-        public ClaimsFormPage(ClientPolicy transaction)
+        public ClaimsFormPage(ClientPolicy policy)
         {
             InitializeComponent();
             Title = "MOTOR CLAIM";
             App.NavPage.BarBackgroundColor = Color.FromHex("#3C3C3C");
 
             _motorClaim = new Models.MotorClaim();
-            _motorClaim.PolicyNumber = transaction.PolicyNo;
+            _motorClaim.PolicyNumber = policy.PolicyNo;
 
             // Email is set only when a value was stored under "email"; otherwise it stays unset in
             // the posted claim.
@@ -33,8 +33,8 @@ namespace Fensarel.Views.Claims
             {
                 _motorClaim.Email = Application.Current.Properties["email"].ToString();
             }
-            _motorClaim.Telephone = transaction.Telephone;
-            _motorClaim.RegistrationNumber = transaction.RegNo;
+            _motorClaim.Telephone = policy.Telephone;
+            _motorClaim.RegistrationNumber = policy.RegNo;
         }
 
         bool IsLocationAvailable()

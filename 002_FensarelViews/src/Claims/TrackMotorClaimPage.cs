@@ -19,14 +19,14 @@ namespace Fensarel.Views.Claims
         /// </summary>
         public List<MotorClaim> MotorClaim { get; set; }
 
-        string _user = string.Empty;
+        string _telephone = string.Empty;
         public TrackMotorClaimPage()
         {
             InitializeComponent();
             if (Application.Current.Properties.ContainsKey("telephone"))
             {
                 // The stored phone number becomes the last segment of the request URL.
-                _user = Application.Current.Properties["telephone"].ToString();
+                _telephone = Application.Current.Properties["telephone"].ToString();
             }
             else
             {
@@ -39,10 +39,10 @@ namespace Fensarel.Views.Claims
 
         private async void LoadClaims(HttpClient client)
         {
-            string api;
+            string json;
             try
             {
-                api = await client.GetStringAsync(ServiceManager._url + "ClaimForm/" + _user);
+                json = await client.GetStringAsync(ServiceManager._url + "ClaimForm/" + _telephone);
             }
             catch (System.Exception)
             {
@@ -50,12 +50,12 @@ namespace Fensarel.Views.Claims
                 return;
             }
 
-            if (api == null)
+            if (json == null)
             {
                 this.DisplayAlert("Alert", "You currently have no claim", "Ok");
                 return;
             }            
-            List<MotorClaim> claims = JsonConvert.DeserializeObject<List<MotorClaim>>(api);
+            List<MotorClaim> claims = JsonConvert.DeserializeObject<List<MotorClaim>>(json);
             if (claims == null)
             {
                 await DisplayAlert("Alert", "You currently have no claim", "Ok");

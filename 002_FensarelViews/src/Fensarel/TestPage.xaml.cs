@@ -26,7 +26,7 @@ namespace Fensarel
             await Navigation.PushAsync(new Views.Others.HelpPage());
         }
 
-        void LoadMockData()
+        void LoadNotifications()
         {
             try
             {
@@ -42,7 +42,7 @@ namespace Fensarel
                 }
                 var content = response.Content.ReadAsStringAsync().Result;
                 // An empty body deserializes to null rather than an empty collection.
-                var policies = JsonConvert.DeserializeObject<ObservableCollection<Notification>>(content); 
+                var notifications = JsonConvert.DeserializeObject<ObservableCollection<Notification>>(content); 
 
             }
             catch (Exception)
@@ -71,7 +71,7 @@ namespace Fensarel
         }
 
         /// <summary>
-        /// Unlike LoadMockData, nothing here catches a failed request, and it runs in an async void
+        /// Unlike LoadNotifications, nothing here catches a failed request, and it runs in an async void
         /// handler.
         /// </summary>
         public async void PayViaCard(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace Fensarel
                 return;
             }
             var content = response.Content.ReadAsStringAsync().Result;
-            var policies = JsonConvert.DeserializeObject<ObservableCollection<Notification>>(content);
+            var notifications = JsonConvert.DeserializeObject<ObservableCollection<Notification>>(content);
 
             LifeEIP x = new LifeEIP();
             x.Surname = "Sampleton";

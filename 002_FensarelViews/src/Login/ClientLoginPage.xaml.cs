@@ -149,12 +149,12 @@ namespace Fensarel.Views.Login
             // DisplayAlert is not awaited, so validation returns false straight away while the
             // alert is still showing.
             if (string.IsNullOrEmpty(txtPhoneNumber.Text)) { DisplayAlert("Validation Error", "Enter Telephone Number", "Ok"); return false; }
-            Regex faxmatch = new Regex(ServiceManager._gsmValidator);
+            Regex gsmRegex = new Regex(ServiceManager._gsmValidator);
 
             string tel = txtPhoneNumber.Text;
             // ServiceManager._gsmValidator decides which phone numbers pass. Match succeeds on any
             // matching substring unless the pattern is anchored.
-            if (!faxmatch.Match(tel).Success) { DisplayAlert("Validation Error", "Invalid Mobile Number", "Ok"); return false; }
+            if (!gsmRegex.Match(tel).Success) { DisplayAlert("Validation Error", "Invalid Mobile Number", "Ok"); return false; }
 
             if (string.IsNullOrEmpty(txtRegNumber.Text)) { DisplayAlert("Validation Error", "Enter Registeration Number", "Ok"); return false; }
 

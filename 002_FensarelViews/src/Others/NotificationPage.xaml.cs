@@ -23,7 +23,7 @@ namespace Fensarel.Views.Others
                     // The ListView binds IsRefreshing both ways; setting it back to false after
                     // the load ends the pull-to-refresh spinner.
                     IsRefreshing = true;
-                    await LoadMockData();
+                    await LoadNotifications();
 
                     IsRefreshing = false;
                 });
@@ -40,11 +40,11 @@ namespace Fensarel.Views.Others
             // The page is its own binding context, so the XAML binds to RefreshCommand and
             // IsRefreshing on this class.
             this.BindingContext = this;
-            LoadMockData();
+            LoadNotifications();
 
             ItemsListView.ItemsSource = Items;
         }
-        private async System.Threading.Tasks.Task LoadMockData()
+        private async System.Threading.Tasks.Task LoadNotifications()
         {
             try
             {

@@ -26,7 +26,7 @@ namespace Fensarel.Views.Renewal
         {
             IsRefreshing = true;
 
-            await LoadMockData();
+            await LoadDuePolicies();
 
             IsRefreshing = false;
         });
@@ -43,7 +43,7 @@ namespace Fensarel.Views.Renewal
 
             // Not awaited, so the constructor returns before the list is filled; items appear as
             // the request completes.
-            LoadMockData();
+            LoadDuePolicies();
             TransactionView.ItemsSource = Transactions;
         }
 
@@ -93,11 +93,11 @@ namespace Fensarel.Views.Renewal
             {
                 // Any policy number containing "CLA" is treated as Classic; every other number as
                 // Premium.
-                string typeof4Policy = _item.PolicyNo.Contains("CLA") ? "Classic" : "Premium";
+                string coverType = _item.PolicyNo.Contains("CLA") ? "Classic" : "Premium";
 
-                string _typeOfPolicy = $"Motor/{typeof4Policy}/{_item.regNo}";
+                string policyType = $"Motor/{coverType}/{_item.regNo}";
 
-                await Navigation.PushAsync(new InstallmentDetailPage(_item, _item.ReferenceId, _typeOfPolicy));
+                await Navigation.PushAsync(new InstallmentDetailPage(_item, _item.ReferenceId, policyType));
             }
             else
             {
@@ -110,7 +110,7 @@ namespace Fensarel.Views.Renewal
 
         }
 
-        async Task LoadMockData()
+        async Task LoadDuePolicies()
         {
             try
 

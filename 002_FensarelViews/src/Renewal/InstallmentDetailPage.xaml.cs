@@ -20,7 +20,7 @@ namespace Fensarel.Views.Renewal
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class InstallmentDetailPage : ContentPage
     {
-        decimal _travelCost;
+        decimal _duePremium;
         string _referenceNo = "/MOB/";
         string _policyType = string.Empty;
         string _email = string.Empty;
@@ -31,7 +31,7 @@ namespace Fensarel.Views.Renewal
             Title = "PREMIUM DETAILS";
             _tqData = new TqData();
             _tqData = tqData;
-            _travelCost = decimal.Parse(tqData.DuePremium);
+            _duePremium = decimal.Parse(tqData.DuePremium);
             _referenceNo = _tqData.ReferenceId ?? "NA";
             _policyType = policyType;
             _email = tqData.email;
@@ -56,7 +56,7 @@ namespace Fensarel.Views.Renewal
             pickerPaymentMode.ItemsSource = new ServiceManager().GetPaymentModes();
             pickerBank.ItemsSource = ServiceManager.GetBanks();
             chkAgree.CheckedChanged += (sender, args) => { btnSubmit.IsEnabled = chkAgree.IsChecked; };
-            lblInstallmentFees.Text = "#" + _travelCost.ToString("#,##0");
+            lblInstallmentFees.Text = "#" + _duePremium.ToString("#,##0");
             pickerPaymentMode.SelectedIndexChanged += (sender, args) =>
             {
                 if (pickerPaymentMode.SelectedIndex == 0)
@@ -94,7 +94,7 @@ namespace Fensarel.Views.Renewal
             using (Stream stream = assembly.GetManifestResourceStream(resourceName))
             using (StreamReader reader = new StreamReader(stream))
             {
-                bool isFirst = false;
+                bool primaryHeadingSet = false;
                 string value;
                 while ((value = reader.ReadLine()) != null)
                 {
@@ -103,13 +103,13 @@ namespace Fensarel.Views.Renewal
                         Text = value,
                         TextColor = Color.FromHex("#0c5460")
                     };
-                    if (isFirst == false)
+                    if (primaryHeadingSet == false)
                     {
                         lblTerms.HorizontalOptions = LayoutOptions.Center;
                         lblTerms.FontSize = Device.GetNamedSize(NamedSize.Small, lblTerms);
                         lblTerms.FontAttributes = FontAttributes.Bold;
                         stkTerms.Children.Add(lblTerms);
-                        isFirst = true;
+                        primaryHeadingSet = true;
                     }
                     else
                     {
@@ -138,12 +138,12 @@ namespace Fensarel.Views.Renewal
                 PaymentReference = txtReferenceNo.Text,
                 PolicyType = _policyType,
                 InstallmentNo = paidNo + 1,
-                AmountPaid = _travelCost,
+                AmountPaid = _duePremium,
                 PaymentStatus = "Pending",
                 Bank = pickerBank.SelectedIndex < 0 ? null : pickerBank.Items[pickerBank.SelectedIndex],
                 PolicyNumber = _tqData.PolicyNo,
                 Email = _email,
-                AmountDue = _travelCost,
+                AmountDue = _duePremium,
                 NoOfInstallments = (byte)noOfInstallment,
                 ReferenceNumber = _referenceNo
             };

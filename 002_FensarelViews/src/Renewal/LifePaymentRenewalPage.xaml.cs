@@ -107,19 +107,19 @@ namespace Fensarel.Views.Renewal
             using (Stream stream = assembly.GetManifestResourceStream(resource))
             using (StreamReader reader = new StreamReader(stream))
             {
-                bool first = false;
+                bool primaryHeadingSet = false;
                 string line;
 
                 while ((line = reader.ReadLine()) != null)
                 {
                     var label = new Label { Text = line, TextColor = Color.FromHex("#0c5460") };
-                    if (first == false)
+                    if (primaryHeadingSet == false)
                     {
                         label.HorizontalOptions = LayoutOptions.Center;
                         label.FontSize = Device.GetNamedSize(NamedSize.Large, label);
                         label.FontAttributes = FontAttributes.Bold;
                         stkTerms.Children.Add(label);
-                        first = true;
+                        primaryHeadingSet = true;
                     }
                     else
                     {
@@ -192,12 +192,12 @@ namespace Fensarel.Views.Renewal
                     var key = ServiceManager._secretKeyLifePolicy;
                     var encryptionKey = new RavePaymentDataEncryption().GetEncryptionKey(key);
                     var payload = JsonConvert.SerializeObject(cardPaymentDetails);
-                    var client_ = new RavePaymentDataEncryption().EncryptData(encryptionKey, payload);
+                    var encryptedData = new RavePaymentDataEncryption().EncryptData(encryptionKey, payload);
 
                     var cardDetails = new CardPaymentViewModel
                     {
                         PBFPubKey = cardPaymentDetails.PBFPubKey,
-                        client = client_,
+                        client = encryptedData,
                         alg = "3DES-24"
                     };
 
@@ -228,13 +228,13 @@ namespace Fensarel.Views.Renewal
                     return;
 
                 }
-                var dats = JsonConvert.SerializeObject(transactionDetails);
+                var transactionJson = JsonConvert.SerializeObject(transactionDetails);
 
-                var content24 = new ByteArrayContent(Encoding.UTF8.GetBytes(dats));
-                content24.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                var transactionContent = new ByteArrayContent(Encoding.UTF8.GetBytes(transactionJson));
+                transactionContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                var resp24Seven = await client.PostAsync(ServiceManager._url + "InstallmentPayment", content24);
-                if (!resp24Seven.IsSuccessStatusCode)
+                var paymentResponse = await client.PostAsync(ServiceManager._url + "InstallmentPayment", transactionContent);
+                if (!paymentResponse.IsSuccessStatusCode)
                 {
                     await DisplayAlert("Error", "Payment completed but unable to update transaction status. Please contact customer care with your payment reference " + transactionDetails.PaymentReference, "Ok");
                     overlay.IsVisible = false;

@@ -47,7 +47,7 @@ namespace Fensarel.Views.Renewal
 			{
 				using (StreamReader reader = new StreamReader (stream))
 				{
-					bool isFirstLine = false;
+					bool primaryHeadingSet = false;
 					string line;
 					while ((line = reader.ReadLine()) != null)
 					{
@@ -59,13 +59,13 @@ namespace Fensarel.Views.Renewal
 
 						// The flag is false until the first line is added, so only the file's
 						// first line is styled as a centred bold heading.
-						if (!isFirstLine)
+						if (!primaryHeadingSet)
 						{
 							lblLine.HorizontalOptions = LayoutOptions.Center;
 							lblLine.FontSize = Device.GetNamedSize(NamedSize.Medium, lblLine);
 							lblLine.FontAttributes = FontAttributes.Bold;
 							stkTerms.Children.Add(lblLine);
-							isFirstLine = true;
+							primaryHeadingSet = true;
 						}
 						else
 						{

@@ -118,19 +118,19 @@ namespace Fensarel.Views.Renewal
             using (Stream stream = assembly.GetManifestResourceStream(eula))
             using (var reader = new StreamReader(stream))
             {
-                var first = false;
+                var primaryHeadingSet = false;
 
                 while (reader.ReadLine() is string line)
                 {
                     var label = new Label() { Text = line, TextColor = Color.FromHex("#0c5460") };
 
-                    if (!first)
+                    if (!primaryHeadingSet)
                     {
                         label.HorizontalOptions = LayoutOptions.Center;
                         label.FontSize = Device.GetNamedSize(NamedSize.Small, label);
                         label.FontAttributes = FontAttributes.Bold;
                         stkTerms.Children.Add(label);
-                        first = true;
+                        primaryHeadingSet = true;
                     }
                     else
                     {
@@ -208,12 +208,12 @@ namespace Fensarel.Views.Renewal
                     var encryptionKey = ServiceManager._secretKeyNonLifePolicy;
                     var encryptKey = new RavePaymentDataEncryption().GetEncryptionKey(encryptionKey);
                     var data = JsonConvert.SerializeObject(payRequest);
-                    var encryptedKey = new RavePaymentDataEncryption().EncryptData(encryptKey, data);
+                    var encryptedData = new RavePaymentDataEncryption().EncryptData(encryptKey, data);
 
                     var request = new CardPaymentViewModel()
                     {
                         PBFPubKey = payRequest.PBFPubKey,
-                        client = encryptedKey,
+                        client = encryptedData,
                         alg = "3DES-24"
                     };
 

@@ -79,9 +79,9 @@ namespace Fensarel.Views.Product.Life
                     return;
                 }
 
-                var index = pickerState.Items[pickerState.SelectedIndex];
+                var state = pickerState.Items[pickerState.SelectedIndex];
 
-                pickerLGA.ItemsSource = new ServiceManager().GetLgaByState(index).OrderBy(q => q).ToList();
+                pickerLGA.ItemsSource = new ServiceManager().GetLgaByState(state).OrderBy(q => q).ToList();
             };
 
             pickerSumAssured.SelectedIndexChanged += (sender, args) =>

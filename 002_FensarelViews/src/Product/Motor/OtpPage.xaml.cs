@@ -15,7 +15,7 @@ namespace Fensarel.Views.Product.Motor
     public partial class OtpPage : ContentPage
     {
         private string _successMsg = string.Empty;
-        private ResponseData _responseDate;
+        private ResponseData _responseData;
         private TransactionViewModel _transactionDetail;
 
         public OtpPage(TransactionViewModel transactionDetail,ResponseData responseData, string successMsg)
@@ -25,7 +25,7 @@ namespace Fensarel.Views.Product.Motor
             App.NavPage.BarBackgroundColor = Color.FromHex("#3C3C3C");
 
             _transactionDetail = transactionDetail;
-            _responseDate = responseData;
+            _responseData = responseData;
             _successMsg = successMsg;
         }
 
@@ -49,7 +49,7 @@ namespace Fensarel.Views.Product.Motor
             {
                 var pinBody = new
                 {
-                  transactionreference = _responseDate.data.flwRef,
+                  transactionreference = _responseData.data.flwRef,
                     publickey = ServiceManager._publicKeyNonLifePolicy,
                     pin = txtOTP.Text.Trim()
                 };
@@ -70,7 +70,7 @@ namespace Fensarel.Views.Product.Motor
                 
                 var body = new
                 {
-                    txref = _responseDate.data.flwRef,
+                    txref = _responseData.data.flwRef,
                    SECKEY = ServiceManager._secretKeyNonLifePolicy,
                     normalize ="1",
                     

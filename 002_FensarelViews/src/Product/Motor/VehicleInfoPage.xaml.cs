@@ -80,8 +80,8 @@ namespace Fensarel.Views.Product.Motor
 				{
 					// The selected make's text is passed to GetModelsByMake; the model list is
 					// replaced on every change of make.
-					var model = pickerCarMake.Items[pickerCarMake.SelectedIndex];
-					pickerCarModel.ItemsSource = new ServiceManager().GetModelsByMake(model);
+					var make = pickerCarMake.Items[pickerCarMake.SelectedIndex];
+					pickerCarModel.ItemsSource = new ServiceManager().GetModelsByMake(make);
 
 				}
 			};
@@ -150,8 +150,8 @@ namespace Fensarel.Views.Product.Motor
 				}
 				else
 				{
-					var model = pickerCarMake.Items[pickerCarMake.SelectedIndex];
-					pickerCarModel.ItemsSource = new ServiceManager().GetModelsByMake(model);
+					var make = pickerCarMake.Items[pickerCarMake.SelectedIndex];
+					pickerCarModel.ItemsSource = new ServiceManager().GetModelsByMake(make);
 
 				}
 			};
@@ -235,8 +235,8 @@ namespace Fensarel.Views.Product.Motor
 				}
 				else
 				{
-					var model = pickerCarMake.Items[pickerCarMake.SelectedIndex];
-					pickerCarModel.ItemsSource = new ServiceManager().GetModelsByMake(model);
+					var make = pickerCarMake.Items[pickerCarMake.SelectedIndex];
+					pickerCarModel.ItemsSource = new ServiceManager().GetModelsByMake(make);
 
 				}
 			};

@@ -205,7 +205,7 @@ namespace Fensarel.Views.Product.Motor
             using (Stream stream = assembly.GetManifestResourceStream(resourceID))
             using (var reader = new StreamReader(stream))
             {
-                bool firstOne = false;
+                bool primaryHeadingSet = false;
                 string text = null;
                 while ((text = reader.ReadLine()) != null)
                 {
@@ -215,13 +215,13 @@ namespace Fensarel.Views.Product.Motor
                         TextColor = Color.FromHex("#0c5460"),
                     };
 
-                    if (!firstOne)
+                    if (!primaryHeadingSet)
                     {
                         label.HorizontalOptions = LayoutOptions.Center;
                         label.FontSize = Device.GetNamedSize(NamedSize.Small, label);
                         label.FontAttributes = FontAttributes.Bold;
                         stkTerms.Children.Add(label);
-                        firstOne = true;
+                        primaryHeadingSet = true;
                     }
                     else
                     {
@@ -317,8 +317,8 @@ namespace Fensarel.Views.Product.Motor
                     }
 
                     ResponseData responseData = JsonConvert.DeserializeObject<ResponseData>(response.Content.ReadAsStringAsync().Result);
-                    string dispalyMsg = "You can track your transaction approval by clicking on the 'Track Status' button";
-                    await Navigation.PushAsync(new OtpPage(transactionDetails, responseData, dispalyMsg));
+                    string displayMessage = "You can track your transaction approval by clicking on the 'Track Status' button";
+                    await Navigation.PushAsync(new OtpPage(transactionDetails, responseData, displayMessage));
                     overlay.IsVisible = false;
 
                     return;
