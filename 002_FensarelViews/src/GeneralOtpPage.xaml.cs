@@ -60,12 +60,12 @@ namespace Fensarel.Views {
 
                 var httpContent = new ByteArrayContent(Encoding.UTF8.GetBytes(jsonString));
                 httpContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var respond = await httpClient.PostAsync(ServiceManager._paymentValidationUrl, httpContent);
+                var validateResponse = await httpClient.PostAsync(ServiceManager._paymentValidationUrl, httpContent);
 
-                if (!respond.IsSuccessStatusCode) {
-                    if (respond.StatusCode == HttpStatusCode.BadRequest) {
-                        var getMessage = JsonConvert.DeserializeObject<ResponseData>(respond.Content.ReadAsStringAsync().Result);
-                        await DisplayAlert("Error", getMessage.message, "Ok");
+                if (!validateResponse.IsSuccessStatusCode) {
+                    if (validateResponse.StatusCode == HttpStatusCode.BadRequest) {
+                        var error = JsonConvert.DeserializeObject<ResponseData>(validateResponse.Content.ReadAsStringAsync().Result);
+                        await DisplayAlert("Error", error.message, "Ok");
                     }
 
                     overlay.IsVisible = false;
@@ -83,16 +83,16 @@ namespace Fensarel.Views {
                 jsonString = JsonConvert.SerializeObject(verifyReq);
                 httpContent = new ByteArrayContent(Encoding.UTF8.GetBytes(jsonString));
                 httpContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var verifyMsg = httpClient.PostAsync(ServiceManager._paymentVerification, httpContent).Result;
+                var verifyResponse = httpClient.PostAsync(ServiceManager._paymentVerification, httpContent).Result;
 
-                if (!verifyMsg.IsSuccessStatusCode) {
-                    var getMessage = JsonConvert.DeserializeObject<ResponseData>(verifyMsg.Content.ReadAsStringAsync().Result);
-                    await DisplayAlert("Verification Error", getMessage.message, "Ok");
+                if (!verifyResponse.IsSuccessStatusCode) {
+                    var error = JsonConvert.DeserializeObject<ResponseData>(verifyResponse.Content.ReadAsStringAsync().Result);
+                    await DisplayAlert("Verification Error", error.message, "Ok");
                     overlay.IsVisible = false;
                     return;
                 }
 
-                var result = JsonConvert.DeserializeObject<ResponseData>(verifyMsg.Content.ReadAsStringAsync().Result);
+                var result = JsonConvert.DeserializeObject<ResponseData>(verifyResponse.Content.ReadAsStringAsync().Result);
                 if (result.data.status == "successful" && result.data.amount == _transactionDetail.AmountPaid && result.data.flwMeta.chargeResponse == "00") {
                     _transactionDetail.PaymentStatus = "Paid";
 
@@ -115,8 +115,8 @@ namespace Fensarel.Views {
                     overlay.IsVisible = false;
                 }
             }
-            catch (Exception ei) {
-                await DisplayAlert("Error", ei.Message, "Ok");
+            catch (Exception ex) {
+                await DisplayAlert("Error", ex.Message, "Ok");
                 overlay.IsVisible = false;
             }
         }

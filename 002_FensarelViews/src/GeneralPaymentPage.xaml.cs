@@ -188,8 +188,8 @@ namespace Fensarel.Views
                         alg = "3DES-24"
                     };
 
-                    string rrr = JsonConvert.SerializeObject(cardObj);
-                    var content = new ByteArrayContent(Encoding.UTF8.GetBytes(rrr));
+                    string cardJson = JsonConvert.SerializeObject(cardObj);
+                    var content = new ByteArrayContent(Encoding.UTF8.GetBytes(cardJson));
                     content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
                     var result = await client.PostAsync(ServiceManager._paymentUrl, content);
@@ -197,16 +197,16 @@ namespace Fensarel.Views
                     {
                         if (result.StatusCode == System.Net.HttpStatusCode.BadRequest)
                         {
-                            var responsed = JsonConvert.DeserializeObject<ResponseData>(result.Content.ReadAsStringAsync().Result);
-                            await DisplayAlert("Error", responsed.message, "Ok");
+                            var error = JsonConvert.DeserializeObject<ResponseData>(result.Content.ReadAsStringAsync().Result);
+                            await DisplayAlert("Error", error.message, "Ok");
                         }
                         overlay.IsVisible = false;
                         return;
                     }
-                    var renderObj = JsonConvert.DeserializeObject<ResponseData>(result.Content.ReadAsStringAsync().Result);
+                    var chargeResponse = JsonConvert.DeserializeObject<ResponseData>(result.Content.ReadAsStringAsync().Result);
                     var msg = "Your transaction was successful, you will be contacted by our Telesales Team.";
-                    var pk = _policyType.Contains("Life") ? ServiceManager._publicKeyLifePolicy : ServiceManager._publicKeyNonLifePolicy;
-                    await Navigation.PushAsync(new GeneralOtpPage(pk, secKey, transactionDetails, renderObj, msg, "GeneralPayment"));
+                    var publicKey = _policyType.Contains("Life") ? ServiceManager._publicKeyLifePolicy : ServiceManager._publicKeyNonLifePolicy;
+                    await Navigation.PushAsync(new GeneralOtpPage(publicKey, secKey, transactionDetails, chargeResponse, msg, "GeneralPayment"));
                     overlay.IsVisible = false;
                     return;
                 }

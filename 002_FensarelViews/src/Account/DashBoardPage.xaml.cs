@@ -123,9 +123,9 @@ namespace Fensarel.Views.Account
                 // Dots in the email are replaced with "~" before it is appended as a URL path
                 // segment, so the service must map "~" back to ".".
                 email = email.Replace(".", "~");
-                HttpClient clnt = new HttpClient();
+                HttpClient client = new HttpClient();
                 var response = new HttpResponseMessage();
-                response = await clnt.GetAsync(ServiceManager._url +"ProfilePhoto/"+ email);
+                response = await client.GetAsync(ServiceManager._url +"ProfilePhoto/"+ email);
 
                 if (!response.IsSuccessStatusCode)
                 {
@@ -148,9 +148,9 @@ namespace Fensarel.Views.Account
                     Uri = new Uri(uri),
                 };
             }
-            catch (Exception r)
+            catch (Exception ex)
             {
-                await DisplayAlert("Unexpected Error",r.Message.ToString(),"Ok");
+                await DisplayAlert("Unexpected Error",ex.Message.ToString(),"Ok");
                 return;
             }
         }

@@ -83,19 +83,19 @@ namespace Fensarel.Views.Account
 
                 var jsonObject = JsonConvert.SerializeObject(new { email, password });
 
-                var byteArray = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(jsonObject));
+                var content = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(jsonObject));
 
-                byteArray.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                var _httpResponse = await httpClient.PostAsync(ServiceManager._agentLoginUrl, byteArray);
+                var response = await httpClient.PostAsync(ServiceManager._agentLoginUrl, content);
 
-                if (!_httpResponse.IsSuccessStatusCode)
+                if (!response.IsSuccessStatusCode)
                 {
-                    await DisplayAlert("Error", _httpResponse.ReasonPhrase, "Ok");
+                    await DisplayAlert("Error", response.ReasonPhrase, "Ok");
                     return;
                 }
 
-                var result = JsonConvert.DeserializeObject<AgentLoginRes>(_httpResponse.Content.ReadAsStringAsync().Result);
+                var result = JsonConvert.DeserializeObject<AgentLoginRes>(response.Content.ReadAsStringAsync().Result);
 
                 if (result.responseCode == "00" && result.data.Policies.Any())
                 {

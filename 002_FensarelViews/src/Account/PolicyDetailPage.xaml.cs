@@ -150,12 +150,12 @@ namespace Fensarel.Views.Account
                 overlay.IsVisible = true;
 
                 HttpClient httpClient = new HttpClient();
-                String Uri = ServiceManager._url + "ClientLogin";
+                String url = ServiceManager._url + "ClientLogin";
                 string jsonObj = JsonConvert.SerializeObject(request);
                 var content = new ByteArrayContent(Encoding.UTF8.GetBytes(jsonObj));
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                var response = await httpClient.PostAsync(Uri, content);
+                var response = await httpClient.PostAsync(url, content);
                 if (!response.IsSuccessStatusCode)
 	            {
 	                await DisplayAlert("Error", response.ReasonPhrase, "Ok");
@@ -163,12 +163,12 @@ namespace Fensarel.Views.Account
 	                return null;
 	            }
 	            var result = response.Content.ReadAsStringAsync();
-                var pd = JsonConvert.DeserializeObject<List<TqData>>(result.Result);
+                var policies = JsonConvert.DeserializeObject<List<TqData>>(result.Result);
 	            overlay.IsVisible = false;
 
                 // The service returns every policy for the phone number; only the one matching
                 // this page's policy number is kept, or null if none match.
-                return pd.Find(_ => _.PolicyNo == _clientPolicy.PolicyNo);
+                return policies.Find(_ => _.PolicyNo == _clientPolicy.PolicyNo);
 	        }
 	        catch
 	        {
@@ -209,8 +209,8 @@ namespace Fensarel.Views.Account
                 overlay.IsVisible = false;
 
                 // Only the first result is used; an empty list passes null to the renewal page.
-                var lifeR = JsonConvert.DeserializeObject<List<TqLifeResult>>(result);
-                await Navigation.PushAsync(new Renewal.LifePaymentRenewalPage(lifeR.FirstOrDefault(), "Life"));
+                var lifePolicies = JsonConvert.DeserializeObject<List<TqLifeResult>>(result);
+                await Navigation.PushAsync(new Renewal.LifePaymentRenewalPage(lifePolicies.FirstOrDefault(), "Life"));
 
             }
             catch (Exception ex)

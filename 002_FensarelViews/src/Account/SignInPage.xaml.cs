@@ -20,22 +20,22 @@ namespace Fensarel.Views.Account {
 
         
         private async void OnSubmit(object sender, EventArgs e) {
-            Fensarel.ViewModels.TrackMotorViewModel m = new Fensarel.ViewModels.TrackMotorViewModel { Email = this.txtEmail.Text, RegistrationNumber = this.txtPassword.Text };
+            Fensarel.ViewModels.TrackMotorViewModel credentials = new Fensarel.ViewModels.TrackMotorViewModel { Email = this.txtEmail.Text, RegistrationNumber = this.txtPassword.Text };
             if (!this.ValidateControls()) {
                 return;
             }
-            await this.Send(m);
+            await this.Send(credentials);
         }
 
         private async System.Threading.Tasks.Task Send(ViewModels.TrackMotorViewModel info){
             try {
                 this.overlay.IsVisible = true;
-                var s = new System.Net.Http.HttpClient();
+                var client = new System.Net.Http.HttpClient();
                 var data = new Dictionary<string, string> { { "email", info.Email }, { "pin", info.RegistrationNumber } };
                 var json = Newtonsoft.Json.JsonConvert.SerializeObject(data);
                 var content = new System.Net.Http.ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(json));
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-                var response = await s.PostAsync(Services.ServiceManager._agentLoginUrl, content);
+                var response = await client.PostAsync(Services.ServiceManager._agentLoginUrl, content);
                 if (!response.IsSuccessStatusCode) { 
                     await this.DisplayAlert("Error",response.ReasonPhrase,"Ok");
                     this.overlay.IsVisible = false;
@@ -67,8 +67,8 @@ namespace Fensarel.Views.Account {
                 {
                     await this.DisplayAlert("Validation Error", "Invalid login details", "Ok");
                 }
-            } catch (Exception eee) {
-                await this.DisplayAlert("Error",eee.Message,"Ok");
+            } catch (Exception ex) {
+                await this.DisplayAlert("Error",ex.Message,"Ok");
                 this.overlay.IsVisible = false;
             }
         }

@@ -31,7 +31,7 @@ namespace Fensarel.Views.Account
                 // exit path below.
                 overlay.IsVisible = true;
 
-                var instance = new HttpClient();
+                var client = new HttpClient();
 
                 // middleName is always sent as "NA". The birth date goes in ISO form, though the
                 // picker shows dd-MM-yyyy.
@@ -41,7 +41,7 @@ namespace Fensarel.Views.Account
                 var byteContent = new ByteArrayContent(Encoding.UTF8.GetBytes(data));
                 byteContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                var result = await instance.PostAsync(ServiceManager._clientSignUp, byteContent);
+                var result = await client.PostAsync(ServiceManager._clientSignUp, byteContent);
 
                 // Non-2xx replies show only the HTTP reason phrase, and any body text is dropped.
                 // The overlay is hidden after the alert is dismissed.
@@ -73,8 +73,8 @@ namespace Fensarel.Views.Account
                     await DisplayAlert("Validation Error", res.message, "Ok");
                 }
             }
-            catch (Exception cc) {
-                await DisplayAlert("Error", cc.Message, "Ok");
+            catch (Exception ex) {
+                await DisplayAlert("Error", ex.Message, "Ok");
                 overlay.IsVisible = false;
             }
         }
@@ -112,8 +112,8 @@ namespace Fensarel.Views.Account
                 DisplayAlert("Validation Error", "Enter Telephone Number", "Ok");
                 return false;
             }
-            System.Text.RegularExpressions.Regex MatchObj = new System.Text.RegularExpressions.Regex(ServiceManager._gsmValidator);
-            if (!MatchObj.Match(txtTelephone.Text).Success)
+            System.Text.RegularExpressions.Regex gsmRegex = new System.Text.RegularExpressions.Regex(ServiceManager._gsmValidator);
+            if (!gsmRegex.Match(txtTelephone.Text).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Mobile Number", "Ok");
                 return false;

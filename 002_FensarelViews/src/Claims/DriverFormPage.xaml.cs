@@ -78,7 +78,7 @@ namespace Fensarel.Views.Claims
                                          {
                                              PhotoSize = Plugin.Media.Abstractions.PhotoSize.Small,
                                              Directory = "Sample",
-                                             Name = DateTime.Now.ToString("yyyyMMdd_HHmmss_") + @num + "_" + viewName + ".jpg"
+                                             Name = DateTime.Now.ToString("yyyyMMdd_HHmmss_") + num + "_" + viewName + ".jpg"
                                          }).ConfigureAwait(true);
 
                 // A null result means the user cancelled the camera. The button is re-enabled and
@@ -225,9 +225,9 @@ namespace Fensarel.Views.Claims
                 return false;
             }
 
-            Regex r = new Regex(ServiceManager._gsmValidator);
-            Match m = r.Match(Driver.PhoneNumber);
-            if (!m.Success)
+            Regex gsmRegex = new Regex(ServiceManager._gsmValidator);
+            Match phoneMatch = gsmRegex.Match(Driver.PhoneNumber);
+            if (!phoneMatch.Success)
             {
                 DisplayAlert("Validation Error", "Invalid Mobile Number", "Ok");
                 return false;

@@ -86,14 +86,14 @@ namespace Fensarel.Views.Claims
                         {
                             // A preview image exists only after SnapImage returned a photo, and
                             // certificate is set from that same call.
-                            var content2 = new MultipartFormDataContent();
+                            var certificateForm = new MultipartFormDataContent();
                             // The part name joins the claim id and "certificate" with a pipe, for
                             // example "17|certificate", quoted as form-data names require.
-                            content2.Add(new StreamContent(certificate.GetStream()), $"\"{Detail.MotorClaimId}|certificate\"", $"\"{certificate.Path}\"");
+                            certificateForm.Add(new StreamContent(certificate.GetStream()), $"\"{Detail.MotorClaimId}|certificate\"", $"\"{certificate.Path}\"");
 
                             // The certificate is sent only after the detail record was accepted,
                             // and it is addressed by the claim id rather than a new record id.
-                            response = await client.PutAsync(ServiceManager._url + $"ThirdPartyDetail/{Detail.MotorClaimId}", content2);
+                            response = await client.PutAsync(ServiceManager._url + $"ThirdPartyDetail/{Detail.MotorClaimId}", certificateForm);
                             if (!response.IsSuccessStatusCode)
                             {
                                 await DisplayAlert("Upload Error", response.ReasonPhrase, "Ok");
@@ -183,12 +183,12 @@ namespace Fensarel.Views.Claims
                 // The file name combines the second-resolution timestamp with 0–99 and the view
                 // name, for example "yyyyMMdd_HHmmss_42_certificate.jpg", so two shots in the same
                 // second rarely collide.
-                int randomvalue = new Random().Next(0, 100);
+                int randomValue = new Random().Next(0, 100);
                 MediaFile file = await CrossMedia.Current.TakePhotoAsync(new Plugin.Media.Abstractions.StoreCameraMediaOptions
                 {
                     PhotoSize = PhotoSize.Small,
                     Directory = "Sample",
-                    Name = DateTime.Now.ToString("yyyyMMdd_HHmmss_") + randomvalue + "_" + viewName + ".jpg",
+                    Name = DateTime.Now.ToString("yyyyMMdd_HHmmss_") + randomValue + "_" + viewName + ".jpg",
                 });
 
                 if (file == null)
@@ -212,10 +212,10 @@ namespace Fensarel.Views.Claims
                 img.GestureRecognizers.Add(tapGestureRecognizer);
                 return file;
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 btn.IsEnabled = true;
-                await DisplayAlert("Unexpected Error", x.Message, "Ok");
+                await DisplayAlert("Unexpected Error", ex.Message, "Ok");
                 return null;
             }
         }

@@ -88,8 +88,8 @@ namespace Fensarel
             var content = response.Content.ReadAsStringAsync().Result;
             var notifications = JsonConvert.DeserializeObject<ObservableCollection<Notification>>(content);
 
-            LifeEIP x = new LifeEIP();
-            x.Surname = "Sampleton";
+            LifeEIP eip = new LifeEIP();
+            eip.Surname = "Sampleton";
 
             // With no cancel or destroy button, the answer is one of the two names, or null if the
             // sheet is dismissed.

@@ -31,13 +31,13 @@ namespace Fensarel.Views.Login
         {
             // The password is carried in RegistrationNumber and sent as Password at line 53, so
             // both ends of that mapping must change together.
-            TrackMotorViewModel tr = new TrackMotorViewModel
+            TrackMotorViewModel credentials = new TrackMotorViewModel
             {
                 Email = txtEmail.Text,
                 RegistrationNumber = txtPassword.Text
             };
 
-            await Send(tr);
+            await Send(credentials);
 
         }
 
@@ -54,36 +54,36 @@ namespace Fensarel.Views.Login
                 var httpClient = new HttpClient();
                 var json = JsonConvert.SerializeObject(new
                 { Email = info.Email, Password = info.RegistrationNumber });
-                var stringContent = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
-                stringContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                var content = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
+                content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                var r = await httpClient.PostAsync(ServiceManager._agentLoginUrl, stringContent);
+                var response = await httpClient.PostAsync(ServiceManager._agentLoginUrl, content);
 
                 // A failed status returns before the body is read, and the overlay is hidden on
                 // this path by hand.
-                if (!r.IsSuccessStatusCode)
+                if (!response.IsSuccessStatusCode)
                 {
-                    await DisplayAlert("Error", r.ReasonPhrase, "Ok");
+                    await DisplayAlert("Error", response.ReasonPhrase, "Ok");
                     overlay.IsVisible = false;
                     return;
                 }
 
-                string resultContent = r.Content.ReadAsStringAsync().Result;
+                string resultContent = response.Content.ReadAsStringAsync().Result;
 
                 overlay.IsVisible = false;
 
-                var m = JsonConvert.DeserializeObject<AgentLoginRes>(resultContent);
+                var login = JsonConvert.DeserializeObject<AgentLoginRes>(resultContent);
 
                 overlay.IsVisible = false;
 
                 // Only a responseCode of "00" counts as a login; any other code, even with a
                 // success status, gets the generic invalid-details alert.
-                if (m.responseCode == "00")
+                if (login.responseCode == "00")
                 {
                     // The agent code is kept in Application.Current.Properties under "agentCode",
                     // so other screens depend on this key name.
-                    Xamarin.Forms.Application.Current.Properties["agentCode"] = m.data.AgentCode;
-                    await DisplayAlert("Logged In", "Welcome " + m.data.AgentName, "Ok");
+                    Xamarin.Forms.Application.Current.Properties["agentCode"] = login.data.AgentCode;
+                    await DisplayAlert("Logged In", "Welcome " + login.data.AgentName, "Ok");
                     await Navigation.PushAsync(new MainPage());
 
                     return;
@@ -94,9 +94,9 @@ namespace Fensarel.Views.Login
                     return;
                 }
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                await DisplayAlert("Error", ex1.Message, "Ok");
+                await DisplayAlert("Error", ex.Message, "Ok");
                 overlay.IsVisible = false;
             }
         }

@@ -86,27 +86,27 @@ namespace Fensarel.Views.Login
                 var content = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                var resultData = await client.PostAsync(ServiceManager._url + "ClientLogin", content);
+                var httpResponse = await client.PostAsync(ServiceManager._url + "ClientLogin", content);
 
-                if (!resultData.IsSuccessStatusCode)
+                if (!httpResponse.IsSuccessStatusCode)
                 {
-                    await DisplayAlert("Error", resultData.ReasonPhrase, "Ok");
+                    await DisplayAlert("Error", httpResponse.ReasonPhrase, "Ok");
                     overlay.IsVisible = false;
                     return;
                 }
 
                 // Blocking on Result here waits for the body that PostAsync has already received.
-                var json2 = resultData.Content.ReadAsStringAsync().Result;
+                var responseJson = httpResponse.Content.ReadAsStringAsync().Result;
 
                 overlay.IsVisible = false;
 
-                var response = JsonConvert.DeserializeObject<List<TqData>>(json2);
+                var policies = JsonConvert.DeserializeObject<List<TqData>>(responseJson);
 
                 // Spaces are removed from both sides and case is ignored, so "ABC 123" matches
                 // "abc123". Find returns null when nothing matches, and that includes an empty
                 // list.
-                var mat = response.Find(m => string.Compare(m.regNo.Replace(" ", ""), info.RegistrationNumber.Replace(" ", ""), StringComparison.OrdinalIgnoreCase) == 0);
-                if (mat == null)
+                var match = policies.Find(m => string.Compare(m.regNo.Replace(" ", ""), info.RegistrationNumber.Replace(" ", ""), StringComparison.OrdinalIgnoreCase) == 0);
+                if (match == null)
                 {
                     await DisplayAlert("Error", "No match found", "Ok");
                     overlay.IsVisible = false;
@@ -116,8 +116,8 @@ namespace Fensarel.Views.Login
                 overlay.IsVisible = false;
 
                 //save data in app properties
-                Application.Current.Properties["email"] = mat.email;
-                Application.Current.Properties["telephone"] = mat.phone;
+                Application.Current.Properties["email"] = match.email;
+                Application.Current.Properties["telephone"] = match.phone;
 
 
                 // Only these two names open a page. Any other non-null value opens nothing and
@@ -125,15 +125,15 @@ namespace Fensarel.Views.Login
                 if (_returnPage !=null)
                 {
                     if (_returnPage== "ApprovedTransactionPage")
-                        await Navigation.PushAsync(new ApprovedTransactionPage(response));
+                        await Navigation.PushAsync(new ApprovedTransactionPage(policies));
 
                     if (_returnPage == "DuePoliciesPage")
-                        await Navigation.PushAsync(new DuePoliciesPage(response));
+                        await Navigation.PushAsync(new DuePoliciesPage(policies));
 
                 }
                 else
                 {
-                    await Navigation.PushAsync(new ApprovedTransactionPage(response));
+                    await Navigation.PushAsync(new ApprovedTransactionPage(policies));
                 }
 
             }

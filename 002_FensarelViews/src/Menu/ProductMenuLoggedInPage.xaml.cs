@@ -89,17 +89,17 @@ namespace Fensarel.Views.Menu
                 ((ListView)sender).SelectedItem = null;
                 return;
             }
-            ProductDetail pd = ServiceManager.GetProductDetail(product);
+            ProductDetail productDetail = ServiceManager.GetProductDetail(product);
             // Routing matches substrings of the ProductName returned by the service, not the
             // tapped text. "Third Party" is checked before "Premium" and "Classic", and a name
             // that matches none of them pushes nothing.
-            if (pd.ProductName.Contains("Travel"))
+            if (productDetail.ProductName.Contains("Travel"))
             {
                 await Navigation.PushAsync(new Product.Travels.TravelPage());
-            } else if (pd.ProductName.Contains("Third Party"))
+            } else if (productDetail.ProductName.Contains("Third Party"))
             {
                 await Navigation.PushAsync(new Product.Motor.CustomerInfoThirdPartyPage());
-            } else if (pd.ProductName.Contains("Classic") || pd.ProductName.Contains("Premium"))
+            } else if (productDetail.ProductName.Contains("Classic") || productDetail.ProductName.Contains("Premium"))
             {
                 await Navigation.PushAsync(new CustomerInfoPage());
             }

@@ -88,10 +88,10 @@ namespace Fensarel.Views.Menu
                 ((ListView)sender).SelectedItem = null;
                 return;
             }
-            var content = Services.ServiceManager.GetProductDetail(item);
+            var productDetail = Services.ServiceManager.GetProductDetail(item);
             // Selection is cleared only after the detail page is pushed, so the same product can
             // be tapped again on return; it stays highlighted while the push runs.
-            await Navigation.PushAsync(new Product.ProductInfoPage("Life", content));
+            await Navigation.PushAsync(new Product.ProductInfoPage("Life", productDetail));
             ((ListView)sender).SelectedItem = null;
         }
 
@@ -110,8 +110,8 @@ namespace Fensarel.Views.Menu
                 ((ListView)sender).SelectedItem = null;
                 return;
             }
-            var content = Services.ServiceManager.GetProductDetail(item);
-            await Navigation.PushAsync(new Product.ProductInfoPage("NonLife", content));
+            var productDetail = Services.ServiceManager.GetProductDetail(item);
+            await Navigation.PushAsync(new Product.ProductInfoPage("NonLife", productDetail));
             ((ListView)sender).SelectedItem = null;
         }
 

@@ -47,7 +47,7 @@ namespace Fensarel.Views.Product
             {
 
                 ///Device ID Generation
-                var id = DependencyService.Get<IDeviceBinding>();
+                var deviceBinding = DependencyService.Get<IDeviceBinding>();
 
                 var productReq = new
                 {
@@ -55,7 +55,7 @@ namespace Fensarel.Views.Product
                     phone = this.txtPhone.Text,
                     email = this.txtEmail.Text,
                     category = _category,
-                    data = id.GetFingerPrint(ServiceManager.DigipassActionSalt)
+                    data = deviceBinding.GetFingerPrint(ServiceManager.DigipassActionSalt)
                 };
 
 
@@ -84,10 +84,10 @@ namespace Fensarel.Views.Product
                 this.overlay.IsVisible = false;
                 await Navigation.PopToRootAsync();
             }
-            catch (Exception ee)
+            catch (Exception ex)
             {
                 overlay.IsVisible = false;
-                await DisplayAlert("Unexpected Error", ee.Message, "Ok");
+                await DisplayAlert("Unexpected Error", ex.Message, "Ok");
             }
         }
 
@@ -126,8 +126,8 @@ namespace Fensarel.Views.Product
 
             // The phone pattern comes from ServiceManager, which keeps the accepted number format
             // in one place.
-            Regex rgsm = new Regex(ServiceManager._gsmValidator);
-            var match = rgsm.Match(txtPhone.Text);
+            Regex gsmRegex = new Regex(ServiceManager._gsmValidator);
+            var match = gsmRegex.Match(txtPhone.Text);
             if (!match.Success)
             {
                 DisplayAlert("Validation Error", "Invalid Mobile Number", "Ok");

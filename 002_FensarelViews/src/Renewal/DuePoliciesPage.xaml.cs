@@ -79,30 +79,30 @@ namespace Fensarel.Views.Renewal
 
         async void OnItemSelected(object sender, SelectedItemChangedEventArgs args)
         {
-            var _item = args.SelectedItem as TqData;
-            if (_item == null)
+            var item = args.SelectedItem as TqData;
+            if (item == null)
                 return;
 
             // Strips the display formatting applied when the list was filled, so the next page
             // receives plain numbers.
-            _item.DuePremium = new ServiceManager().ConvertToDecimal(_item.DuePremium).ToString();
-            _item.fullPremium = new ServiceManager().ConvertToDecimal(_item.fullPremium).ToString();
+            item.DuePremium = new ServiceManager().ConvertToDecimal(item.DuePremium).ToString();
+            item.fullPremium = new ServiceManager().ConvertToDecimal(item.fullPremium).ToString();
             // Policies whose renewal date is still ahead go to instalment details; otherwise to
             // the renewal calculator.
-            if (Convert.ToDateTime(_item.RenewalDate) > DateTime.Now)
+            if (Convert.ToDateTime(item.RenewalDate) > DateTime.Now)
             {
                 // Any policy number containing "CLA" is treated as Classic; every other number as
                 // Premium.
-                string coverType = _item.PolicyNo.Contains("CLA") ? "Classic" : "Premium";
+                string coverType = item.PolicyNo.Contains("CLA") ? "Classic" : "Premium";
 
-                string policyType = $"Motor/{coverType}/{_item.regNo}";
+                string policyType = $"Motor/{coverType}/{item.regNo}";
 
-                await Navigation.PushAsync(new InstallmentDetailPage(_item, _item.ReferenceId, policyType));
+                await Navigation.PushAsync(new InstallmentDetailPage(item, item.ReferenceId, policyType));
             }
             else
             {
 
-                await Navigation.PushAsync(new RenewalCalculatorPage(_item));
+                await Navigation.PushAsync(new RenewalCalculatorPage(item));
             }
 
             // Clearing the selection lets the same policy be chosen again after returning.
@@ -117,20 +117,20 @@ namespace Fensarel.Views.Renewal
             {
                 // Indexing Properties throws if the key is absent; the catch below then only hides
                 // the overlay.
-                string _email = Application.Current.Properties["email"].ToString();
-                string _phone = Application.Current.Properties["telephone"].ToString();
+                string email = Application.Current.Properties["email"].ToString();
+                string phone = Application.Current.Properties["telephone"].ToString();
 
-                var _trackviewmodel = new TrackMotorViewModel
+                var trackViewModel = new TrackMotorViewModel
                 {
-                    Email = _phone,
+                    Email = phone,
                     RegistrationNumber = ""
 
                 };
 
                 overlay.IsVisible = true;
                 var client = new HttpClient();
-                var _json = JsonConvert.SerializeObject(_trackviewmodel);
-                var byteContent = new ByteArrayContent(Encoding.UTF8.GetBytes(_json));
+                var json = JsonConvert.SerializeObject(trackViewModel);
+                var byteContent = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
                 byteContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                 var response = await client.PostAsync(ServiceManager._url + "ClientLogin", byteContent);
                 if (!response.IsSuccessStatusCode)
@@ -145,9 +145,9 @@ namespace Fensarel.Views.Renewal
                 Transactions.Clear();
                 // .Result is safe here because the response body is awaited before this point by
                 // PostAsync's default buffering.
-                var _transactions = JsonConvert.DeserializeObject<ObservableCollection<TqData>>(response.Content.ReadAsStringAsync().Result);
+                var transactions = JsonConvert.DeserializeObject<ObservableCollection<TqData>>(response.Content.ReadAsStringAsync().Result);
 
-                foreach (var item in _transactions)
+                foreach (var item in transactions)
                 {
                     if (DateTime.Parse(item.DueDate) > DateTime.Now && decimal.Parse(item.totalOutstanding) <= 0)
                         continue;

@@ -42,12 +42,12 @@ namespace Fensarel.Views.Renewal
 				// path hides it again.
 				overlay.IsVisible = true;
 
-				var updatePostData = new { policyno = txtPolicyNo.Text };
+				var policyQuery = new { policyno = txtPolicyNo.Text };
 
 				string policyNumber = txtPolicyNo.Text;
 				HttpClient httpClient = new HttpClient();
 
-				var json = JsonConvert.SerializeObject(updatePostData);
+				var json = JsonConvert.SerializeObject(policyQuery);
 				var content = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
 				content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
@@ -65,11 +65,11 @@ namespace Fensarel.Views.Renewal
 
 				// Blocks on .Result instead of awaiting; the status check above has already
 				// passed.
-				var results = response.Content.ReadAsStringAsync().Result;
+				var responseJson = response.Content.ReadAsStringAsync().Result;
 
 				overlay.IsVisible = false;
 
-				var tqResults = JsonConvert.DeserializeObject<List<TqLifeResult>>(results);
+				var tqResults = JsonConvert.DeserializeObject<List<TqLifeResult>>(responseJson);
 
 				// FirstOrDefault passes null to the payment page when the service returns an empty
 				// list.

@@ -63,28 +63,28 @@ namespace Fensarel.Views.Product.Life
 			pickerState.ItemsSource = states.OrderBy(q => q).ToList();
 			pickerState.SelectedIndexChanged += (object sender, EventArgs args) =>
 			{
-				Picker _pickerState = (Picker)sender;
+				Picker picker = (Picker)sender;
 				// SelectedIndex is -1 when nothing is selected, so there is no state to look up.
-				if (_pickerState.SelectedIndex == -1)
+				if (picker.SelectedIndex == -1)
 				{
 					return;
 				}
-				string _st = (string)_pickerState.Items[_pickerState.SelectedIndex];
+				string state = (string)picker.Items[picker.SelectedIndex];
 				// The LGA list is replaced whenever the state changes.
-				pickerLGA.ItemsSource = (new ServiceManager().GetLgaByState(_st)).OrderBy(q => q).ToList();
+				pickerLGA.ItemsSource = (new ServiceManager().GetLgaByState(state)).OrderBy(q => q).ToList();
 			};
 			pickerSumAssured.SelectedIndexChanged += (object sender, EventArgs args) =>
 			{
-				Picker _pickerSumAssured = (Picker)sender;
-				if (_pickerSumAssured.SelectedIndex == -1)
+				Picker picker = (Picker)sender;
+				if (picker.SelectedIndex == -1)
 				{
 					return;
 				}
 				// Premium is 1% of the chosen sum assured. For example, 1,000,000 gives 10,000,
 				// shown as "#10,000".
-				double _sa = Double.Parse(new ServiceManager().ConvertToDecimal(_pickerSumAssured.Items[_pickerSumAssured.SelectedIndex]).ToString());
-				var _premium = 0.01 * _sa;
-				lblPremium.Text = "#" + _premium.ToString("#,##0");
+				double sumAssured = Double.Parse(new ServiceManager().ConvertToDecimal(picker.Items[picker.SelectedIndex]).ToString());
+				var premium = 0.01 * sumAssured;
+				lblPremium.Text = "#" + premium.ToString("#,##0");
 			};
 			chkAdditionalRisk.CheckedChanged += (object sender, bool args) =>
 			{
@@ -241,13 +241,13 @@ namespace Fensarel.Views.Product.Life
 				{
 					// The response body of the application post is used as that application's Id
 					// in the photo upload and in the payment reference "Life/EIP/{Id}".
-					string Id = response.Content.ReadAsStringAsync().Result;
+					string applicationId = response.Content.ReadAsStringAsync().Result;
 					var form = new MultipartFormDataContent();
 					// Each upload part's name joins the application Id returned by the first post
 					// with the field name, e.g. "42|identification", so the photos can be matched
 					// to the application.
-					form.Add(new StreamContent(_identification.GetStream()), string.Format("\"{0}|identification\"", Id), string.Format("\"{0}\"", _identification.Path));
-					form.Add(new StreamContent(_passportPhoto.GetStream()), string.Format("\"{0}|passportPhoto\"", Id), string.Format("\"{0}\"", _passportPhoto.Path));
+					form.Add(new StreamContent(_identification.GetStream()), string.Format("\"{0}|identification\"", applicationId), string.Format("\"{0}\"", _identification.Path));
+					form.Add(new StreamContent(_passportPhoto.GetStream()), string.Format("\"{0}|passportPhoto\"", applicationId), string.Format("\"{0}\"", _passportPhoto.Path));
 					response = await client.PostAsync(ServiceManager._url + "EipPhoto", form);
 					if (!response.IsSuccessStatusCode)
 					{
@@ -276,7 +276,7 @@ namespace Fensarel.Views.Product.Life
                         };
                         new ServiceManager().AutoAdd(customer);
                     }
-					await Navigation.PushAsync(new GeneralPaymentPage(Client.Email, new ServiceManager().ConvertToDecimal(lblPremium.Text), "EIP", string.Format("Life/EIP/{0}", Id)));
+					await Navigation.PushAsync(new GeneralPaymentPage(Client.Email, new ServiceManager().ConvertToDecimal(lblPremium.Text), "EIP", string.Format("Life/EIP/{0}", applicationId)));
 					this.overlay.IsVisible = false;
 				}
 			}
@@ -343,8 +343,8 @@ namespace Fensarel.Views.Product.Life
 			// The domain must end in one or more dot segments of two or more word characters, so
 			// "x.co.uk" and "x.info" both pass.
 			Regex regexEmail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
-			Match m = regexEmail.Match(Client.Email);
-			if (!m.Success)
+			Match emailMatch = regexEmail.Match(Client.Email);
+			if (!emailMatch.Success)
 			{
 				DisplayAlert("Validation Error", "Invalid Email Address", "Ok");
 				this.txtEmail.Focus();
@@ -356,8 +356,8 @@ namespace Fensarel.Views.Product.Life
 				return false;
 			}
 			Regex regexGsm = new Regex(ServiceManager._gsmValidator);
-			Match n = regexGsm.Match(Client.Telephone);
-			if (!n.Success)
+			Match telephoneMatch = regexGsm.Match(Client.Telephone);
+			if (!telephoneMatch.Success)
 			{
 				DisplayAlert("Validation Error", "Invalid Mobile Number", "Ok");
 				return false;
@@ -430,8 +430,8 @@ namespace Fensarel.Views.Product.Life
 				return false;
 			}
 			Regex regexNok = new Regex(ServiceManager._gsmValidator);
-			Match o = regexNok.Match(Client.NextOfKinTelephone);
-			if (!o.Success)
+			Match nokTelephoneMatch = regexNok.Match(Client.NextOfKinTelephone);
+			if (!nokTelephoneMatch.Success)
 			{
 				DisplayAlert("Validation Error", "Invalid NOK Mobile Number", "Ok");
 				return false;

@@ -81,13 +81,13 @@ namespace Fensarel.Views.Product.Motor
             try
             {
                 overlay.IsVisible = true;
-                var _client = new HttpClient();
+                var client = new HttpClient();
                 // The whole Customer view model is serialised as the request body, so its property
                 // names form the JSON field names the quote service receives.
                 var json = JsonConvert.SerializeObject(Customer);
                 var content = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var response = await _client.PostAsync(ServiceManager._url + "Calculate", content);
+                var response = await client.PostAsync(ServiceManager._url + "Calculate", content);
 
                 if (!response.IsSuccessStatusCode)
                 {
@@ -96,7 +96,7 @@ namespace Fensarel.Views.Product.Motor
                 }
                 else
                 {
-                    var val = response.Content.ReadAsStringAsync().Result;
+                    var responseJson = response.Content.ReadAsStringAsync().Result;
                     // A third-party response body is read but not used; the result page is built
                     // from Customer alone.
                     if (pickerProduct.SelectedIndex == new ServiceManager()._thirdParty)
@@ -109,7 +109,7 @@ namespace Fensarel.Views.Product.Motor
                         overlay.IsVisible = false;
                         // For other products the body must deserialise into Installments,
                         // otherwise the exception reaches the catch below.
-                        Installments result = JsonConvert.DeserializeObject<Installments>(val);
+                        Installments result = JsonConvert.DeserializeObject<Installments>(responseJson);
 
                         await Navigation.PushAsync(new CalculateResult2Page(result, Customer));
 
@@ -150,8 +150,8 @@ namespace Fensarel.Views.Product.Motor
                 return false;
             }
 
-            System.Text.RegularExpressions.Regex _email = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
-            if (!_email.Match(Customer.Email).Success)
+            System.Text.RegularExpressions.Regex emailRegex = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
+            if (!emailRegex.Match(Customer.Email).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Email Address", "Ok");
                 txtEmail.Focus();
@@ -162,8 +162,8 @@ namespace Fensarel.Views.Product.Motor
                 DisplayAlert("Validation Error", "Enter Telephone Number", "Ok");
                 return false;
             }
-            System.Text.RegularExpressions.Regex _telephone = new System.Text.RegularExpressions.Regex(ServiceManager._gsmValidator);
-            if (!_telephone.Match(Customer.Telephone).Success)
+            System.Text.RegularExpressions.Regex gsmRegex = new System.Text.RegularExpressions.Regex(ServiceManager._gsmValidator);
+            if (!gsmRegex.Match(Customer.Telephone).Success)
             {
                 DisplayAlert("Validation Error", "Invalid Mobile Number", "Ok");
                 return false;

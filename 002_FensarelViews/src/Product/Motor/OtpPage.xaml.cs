@@ -104,10 +104,10 @@ namespace Fensarel.Views.Product.Motor
                     contentPost3.Headers.ContentType =
                         new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
 
-                    var ups = await client.PostAsync(url, contentPost3);
-                    if (!ups.IsSuccessStatusCode)
+                    var paymentResponse = await client.PostAsync(url, contentPost3);
+                    if (!paymentResponse.IsSuccessStatusCode)
                     {
-                        await DisplayAlert("Error", ups.ReasonPhrase + _transactionDetail.PaymentReference, "Ok");    
+                        await DisplayAlert("Error", paymentResponse.ReasonPhrase + _transactionDetail.PaymentReference, "Ok");    
                         await Navigation.PushAsync(new MainPage());
                         return;
                     }

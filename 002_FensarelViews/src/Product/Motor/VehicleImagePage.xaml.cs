@@ -142,15 +142,15 @@ namespace Fensarel.Views.Product.Motor
                 // stream. OnSubmit opens the same file again when it builds the form.
                 img.Source = ImageSource.FromStream(() => file.GetStream());
 
-                TapGestureRecognizer recognizerBG = new TapGestureRecognizer();
-                recognizerBG.Tapped += (sender, args) =>
+                TapGestureRecognizer tapGestureRecognizer = new TapGestureRecognizer();
+                tapGestureRecognizer.Tapped += (sender, args) =>
                 {
                     btn.IsEnabled = true;
                 };
 
                 // Each successful shot adds another recogniser to the same Image. All of them only
                 // re-enable the button.
-                img.GestureRecognizers.Add(recognizerBG);
+                img.GestureRecognizers.Add(tapGestureRecognizer);
 
                 return file;
             }
@@ -287,8 +287,8 @@ namespace Fensarel.Views.Product.Motor
 
                     // The tracker price is looked up by the vehicle value. It uses the same
                     // HttpClient as the upload, and only after the upload has succeeded.
-                    var response2 = await httpClient.GetStringAsync($"{ServiceManager._url}TrackerPrice/{_vehicle.VehicleValue}");
-                    var tracker = JsonConvert.DeserializeObject<Trackability>(response2);
+                    var trackerJson = await httpClient.GetStringAsync($"{ServiceManager._url}TrackerPrice/{_vehicle.VehicleValue}");
+                    var tracker = JsonConvert.DeserializeObject<Trackability>(trackerJson);
 
                     if (_isRenewal)
                     {

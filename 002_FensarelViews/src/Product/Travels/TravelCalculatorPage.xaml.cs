@@ -31,7 +31,7 @@ namespace Fensarel.Views.Product.Travels
             await DisplayAlert("Infomation", "You have selected " + ((coverEnd.Date - coverBegin.Date).Days) + "day(s) for your coverage", "Ok");
 
 
-            var t = new Travel
+            var travel = new Travel
             {
                 Destination = pickerDestination.Items[pickerDestination.SelectedIndex],
                 DurationOfCover = (byte)((coverEnd.Date - coverBegin.Date).Days),
@@ -54,16 +54,16 @@ namespace Fensarel.Views.Product.Travels
                 // and blocking the page.
                 overlay.IsVisible = true;
 
-                var _client = new HttpClient();
+                var client = new HttpClient();
 
 
-                var json = JsonConvert.SerializeObject(t);
+                var json = JsonConvert.SerializeObject(travel);
                 var content = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(json));
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
 
                 var rsp = new HttpResponseMessage();
 
-                rsp = await _client.PutAsync(ServiceManager._url + "TravelInfo/1", content);
+                rsp = await client.PutAsync(ServiceManager._url + "TravelInfo/1", content);
                 if (!rsp.IsSuccessStatusCode)
                 {
                     await DisplayAlert("Error", rsp.ReasonPhrase, "Ok");
@@ -75,8 +75,8 @@ namespace Fensarel.Views.Product.Travels
                 overlay.IsVisible = false;
                 // The response body is shown as it comes, with no parsing, after the currency
                 // prefix.
-                var o = rsp.Content.ReadAsStringAsync().Result;
-                await DisplayAlert("Travel Insurance", "Your travel insurance cost is: =N=" + o.ToString(), "Ok");
+                var quote = rsp.Content.ReadAsStringAsync().Result;
+                await DisplayAlert("Travel Insurance", "Your travel insurance cost is: =N=" + quote.ToString(), "Ok");
                 // Buy Now stays hidden until a quote has succeeded.
                 btnBuyNow.IsVisible = true;
 

@@ -47,18 +47,18 @@ namespace Fensarel.Views.Product.Travels
 
             var statelgaList = new ServiceManager().StateLGAs();
 
-            var States = new List<string>();
+            var states = new List<string>();
 
-            foreach (var r in statelgaList)
+            foreach (var stateLga in statelgaList)
             {
-                if (!States.Contains(r.State))
+                if (!states.Contains(stateLga.State))
                 {
-                    States.Add(r.State);
+                    states.Add(stateLga.State);
                 }
             }
 
             // States are reduced to distinct names and sorted before being shown.
-            pickerState.ItemsSource = States.OrderBy(q => q).ToList();
+            pickerState.ItemsSource = states.OrderBy(q => q).ToList();
             pickerState.SelectedIndexChanged += (sender, args) =>
             {
                 // SelectedIndex is -1 when nothing is selected, and there is no state to look up
@@ -68,13 +68,13 @@ namespace Fensarel.Views.Product.Travels
                     return;
                 }
 
-                var res = pickerState.Items[pickerState.SelectedIndex];
+                var state = pickerState.Items[pickerState.SelectedIndex];
 
-                var owner = new ServiceManager().GetLgaByState(res);
+                var lgas = new ServiceManager().GetLgaByState(state);
 
                 // The LGA list is replaced whenever the state changes, which also clears the
                 // previous LGA choice.
-                pickerLGA.ItemsSource = owner.OrderBy(q => q).ToList();
+                pickerLGA.ItemsSource = lgas.OrderBy(q => q).ToList();
             };
 
             pickIdentification.Clicked += async (sender, e) =>
@@ -150,20 +150,20 @@ namespace Fensarel.Views.Product.Travels
             // Prefill runs only for a non-agent user who has a stored customer.
             if (!Application.Current.Properties.ContainsKey("agentCode") && Application.Current.Properties.ContainsKey("hasCustomer") && (bool)Application.Current.Properties["hasCustomer"])
             {
-                var c = new ServiceManager().AutoFill();
+                var customer = new ServiceManager().AutoFill();
 
-                txtEmail.Text = c.Email;
-                txtSurname.Text = c.Surname;
-                txtOthernames.Text = c.Othernames;
-                pickerGender.SelectedItem = c.Gender;
-                pickerTitle.SelectedItem = c.Title;
-                dateOfBirth.Date = Convert.ToDateTime(c.DateOfBirth);
-                txtTelephone.Text = c.Telephone;
-                txtAddress.Text = c.Address;
+                txtEmail.Text = customer.Email;
+                txtSurname.Text = customer.Surname;
+                txtOthernames.Text = customer.Othernames;
+                pickerGender.SelectedItem = customer.Gender;
+                pickerTitle.SelectedItem = customer.Title;
+                dateOfBirth.Date = Convert.ToDateTime(customer.DateOfBirth);
+                txtTelephone.Text = customer.Telephone;
+                txtAddress.Text = customer.Address;
                 // State is set before LGA so that its SelectedIndexChanged handler fills the LGA
                 // list first. Otherwise the stored LGA would not be among the items.
-                pickerState.SelectedItem = c.State;
-                pickerLGA.SelectedItem = c.LGA;
+                pickerState.SelectedItem = customer.State;
+                pickerLGA.SelectedItem = customer.LGA;
             }
         }
 
@@ -252,14 +252,14 @@ namespace Fensarel.Views.Product.Travels
 
                 // The whole body of the TravelInfo response is used as the application Id, both
                 // here and in the payment route.
-                var Id = res.Content.ReadAsStringAsync().Result;
+                var applicationId = res.Content.ReadAsStringAsync().Result;
 
                 MultipartFormDataContent form = new MultipartFormDataContent();
                 // Only the Id returned by TravelInfo links the photo to the application, so this
                 // upload has to come after that post succeeds. The part name is that Id and
                 // "identification" joined by a pipe, in quotes, followed by the quoted local file
                 // path.
-                form.Add(new StreamContent(_identification.GetStream()), $"\"{Id}|identification\"", $"\"{_identification.Path}\"");
+                form.Add(new StreamContent(_identification.GetStream()), $"\"{applicationId}|identification\"", $"\"{_identification.Path}\"");
 
                 res = await client.PostAsync(ServiceManager._url + "TravelPhoto", form);
                 if (!res.IsSuccessStatusCode)
@@ -279,7 +279,7 @@ namespace Fensarel.Views.Product.Travels
                 {
                     Application.Current.Properties["hasCustomer"] = true;
 
-                    var ns = new Customer()
+                    var customer = new Customer()
                     {
                         Email = Travel.Email,
                         Surname = Travel.Surname,
@@ -292,12 +292,12 @@ namespace Fensarel.Views.Product.Travels
                         State = Travel.State,
                         LGA = Travel.LGA,
                     };
-                    new ServiceManager().AutoAdd(ns);
+                    new ServiceManager().AutoAdd(customer);
                 }
 
                 // The payment page receives the email, the premium, the product code TRV and a
                 // route built from the application Id.
-                await Navigation.PushAsync(new GeneralPaymentPage(Travel.Email, premium, "TRV", $"Travel/TRV/{Id}"));
+                await Navigation.PushAsync(new GeneralPaymentPage(Travel.Email, premium, "TRV", $"Travel/TRV/{applicationId}"));
                 overlay.IsVisible = false;
             }
             catch (Exception ex)
@@ -358,9 +358,9 @@ namespace Fensarel.Views.Product.Travels
             }
 
             Regex emailValidator = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
-            var res = emailValidator.Match(Travel.Email);
+            var emailMatch = emailValidator.Match(Travel.Email);
 
-            if (!res.Success)
+            if (!emailMatch.Success)
             {
                 DisplayAlert("Validation Error", "Invalid Email Address", "Ok");
                 txtEmail.Focus();
@@ -375,8 +375,8 @@ namespace Fensarel.Views.Product.Travels
 
             // Both telephone numbers use the same pattern from ServiceManager._gsmValidator.
             Regex telValidator = new Regex(ServiceManager._gsmValidator);
-            var res2 = telValidator.Match(Travel.Telephone);
-            if (!res2.Success)
+            var telephoneMatch = telValidator.Match(Travel.Telephone);
+            if (!telephoneMatch.Success)
             {
                 DisplayAlert("Validation Error", "Invalid Mobile Number", "Ok");
                 return false;
@@ -492,9 +492,9 @@ namespace Fensarel.Views.Product.Travels
                 return false;
             }
 
-            Regex telv = new Regex(ServiceManager._gsmValidator);
-            var res3 = telv.Match(Travel.NextOfKinTelephone);
-            if (!res3.Success)
+            Regex nokRegex = new Regex(ServiceManager._gsmValidator);
+            var nokTelephoneMatch = nokRegex.Match(Travel.NextOfKinTelephone);
+            if (!nokTelephoneMatch.Success)
             {
                 DisplayAlert("Validation Error", "Invalid NOK Mobile Number", "Ok");
                 return false;
