@@ -285,7 +285,7 @@ namespace Fensarel.Views
                 var jsonData = JsonConvert.SerializeObject(Customer);
                 var content = new ByteArrayContent(Encoding.UTF8.GetBytes(jsonData));
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                HttpResponseMessage result = new HttpResponseMessage();
+                HttpResponseMessage result;
 
                 // Vehicle is set only by the constructor that takes a CalculateViewModel. When it
                 // is set, the customer record is sent with PUT; the other two constructors leave

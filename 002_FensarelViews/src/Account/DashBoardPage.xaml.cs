@@ -124,8 +124,7 @@ namespace Fensarel.Views.Account
                 // segment, so the service must map "~" back to ".".
                 email = email.Replace(".", "~");
                 HttpClient client = new HttpClient();
-                var response = new HttpResponseMessage();
-                response = await client.GetAsync(ServiceManager._url +"ProfilePhoto/"+ email);
+                var response = await client.GetAsync(ServiceManager._url +"ProfilePhoto/"+ email);
 
                 if (!response.IsSuccessStatusCode)
                 {
@@ -150,7 +149,7 @@ namespace Fensarel.Views.Account
             }
             catch (Exception ex)
             {
-                await DisplayAlert("Unexpected Error",ex.Message.ToString(),"Ok");
+                await DisplayAlert("Unexpected Error",ex.Message,"Ok");
                 return;
             }
         }

@@ -13,7 +13,6 @@ namespace Fensarel.Views.Claims {
 		{
 			InitializeComponent();
 			
-            Transactions = new List<TqData>();
             Transactions = transactions;
             
             // The list is shown by reference, not copied, so later changes to it won't refresh the

@@ -75,7 +75,6 @@ namespace Fensarel.Views.Claims
         {
             try
             {
-                var image = new Image();
                 var file = await SnapImage("damageImage");
                 if (file == null)
                     return;

@@ -129,9 +129,8 @@ namespace Fensarel.Views.Claims
                 var json = JsonConvert.SerializeObject(_motorClaim);
                 var content = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var response = new HttpResponseMessage();
 
-                response = await httpClient.PostAsync(ServiceManager._url + "ClaimForm", content);
+                var response = await httpClient.PostAsync(ServiceManager._url + "ClaimForm", content);
 
                 if (!response.IsSuccessStatusCode)
                 {

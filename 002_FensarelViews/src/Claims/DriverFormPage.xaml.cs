@@ -152,8 +152,7 @@ namespace Fensarel.Views.Claims
                 var content = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                HttpResponseMessage response = new HttpResponseMessage();
-                response = await client.PostAsync(ServiceManager._url + $"DriverForm", content);
+                HttpResponseMessage response = await client.PostAsync(ServiceManager._url + "DriverForm", content);
                 if (!response.IsSuccessStatusCode)
                 {
                     await DisplayAlert("Error", response.ReasonPhrase, "Ok");

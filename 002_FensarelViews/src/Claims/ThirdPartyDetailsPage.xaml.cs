@@ -71,8 +71,7 @@ namespace Fensarel.Views.Claims
                     var content = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(json));
                     content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
 
-                    HttpResponseMessage response = new HttpResponseMessage();
-                    response = await client.PostAsync(ServiceManager._url + $"ThirdPartyDetail", content);
+                    HttpResponseMessage response = await client.PostAsync(ServiceManager._url + "ThirdPartyDetail", content);
                     if (!response.IsSuccessStatusCode)
                     {
                         await DisplayAlert("Error", response.ReasonPhrase, "Ok");

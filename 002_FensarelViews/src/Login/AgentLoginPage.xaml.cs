@@ -29,7 +29,7 @@ namespace Fensarel.Views.Login
 
         async void OnSubmit(object sender, EventArgs e)
         {
-            // The password is carried in RegistrationNumber and sent as Password at line 53, so
+            // The password is carried in RegistrationNumber and sent as Password in Send, so
             // both ends of that mapping must change together.
             TrackMotorViewModel credentials = new TrackMotorViewModel
             {

@@ -68,8 +68,7 @@ namespace Fensarel.Views.Product
                 var data = JsonConvert.SerializeObject(productReq);
                 var postData = new ByteArrayContent(UTF8Encoding.UTF8.GetBytes(data));
                 postData.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                HttpResponseMessage response = new HttpResponseMessage();
-                response = await client.PostAsync(ServiceManager._url + "RequestBrochure", postData);
+                HttpResponseMessage response = await client.PostAsync(ServiceManager._url + "RequestBrochure", postData);
 
                 if (!response.IsSuccessStatusCode)
                 {

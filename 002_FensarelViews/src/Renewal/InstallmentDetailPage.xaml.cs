@@ -29,7 +29,6 @@ namespace Fensarel.Views.Renewal
         {
             InitializeComponent();
             Title = "PREMIUM DETAILS";
-            _tqData = new TqData();
             _tqData = tqData;
             _duePremium = decimal.Parse(tqData.DuePremium);
             _referenceNo = _tqData.ReferenceId ?? "NA";

@@ -44,7 +44,6 @@ namespace Fensarel.Views.Renewal
 
 				var policyQuery = new { policyno = txtPolicyNo.Text };
 
-				string policyNumber = txtPolicyNo.Text;
 				HttpClient httpClient = new HttpClient();
 
 				var json = JsonConvert.SerializeObject(policyQuery);

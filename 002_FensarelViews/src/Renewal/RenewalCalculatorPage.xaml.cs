@@ -29,7 +29,6 @@ namespace Fensarel.Views.Renewal
             App.NavPage.BarBackgroundColor = Color.FromHex("#3C3C3C");
             BindingContext = this;
             Customer = new Fensarel.ViewModels.CalculateViewModel();
-            _tqData = new TqData();
             _tqData = renewal;
             txtEmail.Text = renewal.email;
             txtTelephone.Text = renewal.phone;

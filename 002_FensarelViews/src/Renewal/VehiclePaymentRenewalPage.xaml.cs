@@ -28,11 +28,9 @@ namespace Fensarel.Views.Renewal
         {
             InitializeComponent();
             Title = "PREMIUM DETAILS";
-            Installments = new Installments();
             Installments = installment;
             _policyNo = policyNo;
 
-            Vehicle = new Vehicle();
             Vehicle = vehicle;
 
             lblGT.Text = "Gtbank - 0123456789";

@@ -69,7 +69,7 @@ namespace Fensarel.Views.Product.Life
 				{
 					return;
 				}
-				string state = (string)picker.Items[picker.SelectedIndex];
+				string state = picker.Items[picker.SelectedIndex];
 				// The LGA list is replaced whenever the state changes.
 				pickerLGA.ItemsSource = (new ServiceManager().GetLgaByState(state)).OrderBy(q => q).ToList();
 			};
@@ -229,8 +229,7 @@ namespace Fensarel.Views.Product.Life
 				string json = JsonConvert.SerializeObject(Client);
 				var httpContent = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
 				httpContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-				HttpResponseMessage response = new HttpResponseMessage();
-				response = await client.PostAsync(ServiceManager._url + "EIPInfo", httpContent);
+				HttpResponseMessage response = await client.PostAsync(ServiceManager._url + "EIPInfo", httpContent);
 				if (!response.IsSuccessStatusCode)
 				{
 					await DisplayAlert("Error", response.ReasonPhrase, "Ok");

@@ -206,7 +206,7 @@ namespace Fensarel.Views.Product.Life
                 var byteContent = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
                 byteContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                var response = new HttpResponseMessage();
+                HttpResponseMessage response;
 
                 // Products at index 0 and 4 get a projected balance from SavingsCalc instead of
                 // premiums; the per-frequency labels are left as they were from any earlier quote.

@@ -374,8 +374,7 @@ namespace Fensarel.Views.Product.Life
                 var dataToPost = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(json));
                 dataToPost.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                var response = new HttpResponseMessage();
-                response = await httpClient.PostAsync(ServiceManager._url + "EIPInfo", dataToPost);
+                var response = await httpClient.PostAsync(ServiceManager._url + "EIPInfo", dataToPost);
 
                 if (!response.IsSuccessStatusCode)
                 {
@@ -384,11 +383,9 @@ namespace Fensarel.Views.Product.Life
                     return;
                 }
 
-                var responseContent = response.Content;
-                var responseString = responseContent.ReadAsStringAsync().Result;
                 // The raw response body is used as the record id. It appears in the multipart
                 // field names and in the payment reference "Life/<acronym>/<id>".
-                var Id = responseString;
+                var applicationId = response.Content.ReadAsStringAsync().Result;
 
                 var form = new MultipartFormDataContent();
                 // Streams are reopened from the picked files here. The ones handed to the Image
@@ -398,8 +395,8 @@ namespace Fensarel.Views.Product.Life
 
                 // Each part's name is "<id>|identification" or "<id>|passportPhoto", quoted by
                 // hand, so the photo endpoint can link each image to the record just created.
-                form.Add(imageContent1, string.Format("\"{0}|identification\"", Id), string.Format("\"{0}\"", _identification.Path));
-                form.Add(imageContent2, string.Format("\"{0}|passportPhoto\"", Id), string.Format("\"{0}\"", _passportPhoto.Path));
+                form.Add(imageContent1, string.Format("\"{0}|identification\"", applicationId), string.Format("\"{0}\"", _identification.Path));
+                form.Add(imageContent2, string.Format("\"{0}|passportPhoto\"", applicationId), string.Format("\"{0}\"", _passportPhoto.Path));
 
                 response = await httpClient.PostAsync(ServiceManager._url + "EipPhoto", form);
 
@@ -434,7 +431,7 @@ namespace Fensarel.Views.Product.Life
 
                 var product = ServiceManager.GetLifeAcronym(pickerProduct.SelectedIndex + 1);
                 overlay.IsVisible = false;
-                await Navigation.PushAsync(new GeneralPaymentPage(Client.Email, new ServiceManager().ConvertToDecimal(lblPremium.Text), product, "Life/" + product + "/" + Id));
+                await Navigation.PushAsync(new GeneralPaymentPage(Client.Email, new ServiceManager().ConvertToDecimal(lblPremium.Text), product, "Life/" + product + "/" + applicationId));
             }
             catch (Exception ex)
             {
@@ -731,7 +728,7 @@ namespace Fensarel.Views.Product.Life
                 var dataToPost = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(json));
                 dataToPost.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-                var response = new HttpResponseMessage();
+                HttpResponseMessage response;
 
                 // Products 0 and 4 go to the savings calculator, which only shows a projected
                 // balance and does not set lblPremium.
@@ -745,8 +742,7 @@ namespace Fensarel.Views.Product.Life
                         return false;
                     }
 
-                    var responseContent = response.Content;
-                    var responseString = responseContent.ReadAsStringAsync().Result;
+                    var responseString = response.Content.ReadAsStringAsync().Result;
 
                     string result = JsonConvert.DeserializeObject<string>(responseString);
 
@@ -763,8 +759,7 @@ namespace Fensarel.Views.Product.Life
                         // false without an alert.
                         if (response.StatusCode == HttpStatusCode.BadRequest)
                         {
-                            var responseContent = response.Content;
-                            var responseString = responseContent.ReadAsStringAsync().Result;
+                            var responseString = response.Content.ReadAsStringAsync().Result;
 
                             LifeCalResult result = JsonConvert.DeserializeObject<LifeCalResult>(responseString);
                             await DisplayAlert("Error", result.message, "Ok");
@@ -774,8 +769,7 @@ namespace Fensarel.Views.Product.Life
                         return false;
                     }
 
-                    var responseContent2 = response.Content;
-                    var responseString2 = responseContent2.ReadAsStringAsync().Result;
+                    var responseString2 = response.Content.ReadAsStringAsync().Result;
 
                     LifeCalResult model = JsonConvert.DeserializeObject<LifeCalResult>(responseString2);
 

@@ -18,14 +18,13 @@ namespace Fensarel.Views.Product.Motor
             App.NavPage.BarBackgroundColor = Color.FromHex("#3C3C3C");
             this.BindingContext = this;
 
-            _calculated = new CalculateViewModel();
             _calculated = calculated;
 
             lblTitle.Text += string.Format(" ({0})", calculated.Product);
 
             pickerInstallment.ItemsSource = Services.ServiceManager.GetInstallments();
             // This runs before the SelectedIndexChanged handler is attached, so it does not fire
-            // it; lines 33 and 34 fill both labels for index 0 themselves.
+            // it; the two lines below fill both labels for index 0 themselves.
             pickerInstallment.SelectedItem = "One Installment";
 
             lblInstallmentFees.Text = "#" + new Services.ServiceManager().GetInstallment(installments, 0, calculated.Product);

@@ -148,7 +148,7 @@ namespace Fensarel.Views.Product.Motor
                 var jsonData = JsonConvert.SerializeObject(Customer);
                 var content = new ByteArrayContent(Encoding.UTF8.GetBytes(jsonData));
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var response = new HttpResponseMessage();
+                HttpResponseMessage response;
                 // A null Vehicle means the page was opened without a quote, so the customer is
                 // created with POST; otherwise the existing record is updated with PUT.
                 if(Vehicle == null)

@@ -30,7 +30,7 @@ namespace Fensarel.Views.Product.Motor
                     Navigation.PushAsync(new Views.CustomerInfoPage("Premium"));
                     break;
                 case (int)InsuranceMotorProducts.ClassicCoverage:
-                    Navigation.PushAsync(new Views.CustomerInfoPage($"Classic"));
+                    Navigation.PushAsync(new Views.CustomerInfoPage("Classic"));
                     break;
                 case (int)InsuranceMotorProducts.ThirdPartyCoverage:
                     // Third party cover uses its own form rather than CustomerInfoPage with a plan

@@ -198,7 +198,7 @@ namespace Fensarel.Views.Product.Motor
                     var httpClient = new HttpClient();
                     var path = ServiceManager._url + "VehicleImages";
 
-                    HttpResponseMessage response = await httpClient.PostAsync($"{path}", form);
+                    HttpResponseMessage response = await httpClient.PostAsync(path, form);
 
                     if (!response.IsSuccessStatusCode)
                     {
@@ -251,7 +251,6 @@ namespace Fensarel.Views.Product.Motor
                     return;
                 }
 
-                var rndNumber = new Random().Next(0, 100);
                 var file = await CrossMedia.Current.TakeVideoAsync(new StoreVideoOptions
                 {
                     DesiredLength = new TimeSpan(0, 1, 0),
@@ -274,7 +273,7 @@ namespace Fensarel.Views.Product.Motor
                     var httpClient = new HttpClient();
                     var path = ServiceManager._url + "VehicleImages";
 
-                    HttpResponseMessage response = await httpClient.PostAsync($"{path}", form);
+                    HttpResponseMessage response = await httpClient.PostAsync(path, form);
 
                     if (!response.IsSuccessStatusCode)
                     {

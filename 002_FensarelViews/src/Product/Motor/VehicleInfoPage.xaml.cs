@@ -180,7 +180,6 @@ namespace Fensarel.Views.Product.Motor
 			Title = "VEHICLE INFO";
 			App.NavPage.BarBackgroundColor = Color.FromHex("#3C3C3C");
 			BindingContext = this;
-			Vehicle = new Vehicle();
 			Vehicle = vehicle;
 
 

@@ -33,7 +33,6 @@ namespace Fensarel.Views.Product.Motor
 
             Trackability = new Trackability();
             Installments = new Installments();
-            Vehicle = new Vehicle();
             Vehicle = vehicle;
 
             lblGT.Text = "Gtbank - 0123456789";
@@ -101,10 +100,7 @@ namespace Fensarel.Views.Product.Motor
             Title = "PREMIUM DETAILS";
             App.NavPage.BarBackgroundColor = Color.FromHex("#3C3C3C");
 
-            Trackability = new Trackability();
             Trackability = trackability;
-            Installments = new Installments();
-            Vehicle = new Vehicle();
             Installments = installment;
             Vehicle = vehicle;
 

@@ -61,9 +61,8 @@ namespace Fensarel.Views.Product.Travels
                 var content = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(json));
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
 
-                var rsp = new HttpResponseMessage();
 
-                rsp = await client.PutAsync(ServiceManager._url + "TravelInfo/1", content);
+                var rsp = await client.PutAsync(ServiceManager._url + "TravelInfo/1", content);
                 if (!rsp.IsSuccessStatusCode)
                 {
                     await DisplayAlert("Error", rsp.ReasonPhrase, "Ok");
@@ -76,7 +75,7 @@ namespace Fensarel.Views.Product.Travels
                 // The response body is shown as it comes, with no parsing, after the currency
                 // prefix.
                 var quote = rsp.Content.ReadAsStringAsync().Result;
-                await DisplayAlert("Travel Insurance", "Your travel insurance cost is: =N=" + quote.ToString(), "Ok");
+                await DisplayAlert("Travel Insurance", "Your travel insurance cost is: =N=" + quote, "Ok");
                 // Buy Now stays hidden until a quote has succeeded.
                 btnBuyNow.IsVisible = true;
 

@@ -240,9 +240,8 @@ namespace Fensarel.Views.Product.Travels
                 string json = JsonConvert.SerializeObject(Travel);
                 ByteArrayContent content = new ByteArrayContent(Encoding.UTF8.GetBytes(json));
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var res = new HttpResponseMessage();
                 // A non-success status stops the flow here, before any photo is sent.
-                res = await client.PostAsync(ServiceManager._url + "TravelInfo", content);
+                var res = await client.PostAsync(ServiceManager._url + "TravelInfo", content);
                 if (!res.IsSuccessStatusCode)
                 {
                     await DisplayAlert("Error", res.ReasonPhrase, "Ok");
