@@ -50,15 +50,10 @@ namespace Fensarel.Views.Claims
                 return;
             }
 
-            if (json == null)
-            {
-                this.DisplayAlert("Alert", "You currently have no claim", "Ok");
-                return;
-            }            
             List<MotorClaim> claims = JsonConvert.DeserializeObject<List<MotorClaim>>(json);
             if (claims == null)
             {
-                await DisplayAlert("Alert", "You currently have no claim", "Ok");
+                this.DisplayAlert("Alert", "You currently have no claim", "Ok");
                 return;
             }
 
