@@ -101,11 +101,10 @@ public static class LifeTravel
             {
                 if (string.IsNullOrWhiteSpace(t.Surname) || string.IsNullOrWhiteSpace(t.Email) || string.IsNullOrWhiteSpace(t.PassportNo))
                     return ApiHost.Fail(c, 400, "Surname, email and passport number are required");
-                // The day count is taken from the dates: the page's own count is a byte and wraps above 255.
                 if (Store.Date(t.CoverBegins) is not DateTime b || Store.Date(t.CoverEnds) is not DateTime e || e <= b || b < DateTime.Today)
                     return ApiHost.Fail(c, 400, "Cover must begin today or later and end after it begins");
                 var id = s.Next().ToString();
-                s.TravelApps[id] = t with { DurationOfCover = (e - b).Days };
+                s.TravelApps[id] = t;
                 s.Notify($"Travel application {id} from {t.Surname} {t.Othernames} to {t.Destination} received.");
                 return Results.Text(id);
             }

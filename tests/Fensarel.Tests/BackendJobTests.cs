@@ -205,12 +205,12 @@ public class BackendJobTests
     public void TravelQuoteThenApplicationWithAMedicalConditionPaidByBankTransfer()
     {
         var from = DateTime.Today.AddDays(7);
-        string[] cover = [$"date coverBegin {from:yyyy-MM-dd}", $"date coverEnd {from.AddDays(14):yyyy-MM-dd}", "pick pickerDestination United Kingdom"];
+        string[] cover = [$"date coverBegin {from:yyyy-MM-dd}", $"date coverEnd {from.AddDays(365):yyyy-MM-dd}", "pick pickerDestination United Kingdom"];
         var screen = Do(["tap Explore", "tap tab_products", "item non_life_view 3", "tap GET A QUOTE", $"date dateOfBirth {Dob:yyyy-MM-dd}", .. cover,
             $"type txtEmail {Email}", $"type txtTelephone {Mobile}", "tap Submit", "answer Ok"]);
-        Assert.Contains("Your travel insurance cost is: =N=35,000", screen);
-        Do(["answer Ok", "tap Buy now", .. cover, "pick pickerPurposeOfTravel Tourism", "type txtPassportNumber A1234567", "tap chkPreExistingMedicalCondition",
+        Assert.Contains("Your travel insurance cost is: =N=1,095,000", screen);
+        Do(["answer Ok", "tap Buy now", .. cover, "pick pickerPurposeOfTravel Tourism", "type txtPassportNumber A1234567", "tap chkModeThanNintyDays", "tap chkPreExistingMedicalCondition",
             .. ApplyAndPayByBank("Travel")]);
-        Assert.Equal(45500, Bought("Travel").GetProperty("AmountPaid").GetDecimal());
+        Assert.Equal(1423500, Bought("Travel").GetProperty("AmountPaid").GetDecimal());
     }
 }

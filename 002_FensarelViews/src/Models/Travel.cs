@@ -6,6 +6,6 @@ namespace Fensarel.Models
         public string DateOfBirth { get; set; }
         public string Email { get; set; }
         public string Telephone { get; set; }
-        public byte DurationOfCover { get; set; }
+        public int DurationOfCover { get; set; }
     }
 }

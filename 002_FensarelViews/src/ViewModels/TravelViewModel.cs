@@ -19,7 +19,7 @@ namespace Fensarel.ViewModels
         public string PurposeOfTravel { get; set; }
         public string CoverBegins { get; set; }
         public string CoverEnds { get; set; }
-        public byte DurationOfCover { get; set; }
+        public int DurationOfCover { get; set; }
         public bool StayMoreThanNintyDays { get; set; }
         public bool PreExistingMedicalCondition { get; set; }
         public string MedicalCondition { get; set; }

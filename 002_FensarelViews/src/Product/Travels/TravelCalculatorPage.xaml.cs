@@ -34,7 +34,7 @@ namespace Fensarel.Views.Product.Travels
             var travel = new Travel
             {
                 Destination = pickerDestination.Items[pickerDestination.SelectedIndex],
-                DurationOfCover = (byte)((coverEnd.Date - coverBegin.Date).Days),
+                DurationOfCover = (coverEnd.Date - coverBegin.Date).Days,
                 DateOfBirth = dateOfBirth.Date.ToString("yyyy-MM-dd"),
                 Email = txtEmail.Text,
                 Telephone = txtTelephone.Text

@@ -194,7 +194,7 @@ namespace Fensarel.Views.Product.Travels
 
             // Whole days between the two date pickers. Both are midnight dates, so a cover from
             // the 1st to the 15th gives 14.
-            Travel.DurationOfCover = (byte)(coverEnd.Date - coverBegin.Date).Days;
+            Travel.DurationOfCover = (coverEnd.Date - coverBegin.Date).Days;
 
             // These indexes are safe to read because ValidateControls has already rejected a
             // selection of -1 for each picker.
