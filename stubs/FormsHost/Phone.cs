@@ -32,9 +32,11 @@ public sealed class Phone
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, SystemResources>();
             DependencyService.Register<IDeserializer, FileProperties>();
+            DependencyService.Register<Fensarel.Services.ISecureStore, SecureStore>();
         }
         if (_current != null) MessagingCenter.Unsubscribe<Page, AlertArguments>(_current, Page.AlertSignalName);
         File.Delete(FileProperties.Path);
+        SecureStore.Values.Clear();
         Plugin.Connectivity.CrossConnectivity.Current.IsConnected = new Plugin.Connectivity.DeviceConnectivity().IsConnected;
         Plugin.Media.CrossMedia.Current.NextFile = new Plugin.Media.DeviceMedia().NextFile;
         Plugin.Geolocator.CrossGeolocator.Current.NextPosition = null;

@@ -1,4 +1,4 @@
-// Stand-in for the phone's Xamarin.Forms platform: main-thread queue, platform services, ticker, resources, app storage, properties store.
+// Stand-in for the phone's Xamarin.Forms platform: main-thread queue, platform services, ticker, resources, app storage, properties store, secure store.
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
@@ -110,6 +110,15 @@ sealed class AppStorage(string root) : IIsolatedStorageFile
     public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult<DateTimeOffset>(File.GetLastWriteTimeUtc(Full(path)));
     public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
     public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
+}
+
+// The phone's secure store (the keystore on a device), kept in memory and emptied when the phone is reset.
+sealed class SecureStore : Fensarel.Services.ISecureStore
+{
+    public static readonly Dictionary<string, string> Values = new();
+    public bool ContainsKey(string key) => Values.ContainsKey(key);
+    public string Get(string key) => Values[key];
+    public void Set(string key, string value) => Values[key] = value;
 }
 
 // Application.Current.Properties kept in a file in a temp folder (DataContractSerializer, as the platforms do).

@@ -69,10 +69,13 @@ public class BackendJobTests
         Assert.Contains("\"Ada Obi\"", screen);
         Assert.DoesNotContain("[ALERT]", screen);
         Assert.Contains("list policyView (empty)", Do("tap tab_manage_policies"));
+        Assert.DoesNotContain("secret1", Xamarin.Forms.Application.Current.Properties.Values);
 
         _phone = AppFixture.Phone();
         Assert.Contains("[ALERT] Validation Error: Invalid login details", Do("tap Sign in", $"type txtEmail {email}", "type txtPassword wrong", "tap SUBMIT"));
         Assert.Contains("(DashBoardPage)", Do("answer Ok", "type txtPassword secret1", "tap SUBMIT"));
+        Assert.DoesNotContain("secret1", Xamarin.Forms.Application.Current.Properties.Values);
+        Assert.Contains("(DashBoardPage)", Do("back", "finger yes", "tap Authenticate with Fingerprint"));
     }
 
     [Fact]

@@ -74,9 +74,9 @@ namespace Fensarel.Views.Account
                 {
                     email = Application.Current.Properties["email"].ToString();
                 }
-                if (Application.Current.Properties.ContainsKey("password"))
+                if (DependencyService.Get<ISecureStore>().ContainsKey("password"))
                 {
-                    password = Application.Current.Properties["password"].ToString();
+                    password = DependencyService.Get<ISecureStore>().Get("password");
                 }
 
                 HttpClient httpClient = new HttpClient();

@@ -50,7 +50,8 @@ namespace Fensarel.Views.Account {
                     Application.Current.Properties["email"] = this.txtEmail.Text;
                     if (!string.IsNullOrEmpty(this.txtPassword.Text))
                     {
-                        Application.Current.Properties["password"] = this.txtPassword.Text;
+                        DependencyService.Get<Services.ISecureStore>().Set("password", this.txtPassword.Text);
+                        Application.Current.Properties.Remove("password");
                     }
                     Application.Current.Properties["firstName"] = result.data.FirstName;
                     Application.Current.Properties["lastName"] = result.data.LastName;
@@ -127,12 +128,12 @@ namespace Fensarel.Views.Account {
                 {
                     try
                     {
-                        if (!Application.Current.Properties.ContainsKey("password"))
+                        if (!DependencyService.Get<Services.ISecureStore>().ContainsKey("password"))
                         {
                             await this.DisplayAlert("Notice", "Kindly login with your password as this is the first time you are using the application. You will be able to authenticate using your fingerprint after successful authentication", "Ok");
                             return;
                         }
-                        var info = new ViewModels.TrackMotorViewModel { Email = this.txtEmail.Text, RegistrationNumber = Application.Current.Properties["password"].ToString() };
+                        var info = new ViewModels.TrackMotorViewModel { Email = this.txtEmail.Text, RegistrationNumber = DependencyService.Get<Services.ISecureStore>().Get("password") };
                         await this.Send(info);
                     }
                     catch (Exception)

@@ -65,7 +65,8 @@ namespace Fensarel.Views.Account
                 if (res.message.Contains("successful"))
                 {
                     Application.Current.Properties["email"] = txtEmail.Text;
-                    Application.Current.Properties["password"] = txtPassword.Text;
+                    DependencyService.Get<ISecureStore>().Set("password", txtPassword.Text);
+                    Application.Current.Properties.Remove("password");
                     App._isAuthenticated = true;
                     await Navigation.PushAsync(new DashBoardPage(res.data));
                 }

@@ -61,9 +61,9 @@ namespace Fensarel.Views.Menu
                 {
                     email = Application.Current.Properties["email"].ToString();
                 }
-                if (Application.Current.Properties.ContainsKey("password"))
+                if (DependencyService.Get<ISecureStore>().ContainsKey("password"))
                 {
-                    password = Application.Current.Properties["password"].ToString();
+                    password = DependencyService.Get<ISecureStore>().Get("password");
                 }
                 HttpClient client = new HttpClient();
                 var loginModel = new { email, password };
@@ -122,9 +122,9 @@ namespace Fensarel.Views.Menu
                 {
                     email = Application.Current.Properties["email"].ToString();
                 }
-                if (Application.Current.Properties.ContainsKey("password"))
+                if (DependencyService.Get<ISecureStore>().ContainsKey("password"))
                 {
-                    password = Application.Current.Properties["password"].ToString();
+                    password = DependencyService.Get<ISecureStore>().Get("password");
                 }
                 HttpClient client = new HttpClient();
                 var regNoModel = new TrackMotorViewModel() { Email = email, RegistrationNumber = password };
