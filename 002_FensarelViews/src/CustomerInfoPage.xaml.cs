@@ -279,7 +279,7 @@ namespace Fensarel.Views
             try
             {
                 // The overlay covers the form while the requests run. Every failure path hides it
-                // again, but it stays shown once navigation succeeds.
+                // again, and so does a successful push.
                 overlay.IsVisible = true;
                 var httpClient = new HttpClient();
                 var jsonData = JsonConvert.SerializeObject(Customer);

@@ -233,7 +233,7 @@ namespace Fensarel.Views.Product.Travels
             try
             {
                 // The overlay covers the form while requests run. Each failure path hides it
-                // again, but navigating on success leaves it shown.
+                // again, and so does a successful push.
                 overlay.IsVisible = true;
 
                 HttpClient client = new HttpClient();
